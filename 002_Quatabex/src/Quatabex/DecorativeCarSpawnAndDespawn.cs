@@ -1,0 +1,18 @@
+using UnityEngine;
+
+namespace Quatabex
+{
+
+    public class DecorativeCarSpawnAndDespawn : MonoBehaviour
+    {
+        void Start()
+        {
+        
+        }
+
+        void Update()
+        {
+        
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+[AttributeUsage(AttributeTargets.Class)]
+public class MultiLine : Attribute
+{
+    public MultiLine( )
+    {
+    }
+}

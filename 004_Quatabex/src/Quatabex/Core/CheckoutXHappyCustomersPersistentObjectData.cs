@@ -1,0 +1,9 @@
+using System;
+
+namespace Quatabex.Core
+{
+    [Serializable]
+    public class CheckoutXHappyCustomersPersistentObjectData : ChallengePersistentObjectData
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Quatabex.Core
+{
+    public class ChestPersistentObjectData : PersistentObjectData
+    {
+        public InventoryBasic Inventory;
+    }
+}

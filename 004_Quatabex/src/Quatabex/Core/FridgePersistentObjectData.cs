@@ -1,0 +1,7 @@
+namespace Quatabex.Core
+{
+    public class FridgePersistentObjectData : PersistentObjectData
+    {
+        public ItemStack ItemStack;
+    }
+}

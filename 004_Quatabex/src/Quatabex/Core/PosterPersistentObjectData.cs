@@ -1,0 +1,11 @@
+using System;
+
+namespace Quatabex.Core
+{
+    [Serializable]
+    public class PosterPersistentObjectData : PersistentObjectData
+    {
+        public string posterID;
+        public int decayDay;
+    }
+}

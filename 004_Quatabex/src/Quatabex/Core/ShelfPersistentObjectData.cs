@@ -1,0 +1,7 @@
+namespace Quatabex.Core
+{
+    public class ShelfPersistentObjectData : PersistentObjectData
+    {
+        public ItemStack ItemStack;
+    }
+}
