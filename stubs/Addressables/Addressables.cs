@@ -1,0 +1,67 @@
+// Stand-in for Unity's Addressables and ResourceManagement packages (not available here): assets are looked up by
+// address in a registry that the start fills; every handle completes at once.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine.ResourceManagement.AsyncOperations;
+
+namespace UnityEngine.AddressableAssets
+{
+    public static class Addressables
+    {
+        static readonly Dictionary<string, object> Registry = new();
+
+        /// <summary>Registers an asset under its address, as the Addressables catalog would.</summary>
+        public static void Register(string address, object asset) => Registry[address] = asset;
+
+        internal static object Find(object key) => key != null && Registry.TryGetValue(key.ToString(), out var a) ? a : null;
+
+        public static AsyncOperationHandle<T> LoadAssetAsync<T>(object key)
+        {
+            var asset = Find(key);
+            if (asset is T t) return new AsyncOperationHandle<T>(t, AsyncOperationStatus.Succeeded, null);
+            var error = new Exception($"InvalidKeyException: No Location found for Key={key} of type {typeof(T).Name}");
+            return new AsyncOperationHandle<T>(default, AsyncOperationStatus.Failed, error);
+        }
+
+        public static void Release<T>(T obj) { }
+        public static void Release<T>(AsyncOperationHandle<T> handle) { }
+    }
+}
+
+namespace UnityEngine.ResourceManagement.AsyncOperations
+{
+    public enum AsyncOperationStatus { None, Succeeded, Failed }
+
+    public struct AsyncOperationHandle<T> : IEnumerator
+    {
+        public AsyncOperationHandle(T result, AsyncOperationStatus status, Exception error)
+        {
+            Result = result;
+            Status = status;
+            OperationException = error;
+            if (error != null) Debug.LogError(error.Message);
+        }
+
+        public T Result { get; }
+        public AsyncOperationStatus Status { get; }
+        public Exception OperationException { get; }
+        public bool IsDone => true;
+        public float PercentComplete => 1f;
+        public bool IsValid() => true;
+        public Task<T> Task => System.Threading.Tasks.Task.FromResult(Result);
+        public T WaitForCompletion() => Result;
+
+        /// <summary>Handlers added to a completed handle run at once.</summary>
+        public event Action<AsyncOperationHandle<T>> Completed
+        {
+            add => value(this);
+            remove { }
+        }
+
+        object IEnumerator.Current => null;
+        bool IEnumerator.MoveNext() => false;
+        void IEnumerator.Reset() { }
+    }
+}
