@@ -31,20 +31,21 @@ namespace UnityEngine
         {
             get
             {
-                double xx = x * x, yy = y * y, zz = z * z;
-                double m02 = 2.0 * (x * z + w * y), m12 = 2.0 * (y * z - w * x), m22 = 1.0 - 2.0 * (xx + yy);
-                double m10 = 2.0 * (x * y + w * z), m11 = 1.0 - 2.0 * (xx + zz);
-                double m00 = 1.0 - 2.0 * (yy + zz), m20 = 2.0 * (x * z - w * y);
-                double sx = Math.Clamp(-m12, -1.0, 1.0);
-                double ax = Math.Asin(sx), ay, az;
-                if (Math.Abs(sx) < 0.9999999)
+                // Rotation matrix entries m<row><column>; the matrix is Ry * Rx * Rz.
+                double qx = x, qy = y, qz = z, qw = w;
+                double m00 = 1.0 - 2.0 * (qy * qy + qz * qz), m02 = 2.0 * (qx * qz + qw * qy);
+                double m10 = 2.0 * (qx * qy + qw * qz), m11 = 1.0 - 2.0 * (qx * qx + qz * qz), m12 = 2.0 * (qy * qz - qw * qx);
+                double m20 = 2.0 * (qx * qz - qw * qy), m22 = 1.0 - 2.0 * (qx * qx + qy * qy);
+                double sx = -m12, cx = Math.Sqrt(m02 * m02 + m22 * m22);
+                double ax = Math.Atan2(sx, cx), ay, az;
+                if (cx > 3e-4)
                 {
                     ay = Math.Atan2(m02, m22);
                     az = Math.Atan2(m10, m11);
                 }
                 else
                 {
-                    // Gimbal lock: only y + z (or y - z) is defined, so z is taken as 0.
+                    // Gimbal lock (x at ±90): only y ∓ z is defined, so z is taken as 0.
                     ay = Math.Atan2(-m20, m00);
                     az = 0.0;
                 }
