@@ -33,7 +33,12 @@ namespace UnityEngine.EventSystems
         public int clickCount { get; set; } = 1;
     }
 
-    public class EventSystem : MonoBehaviour
+    public abstract class UIBehaviour : MonoBehaviour
+    {
+        public virtual bool IsActive() => isActiveAndEnabled;
+    }
+
+    public class EventSystem : UIBehaviour
     {
         static EventSystem _current;
         public static EventSystem current { get => _current ? _current : _current = FindObjectOfType<EventSystem>(); set => _current = value; }

@@ -1,5 +1,6 @@
 // Stand-in for Unity's rendering classes (Unity engine is not available here): they hold values only, nothing is
-// drawn. IShownOnScreen lets the start's `screen` command list what would be visible.
+// drawn. IShownOnScreen lets the start's `screen` command list what would be visible. Component values are
+// serialized fields, so Instantiate copies them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,16 +55,16 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        bool _enabled = true;
+        [SerializeField] bool _enabled = true;
         public bool enabled { get => _enabled; set => _enabled = value; }
         public bool isVisible => _enabled && gameObject.activeInHierarchy;
-        public Material material { get; set; }
+        [field: SerializeField] public Material material { get; set; }
         public Material sharedMaterial { get => material; set => material = value; }
         public Material[] materials { get => material == null ? new Material[0] : new[] { material }; set => material = value.FirstOrDefault(); }
         public Material[] sharedMaterials { get => materials; set => materials = value; }
-        public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public int sortingLayerID { get; set; }
+        [field: SerializeField] public int sortingOrder { get; set; }
+        [field: SerializeField] public string sortingLayerName { get; set; } = "Default";
+        [field: SerializeField] public int sortingLayerID { get; set; }
         public Bounds bounds => new Bounds(transform.position, Vector3.zero);
         readonly MaterialPropertyBlock _block = new();
         public void GetPropertyBlock(MaterialPropertyBlock block) => block.CopyFrom(_block);
@@ -75,13 +76,13 @@ namespace UnityEngine
 
     public class SpriteRenderer : Renderer, IShownOnScreen
     {
-        public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-        public Vector2 size { get; set; } = Vector2.one;
-        public SpriteDrawMode drawMode { get; set; }
-        public SpriteMaskInteraction maskInteraction { get; set; }
+        [field: SerializeField] public Sprite sprite { get; set; }
+        [field: SerializeField] public Color color { get; set; } = Color.white;
+        [field: SerializeField] public bool flipX { get; set; }
+        [field: SerializeField] public bool flipY { get; set; }
+        [field: SerializeField] public Vector2 size { get; set; } = Vector2.one;
+        [field: SerializeField] public SpriteDrawMode drawMode { get; set; }
+        [field: SerializeField] public SpriteMaskInteraction maskInteraction { get; set; }
 
         public string Shown() => enabled && sprite != null && color.a > 0 ? $"sprite {sprite.name}" : null;
     }
@@ -149,11 +150,11 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public static Camera main => Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera"));
-        public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; } = true;
-        public float aspect { get; set; } = 16f / 9f;
-        public int cullingMask { get; set; } = -1;
-        public Color backgroundColor { get; set; }
+        [field: SerializeField] public float orthographicSize { get; set; } = 5f;
+        [field: SerializeField] public bool orthographic { get; set; } = true;
+        [field: SerializeField] public float aspect { get; set; } = 16f / 9f;
+        [field: SerializeField] public int cullingMask { get; set; } = -1;
+        [field: SerializeField] public Color backgroundColor { get; set; }
         public int pixelWidth => Screen.width;
         public int pixelHeight => Screen.height;
 
