@@ -4,11 +4,13 @@ using UnityEngine;
 
 namespace UnityEngine.Rendering.Universal
 {
-    public class Light2D : MonoBehaviour
+    public class Light2D : MonoBehaviour, IShownOnScreen
     {
-        public float intensity { get; set; } = 1f;
-        public Color color { get; set; } = Color.white;
-        public float pointLightOuterRadius { get; set; } = 1f;
+        public string Shown() => intensity > 0 && color.a > 0 ? $"light radius {pointLightOuterRadius:0.##}" : null;
+
+        [field: SerializeField] public float intensity { get; set; } = 1f;
+        [field: SerializeField] public Color color { get; set; } = Color.white;
+        [field: SerializeField] public float pointLightOuterRadius { get; set; } = 1f;
     }
 }
 

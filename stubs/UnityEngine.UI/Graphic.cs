@@ -50,7 +50,7 @@ namespace UnityEngine.UI
             rectTransform.sizeDelta = new Vector2(sprite.rect.width * scale, sprite.rect.height * scale);
         }
 
-        public string Shown() => enabled && sprite != null && VisibleAlpha() > 0f ? $"image {sprite.name}" : null;
+        public string Shown() => enabled && sprite != null && VisibleAlpha() > 0f ? $"image {sprite.name}{Material.FloatValues(material?.Values)}" : null;
     }
 
     public class Text : MaskableGraphic, IShownOnScreen

@@ -56,8 +56,30 @@ namespace UnityEngine
     public class Renderer : Component
     {
         [SerializeField] bool _enabled = true;
+        bool _seen;
         public bool enabled { get => _enabled; set => _enabled = value; }
-        public bool isVisible => _enabled && gameObject.activeInHierarchy;
+        public bool isVisible => _seen;
+
+        static Renderer() => EngineLoop.AfterUpdate += SendVisibility;
+
+        /// <summary>OnBecameVisible/OnBecameInvisible when a renderer enters or leaves the main camera's view.</summary>
+        static void SendVisibility()
+        {
+            var camera = Camera.main;
+            foreach (var r in Object.FindObjectsOfType<Renderer>())
+            {
+                bool seen = r._enabled && camera != null && camera.Sees(r.transform.position);
+                if (seen == r._seen) continue;
+                r._seen = seen;
+                foreach (var mb in r.GetComponents<MonoBehaviour>()) EngineLoop.Call(mb, seen ? "OnBecameVisible" : "OnBecameInvisible");
+            }
+        }
+
+        /// <summary>Stand-in only: the property-block and material floats, as `screen` lists them.</summary>
+        protected string ShaderValues()
+        {
+            return Material.FloatValues(_block.Values) + Material.FloatValues(material?.Values);
+        }
         [field: SerializeField] public Material material { get; set; }
         public Material sharedMaterial { get => material; set => material = value; }
         public Material[] materials { get => material == null ? new Material[0] : new[] { material }; set => material = value.FirstOrDefault(); }
@@ -84,7 +106,12 @@ namespace UnityEngine
         [field: SerializeField] public SpriteDrawMode drawMode { get; set; }
         [field: SerializeField] public SpriteMaskInteraction maskInteraction { get; set; }
 
-        public string Shown() => enabled && sprite != null && color.a > 0 ? $"sprite {sprite.name}" : null;
+        public string Shown()
+        {
+            if (!enabled || sprite == null || color.a <= 0) return null;
+            var mask = maskInteraction == SpriteMaskInteraction.None ? "" : $" {maskInteraction}";
+            return $"sprite {sprite.name}{(color.a < 1 ? $" alpha {color.a:0.##}" : "")}{mask}{ShaderValues()}";
+        }
     }
 
     public class Shader : Object
@@ -92,6 +119,7 @@ namespace UnityEngine
         static readonly Dictionary<string, int> Ids = new();
         public static Shader Find(string name) => new Shader { name = name };
         public static int PropertyToID(string name) => Ids.TryGetValue(name, out var id) ? id : Ids[name] = Ids.Count + 1;
+        internal static string NameOf(int id) => Ids.FirstOrDefault(kv => kv.Value == id).Key ?? $"#{id}";
     }
 
     /// <summary>Holds the values set on it; nothing is rendered.</summary>
@@ -99,6 +127,10 @@ namespace UnityEngine
     {
         internal readonly Dictionary<int, object> Values = new();
         public Shader shader { get; set; }
+
+        /// <summary>Stand-in only: " name=value" for each float, as `screen` lists them.</summary>
+        internal static string FloatValues(Dictionary<int, object> values)
+            => values == null ? "" : string.Concat(values.Where(kv => kv.Value is float).Select(kv => $" {Shader.NameOf(kv.Key)}={(float)kv.Value:0.##}"));
         public Material(Shader shader) { this.shader = shader; }
         public Material(Material source) { shader = source.shader; foreach (var kv in source.Values) Values[kv.Key] = kv.Value; name = source.name; }
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
@@ -170,6 +202,12 @@ namespace UnityEngine
             var c = transform.position;
             float h = orthographicSize * 2f, w = h * aspect;
             return new Vector3(c.x - w / 2f + s.x / Screen.width * w, c.y - h / 2f + s.y / Screen.height * h, c.z + s.z);
+        }
+
+        internal bool Sees(Vector3 p)
+        {
+            var v = WorldToViewportPoint(p);
+            return v.x >= 0 && v.x <= 1 && v.y >= 0 && v.y <= 1;
         }
 
         public Vector3 WorldToViewportPoint(Vector3 p)

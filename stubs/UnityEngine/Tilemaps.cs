@@ -32,8 +32,10 @@ namespace UnityEngine.Tilemaps
         public ColliderType colliderType = ColliderType.Sprite;
     }
 
-    public class Tilemap : GridLayout
+    public class Tilemap : GridLayout, IShownOnScreen
     {
+        public string Shown() => _tiles.Count > 0 && color.a > 0 ? $"tiles {_tiles.Count} alpha {color.a:0.##}" : null;
+
         readonly Dictionary<Vector3Int, TileBase> _tiles = new();
 
         [field: SerializeField] public Color color { get; set; } = Color.white;

@@ -18,6 +18,7 @@ namespace Quatabex.Tests
         {
             EngineLoop.Reset();
             InputFeed.Reset();
+            DG.Tweening.DOTween.KillAll();
             Console.SetOut(Output);
         }
 
@@ -37,6 +38,8 @@ namespace Quatabex.Tests
             Start.Program.Run(new StringReader(string.Join("\n", lines)), printed);
             return printed.ToString();
         }
+
+        protected static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
 
         protected static GameObject Make(string name, params Type[] components)
         {

@@ -12,9 +12,12 @@ namespace Quatabex.Tests
         public void Script_IsEchoedAndTheSceneShown()
         {
             BootStart();
-            var printed = RunScript("wait 1", "screen", "tap <Gamepad>/buttonSouth", "quit", "wait 1");
-            Assert.Equal(new[] { "> wait 1", "> screen", "FarCrate: sprite Crate", "> tap <Gamepad>/buttonSouth", "> quit" },
-                printed.Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0));
+            var printed = RunScript("wait 1", "screen", "tap <Gamepad>/buttonSouth", "bogus", "quit", "wait 1")
+                .Split('\n').Select(l => l.TrimEnd('\r')).ToList();
+            Assert.Equal(new[] { "> wait 1", "> screen", "> tap <Gamepad>/buttonSouth", "> bogus", "> quit" }, printed.Where(l => l.StartsWith(">")));
+            Assert.Contains("FarCrate: sprite FarCrate", printed);
+            Assert.DoesNotContain(printed, l => l.StartsWith("Hint:"));
+            Assert.Contains(printed, l => l.StartsWith("unknown command 'bogus'"));
         }
 
         [Fact]

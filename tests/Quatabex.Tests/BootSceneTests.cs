@@ -1,0 +1,238 @@
+using System.Linq;
+using Quatabex;
+using SeldeZa.Vibration;
+using TMPro;
+using UnityEngine;
+using UnityEngine.InputSystem;
+using UnityEngine.Localization;
+using UnityEngine.Localization.Settings;
+using UnityEngine.Rendering.Universal;
+using UnityEngine.Tilemaps;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Quatabex.Tests
+{
+    /// <summary>The jobs of the start's boot scene, reached as the input script reaches them.</summary>
+    public class BootSceneTests : EngineTest
+    {
+        public BootSceneTests() => BootStart();
+
+        [Fact]
+        public void ConsoleMenu_CyclesTheSixRumblePatternsAndLabelsThem()
+        {
+            RunScript("tap <Gamepad>/start");
+            var label = Find<TextMeshProUGUI>("VibrationLabel");
+            var expected = new[] { (0.2f, "1"), (0.4f, "2"), (0.7f, "3"), (0.4f, "4"), (0.7f, "5"), (1f, "0") };
+            foreach (var (motor, shown) in expected)
+            {
+                RunScript("click VibrationButton");
+                Assert.Equal(motor, Gamepad.current.lowFrequencyMotor);
+                Assert.Equal("Test Vibrations : " + shown, label.text);
+                RunScript("wait 2.5");
+            }
+            RunScript("click AchievementButton");
+            Assert.Contains("POPO test achievement", Output.ToString());
+        }
+
+        [Fact]
+        public void Logo_FollowsTheSelectedLanguage()
+        {
+            var logo = Find<SpriteRenderer>("Logo");
+            Assert.Equal("Logo_en", logo.sprite.name);
+            try
+            {
+                LocalizationSettings.SelectedLocale = Locale.CreateLocale("de");
+                Assert.Equal("Logo_de", logo.sprite.name);
+                LocalizationSettings.SelectedLocale = Locale.CreateLocale("fr");
+                Assert.Equal("Logo", logo.sprite.name);
+            }
+            finally { LocalizationSettings.SelectedLocale = LocalizationSettings.AvailableLocales.GetLocale("en"); }
+        }
+
+        [Fact]
+        public void Ware_WritesItsPixelGridAndFlashIntoTheMaterial()
+        {
+            var ware = Find<SpriteRenderer>("Ware");
+            RunScript("wait 0.1");
+            var block = new MaterialPropertyBlock();
+            ware.GetPropertyBlock(block);
+            Assert.Equal(16f, block.GetFloat("_PPU"));
+            Assert.Equal(new Vector4(16, 16, 0, 0), block.GetVector(Shader.PropertyToID("_SpriteRectPixels")));
+            ware.GetComponent<ItemPixelationBinder>().flash = 0.5f;
+            RunScript("wait 0.1");
+            ware.GetPropertyBlock(block);
+            Assert.Equal(0.5f, block.GetFloat("_Flash"));
+        }
+
+        [Fact]
+        public void ShopSign_SpriteChangeReachesTheMaterialAndRingsTheBell()
+        {
+            var printed = RunScript("click SignButton", "wait 0.1");
+            var sign = Find<SpriteRenderer>("ShopSign");
+            Assert.Equal("ShopSign_Open", sign.sprite.name);
+            Assert.Contains("[sound] event:/SFX/Environment/ShopBell", Output.ToString());
+            var block = new MaterialPropertyBlock();
+            sign.GetPropertyBlock(block);
+            Assert.Equal(16f, block.GetFloat("_SpritePPU"));
+        }
+
+        [Fact]
+        public void TunnelGroups_SwitchLightsAndMasksAtTheMouth()
+        {
+            var lamp = Find<Light2D>("TunnelLamp1");
+            var car = Find<SpriteRenderer>("TunnelCar");
+            RunScript("wait 0.1");
+            Assert.False(lamp.enabled);
+            Assert.Equal(SpriteMaskInteraction.VisibleOutsideMask, car.maskInteraction);
+            RunScript("wait 1.5");
+            Assert.True(lamp.transform.position.x < 0);
+            Assert.True(lamp.enabled);
+            Assert.Equal(SpriteMaskInteraction.None, car.maskInteraction);
+        }
+
+        [Fact]
+        public void ScanLines_GetTheRealTime()
+        {
+            RunScript("wait 1");
+            Assert.Equal(Time.realtimeSinceStartup, Start.Assets.ScanLinesMaterial.GetFloat("_RealTime"));
+            Assert.False(SteamManager.Initialized);
+        }
+
+        [Fact]
+        public void Popup_ClosesWithItsMenu()
+        {
+            var menu = GameObject.Find("ConsoleTestMenu");
+            var popup = GameObject.Find("AchievementPopup");
+            menu.SetActive(false);
+            menu.SetActive(true);
+            Assert.False(popup.activeSelf);
+        }
+
+        [Fact]
+        public void Bird_FleesAPlayerWithASoundAndIsGoneOffScreen()
+        {
+            var bird = GameObject.Find("Bird");
+            var player = Make("Player", typeof(BoxCollider2D), typeof(Rigidbody2D));
+            player.tag = "Player";
+            player.transform.position = new Vector3(3, -6, 0);
+            RunScript("wait 0.2");
+            Assert.Equal(new Vector3(3, -3, 0), bird.transform.position);
+
+            player.transform.position = new Vector3(3, -3.2f, 0);
+            RunScript("wait 0.2");
+            Assert.True(bird.GetComponent<Animator>().GetBool("Running"));
+            Assert.Contains("[sound] event:/SFX/Critters/BirdFlapping", Output.ToString());
+            Assert.True(bird.transform.position.y > -3);
+            RunScript("wait 2");
+            Assert.True(bird == null);
+        }
+
+        [Fact]
+        public void Bird_IgnoresOthersAndStaysOnScreen()
+        {
+            var bird = GameObject.Find("Bird");
+            var customer = Make("Customer", typeof(BoxCollider2D), typeof(Rigidbody2D));
+            customer.transform.position = bird.transform.position;
+            RunScript("wait 1");
+            Assert.False(bird.GetComponent<Animator>().GetBool("Running"));
+            Assert.Equal(new Vector3(3, -3, 0), bird.transform.position);
+        }
+
+        [Fact]
+        public void Flicker_FireWobblesTheRadiusAndTheTubeBlacksOut()
+        {
+            var fire = Find<Light2D>("Campfire");
+            var tube = Find<Light2D>("FluorescentTube");
+            float min = float.MaxValue, max = float.MinValue;
+            bool tubeWentDark = false, tubeCameBack = false;
+            for (int i = 0; i < 300; i++)
+            {
+                EngineLoop.Frame();
+                min = Mathf.Min(min, fire.pointLightOuterRadius);
+                max = Mathf.Max(max, fire.pointLightOuterRadius);
+                if (tube.color.a == 0) tubeWentDark = true;
+                else if (tubeWentDark) tubeCameBack = true;
+            }
+            Assert.InRange(min, 2f, 2.5f);
+            Assert.InRange(max, min + 0.05f, 2.5f);
+            Assert.True(tubeWentDark && tubeCameBack);
+            Assert.Equal(Color.white, tube.color);
+        }
+
+        [Fact]
+        public void FloatingElement_BobsAndStartsOverWhenReenabled()
+        {
+            var group = GameObject.Find("TunnelLights");
+            RunScript("wait 2");
+            Assert.Equal(-3f, group.transform.position.x, 2);
+            RunScript("wait 2");
+            Assert.Equal(3f, group.transform.position.x, 2);
+            RunScript("wait 1");
+            group.SetActive(false);
+            group.SetActive(true);
+            Assert.Equal(3f, group.transform.position.x, 3);
+        }
+
+        [Fact]
+        public void Fog_DarkensTheSeaAndSwapsTheHighlights()
+        {
+            var overlay = Find<Tilemap>("SeaOverlay");
+            var highlights = Find<Tilemap>("SeaHighlights");
+            RunScript("click FogButton", "wait 2.5");
+            Assert.Equal(230f / 255f, overlay.color.a, 3);
+            Assert.Equal(new Color(0.6f, 0.7f, 0.8f, 1f), highlights.color);
+        }
+
+        [Fact]
+        public void Sea_InstantLightFogKeepsTheHighlights()
+        {
+            var sea = Find<SeaOverlayController>("Sea");
+            sea.SetOverlayAlphaInstant(0.1f);
+            Assert.Equal(0.1f * 230f / 255f, Find<Tilemap>("SeaOverlay").color.a, 4);
+            Assert.Equal(Color.white, Find<Tilemap>("SeaHighlights").color);
+        }
+
+        [Fact]
+        public void WareMask_FollowsTheWareAndHidesWithIt()
+        {
+            var ware = GameObject.Find("Ware");
+            var mask = GameObject.Find("WareShadow");
+            ware.transform.position = new Vector3(5, 5, 0);
+            RunScript("wait 0.1");
+            Assert.Equal(new Vector3(5, 5, 0), mask.transform.position);
+            Assert.Equal("Ware", mask.GetComponent<SpriteMask>().sprite.name);
+            ware.SetActive(false);
+            RunScript("wait 0.1");
+            Assert.False(mask.activeSelf);
+        }
+
+        [Fact]
+        public void CursorAndWebsite()
+        {
+            Assert.Equal("CursorIdle", UnityEngine.Cursor.current.name);
+            RunScript("click WebsiteButton");
+            Assert.Contains("[browser] https://example.com/quatabex", Output.ToString());
+        }
+    }
+
+    public class ModalLayoutTests : EngineTest
+    {
+        [Fact]
+        public void LongText_TurnsTheWrappingLayoutOn()
+        {
+            var window = Make("Modal");
+            var fixer = window.AddComponent<Quatabex.UI.ModalWindowLayoutFixer>();
+            fixer.headerField = Make("Header").AddComponent<TextMeshProUGUI>();
+            fixer.contentField = Make("Content").AddComponent<TextMeshProUGUI>();
+            fixer.layoutElement = window.AddComponent<LayoutElement>();
+            fixer.characterWrapLimit = 10;
+            fixer.headerField.text = "Short";
+            EngineLoop.Frame();
+            Assert.False(fixer.layoutElement.enabled);
+            fixer.contentField.text = "A much longer text";
+            EngineLoop.Frame();
+            Assert.True(fixer.layoutElement.enabled);
+        }
+    }
+}
