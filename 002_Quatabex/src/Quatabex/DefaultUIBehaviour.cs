@@ -57,6 +57,7 @@ namespace Quatabex
             SingletonFindableMonobehavior<ClockAndMoneyUI>.Instance.Show();
             SingletonFindableMonobehavior<OpenGameMenuScript>.Instance.SetAcceptingInput(true);
             SingletonFindableMonobehavior<QuestObjectiveNotificationUI>.Instance.Show();
+            if (pauseTime) SingletonFindableMonobehavior<ClockManager>.Instance.Resume();
             _inputActions.Disable();
             if (tweeners.Count > 0)
             {
