@@ -7,7 +7,7 @@ using Unity.VisualScripting.FullSerializer;
 namespace Unity.VisualScripting.Generated.Aot
 {
 	[Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		[Preserve]
 		public static void Cinemachine_CinemachineExtension_op_Inequality()

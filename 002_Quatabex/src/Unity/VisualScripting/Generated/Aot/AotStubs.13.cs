@@ -9,7 +9,7 @@ using Unity.VisualScripting.FullSerializer;
 namespace Unity.VisualScripting.Generated.Aot
 {
     [UnityEngine.Scripting.Preserve]
-    public class AotStubs
+    public partial class AotStubs
     {
         [UnityEngine.Scripting.Preserve]
         public static void Unity_VisualScripting_MacroScriptableObject_op_Inequality()

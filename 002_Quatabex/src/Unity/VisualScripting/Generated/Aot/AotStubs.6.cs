@@ -12,7 +12,7 @@ using Object = UnityEngine.Object;
 namespace Unity.VisualScripting.Generated.Aot
 {
 	[Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		[Preserve]
 		public static void UnityEngine_AnchoredJoint2D_op_Equality()

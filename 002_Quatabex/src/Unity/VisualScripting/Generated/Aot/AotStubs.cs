@@ -9,7 +9,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// defaults because only the referenced types and members matter, not what the calls return.
 	/// </summary>
 	[UnityEngine.Scripting.Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// The direct == makes string's op_Equality a referenced member so it is kept. The
