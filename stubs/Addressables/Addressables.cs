@@ -1,10 +1,28 @@
 // Stand-in for Unity's Addressables and ResourceManagement packages (not available here): assets are looked up by
-// address in a registry that the start fills; every handle completes at once.
+// address in a registry that the start fills; every handle completes at once, and InstantiateAsync copies the prefab.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using UnityEngine.AddressableAssets.ResourceLocators;
 using UnityEngine.ResourceManagement.AsyncOperations;
+using UnityEngine.ResourceManagement.ResourceLocations;
+
+namespace UnityEngine.AddressableAssets.ResourceLocators
+{
+    public interface IResourceLocator
+    {
+        bool Locate(object key, Type type, out IList<IResourceLocation> locations);
+    }
+}
+
+namespace UnityEngine.ResourceManagement.ResourceLocations
+{
+    public interface IResourceLocation
+    {
+        string PrimaryKey { get; }
+    }
+}
 
 namespace UnityEngine.AddressableAssets
 {
@@ -25,7 +43,47 @@ namespace UnityEngine.AddressableAssets
             return new AsyncOperationHandle<T>(default, AsyncOperationStatus.Failed, error);
         }
 
+        /// <summary>Instantiates the prefab registered under the key (a GameObject) at once.</summary>
+        public static AsyncOperationHandle<GameObject> InstantiateAsync(object key, Vector3 position, Quaternion rotation, Transform parent = null, bool trackHandle = true)
+        {
+            if (Find(key) is GameObject prefab)
+                return new AsyncOperationHandle<GameObject>(Object.Instantiate(prefab, position, rotation, parent), AsyncOperationStatus.Succeeded, null);
+            return new AsyncOperationHandle<GameObject>(null, AsyncOperationStatus.Failed, new Exception($"InvalidKeyException: No Location found for Key={key}"));
+        }
+
+        /// <summary>The catalog: one locator over the registry.</summary>
+        public static IEnumerable<IResourceLocator> ResourceLocators { get; } = new[] { new RegistryLocator() };
+
+        sealed class RegistryLocator : IResourceLocator
+        {
+            public bool Locate(object key, Type type, out IList<IResourceLocation> locations)
+            {
+                var asset = Find(key);
+                locations = asset != null && (type == null || type.IsInstanceOfType(asset)) ? new List<IResourceLocation> { new Location(key.ToString()) } : null;
+                return locations != null;
+            }
+        }
+
+        sealed class Location : IResourceLocation
+        {
+            public Location(string key) => PrimaryKey = key;
+            public string PrimaryKey { get; }
+        }
+
         public static void Release<T>(T obj) { }
+    }
+
+    /// <summary>A serialized reference to an addressable asset, by its address.</summary>
+    [Serializable]
+    public class AssetReference
+    {
+        [SerializeField] string m_AssetGUID = "";
+
+        public AssetReference() { }
+        public AssetReference(string address) => m_AssetGUID = address;
+
+        public object RuntimeKey => m_AssetGUID;
+        public AsyncOperationHandle<T> LoadAssetAsync<T>() => Addressables.LoadAssetAsync<T>(m_AssetGUID);
         public static void Release<T>(AsyncOperationHandle<T> handle) { }
     }
 }

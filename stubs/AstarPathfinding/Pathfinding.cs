@@ -75,17 +75,6 @@ namespace Pathfinding
         public Path StartPath(Vector3 start, Vector3 end, OnPathDelegate callback)
             => StartPath(ABPath.Construct(start, end), callback);
 
-        /// <summary>For a callback whose parameter is not Pathfinding.Path (a same-named class of the caller's own):
-        /// it is called with the path when the path fits its parameter, otherwise with nothing.</summary>
-        public Path StartPath(Vector3 start, Vector3 end, Delegate callback)
-        {
-            var path = StartPath(start, end, (OnPathDelegate)null);
-            var parameters = callback?.Method.GetParameters();
-            if (parameters is { Length: 1 })
-                callback.DynamicInvoke(parameters[0].ParameterType.IsInstanceOfType(path) ? path : null);
-            return path;
-        }
-
         public Path StartPath(Path p, OnPathDelegate callback = null)
         {
             _path = p;

@@ -139,8 +139,9 @@ namespace UnityEngine.SceneManagement
 
         static void Unload(Scene scene)
         {
-            foreach (var root in scene.GetRootGameObjects()) EngineLoop.DestroyNow(root);
+            var roots = scene.GetRootGameObjects();
             Loaded.RemoveAll(s => s.handle == scene.handle);
+            foreach (var root in roots) EngineLoop.DestroyNow(root);
             if (_active == scene) _active = Loaded.FirstOrDefault();
             sceneUnloaded?.Invoke(scene);
         }

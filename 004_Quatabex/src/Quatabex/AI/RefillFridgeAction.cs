@@ -163,7 +163,7 @@ namespace Quatabex.AI
                     .GetCloseToTarget(() =>
                     {
                         return crateChosen != null ? crateChosen.gameObject : null;
-                    }, targetDistance: 1.5f, acceptableDistance: 0.5f)
+                    }, proximityThreshold: 1.5f, pathfindingRefreshDelay: 0.5f)
                     .FaceAtTarget(() =>
                     {
                         return crateChosen != null ? crateChosen.transform : null;
@@ -215,7 +215,7 @@ namespace Quatabex.AI
                 return optionInstance.Target != null && CanReachSurroundingCellsWithPathfindingOptOut.CheckAllSurrounding(optionInstance.Agent.GetPosition(), optionInstance.Target.GetPosition());
             })
             // return back to the shelf and add the item
-            .GetCloseToTarget(_fridge.gameObject, targetDistance: 1.5f, acceptableDistance: 0.5f)
+            .GetCloseToTarget(_fridge.gameObject, proximityThreshold: 1.5f, pathfindingRefreshDelay: 0.5f)
             .FaceAtTarget(_fridge.transform)
             .ReturnSuccess("return success")
             .RepeatUntilFailure("repeat until failure")

@@ -162,7 +162,7 @@ namespace Quatabex.AI
                     .GetCloseToTarget(() =>
                     {
                         return crateChosen != null ? crateChosen.gameObject : null;
-                    }, targetDistance: 1.5f, acceptableDistance: 0.5f)
+                    }, proximityThreshold: 1.5f, pathfindingRefreshDelay: 0.5f)
                     .FaceAtTarget(() =>
                     {
                         return crateChosen != null ? crateChosen.transform : null;
@@ -214,7 +214,7 @@ namespace Quatabex.AI
                 return optionInstance.Target != null && CanReachSurroundingCellsWithPathfindingOptOut.CheckAllSurrounding(optionInstance.Agent.GetPosition(), optionInstance.Target.GetPosition());
             })
             // return back to the shelf and add the item
-            .GetCloseToTarget(_shelf.gameObject, targetDistance: 1.5f, acceptableDistance: 0.5f)
+            .GetCloseToTarget(_shelf.gameObject, proximityThreshold: 1.5f, pathfindingRefreshDelay: 0.5f)
             .FaceAtTarget(_shelf.transform)
             .ReturnSuccess("return success")
             .RepeatUntilFailure("repeat until failure")

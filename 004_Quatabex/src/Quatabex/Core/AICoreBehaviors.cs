@@ -56,7 +56,7 @@ namespace Quatabex.Core
             return builder.AddNode(new PickupItemsFBT(targetItem, quantity));
         }
 
-        public static BehaviorTreeBuilder PickupItems(this BehaviorTreeBuilder builder, System.Func<EntityItem> targetGetter, int quantity)
+        public static BehaviorTreeBuilder PickupItems(this BehaviorTreeBuilder builder, System.Func<EntityItem> targetGetter, int quantity = 1)
         {
             return builder.AddNode(new PickupItemsFBT(targetGetter, quantity));
         }

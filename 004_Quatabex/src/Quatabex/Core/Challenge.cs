@@ -73,7 +73,7 @@ namespace Quatabex.Core
                 {
                     status = ChallengeStatus.Failed;
                 }
-                else if(ClockManager.Instance.GetClockHours() > 16 && Shop.Instance.ShopStatus==Shop.Status.OnLine
+                else if(ClockManager.Instance.GetClockHours() > 16 && Shop.Instance.ShopStatus==ShopStatus.Open
                         && ClockManager.Instance.DayOfWeek!=System.DayOfWeek.Sunday)
                 {
                     status = ChallengeStatus.Reached;

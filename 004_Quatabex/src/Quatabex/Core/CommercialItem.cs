@@ -9,7 +9,7 @@ namespace Quatabex.Core
     [CreateAssetMenu(menuName = "Aldetec/Core/Item")]
     public class CommercialItem : Item
     {
-        [SerializeField] private ItemType type;
+        [SerializeField] private CommercialItemType type;
         [SerializeField] private Sprite invSprite;
         [SerializeField] private MinMaxFloat customerBuyPrice;
         [SerializeField] private MinMaxFloat customerSellBackPrice;
@@ -27,7 +27,7 @@ namespace Quatabex.Core
 
         [SerializeField] private float spawnChance;
 
-        public ItemType Type => type;
+        public CommercialItemType Type => type;
 
         /// <summary>
         /// Returns the price that should be displayed to the player in inventory.
@@ -72,17 +72,17 @@ namespace Quatabex.Core
         public float SpawnChance => spawnChance;
 
 
-        public static int TypeToAngle(ItemType type)
+        public static int TypeToAngle(CommercialItemType type)
         {
             switch (type)
             {
-                case ItemType.Beverage:
+                case CommercialItemType.Drinks:
                     return 0;
-                case ItemType.SnackFood:
+                case CommercialItemType.Processed:
                     return 270;
-                case ItemType.ColdFood:
+                case CommercialItemType.AnimalProducts:
                     return 180;
-                case ItemType.DryGoods:
+                case CommercialItemType.Produce:
                     return 90;
                 default:
                     return 0;

@@ -232,7 +232,7 @@ namespace Quatabex.Core
         }
 
         // if Dynamic (already added to PersistentObjectsDB) is Destroyed, unadd Id from Dynamic objects HashSet, so next time doesn't get created
-        public AsyncOperationHandle<GameObject> InstantiateAsync(string prefabAddress, Vector3 position, Quaternion rotation, Action<GameObject> objectInitialization)
+        public AsyncOperationHandle<GameObject> InstantiateAsync(string prefabAddress, Vector3 position, Quaternion rotation, Action<GameObject> objectInitialization = null)
         {
             AsyncOperationHandle<GameObject> handler = Addressables.InstantiateAsync(prefabAddress, position, rotation, null, true);
             handler.Completed += (op) =>

@@ -12,8 +12,8 @@ namespace Quatabex.Core
         [SerializeField] private Vector3 keyOffset;
         [SerializeField] private PlayerInventoryHolder playerInventory;
 
-        private Dictionary<CommercialItem, CratePlaceable> crateStock = new(7);
-        private Dictionary<CommercialItem, ShelfPlaceable> shelfStock = new(7);
+        private Dictionary<Item, CratePlaceable> crateStock = new(7);
+        private Dictionary<Item, ShelfPlaceable> shelfStock = new(7);
 
         public override void StartTutorial()
         {

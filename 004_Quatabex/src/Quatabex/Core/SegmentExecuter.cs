@@ -221,7 +221,7 @@ namespace Quatabex.Core
             this.ClearSegment(); ;
         }
 
-        public void OnPathComplete(Path p)
+        public void OnPathComplete(Pathfinding.Path p)
         {
         }
     }

@@ -77,9 +77,9 @@ namespace Quatabex.Core
             return 0;
         }
         
-        public Item[] GetWantedItems()
+        public List<Item> GetWantedItems()
         {
-            return _dictionary.Keys.ToArray();
+            return _dictionary.Keys.ToList();
         }
         /// <summary>
         /// An empty list counts as all owned.

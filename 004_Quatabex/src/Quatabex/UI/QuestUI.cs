@@ -68,7 +68,7 @@ namespace Quatabex.UI
             _playerInputActions.UI.Up.performed += _ =>
             {
                 if (!GamepadManager.InputEnabled) { return; }
-                if (SingletonFindableMonobehavior<GamepadManager>.Instance.CurType != GamepadType.Xbox) { return; }
+                if (SingletonFindableMonobehavior<GamepadManager>.Instance.CurType != GamepadManager.GamepadType.Xbox) { return; }
                 
                 if(_selectedQuestIndex == -1){ return; }
                 
@@ -78,7 +78,7 @@ namespace Quatabex.UI
             _playerInputActions.UI.Down.performed += _ =>
             {
                 if (!GamepadManager.InputEnabled) { return; }
-                if (SingletonFindableMonobehavior<GamepadManager>.Instance.CurType != GamepadType.Xbox) { return; }
+                if (SingletonFindableMonobehavior<GamepadManager>.Instance.CurType != GamepadManager.GamepadType.Xbox) { return; }
 
                 if(_selectedQuestIndex == -1){ return; }
                 

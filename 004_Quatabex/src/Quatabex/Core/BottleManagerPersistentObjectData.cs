@@ -1,0 +1,10 @@
+using System;
+
+namespace Quatabex.Core
+{
+    [Serializable]
+    public class BottleManagerPersistentObjectData : PersistentObjectData
+    {
+        public int visitDay;
+    }
+}

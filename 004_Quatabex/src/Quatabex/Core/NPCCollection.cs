@@ -1,0 +1,10 @@
+using Quatabex.Core;
+using UnityEngine;
+
+namespace ScriptableObjectArchitecture
+{
+    [CreateAssetMenu(fileName = "NPCCollection.asset", menuName = "Quatabex/Collections/NPCs")]
+    public class NPCCollection : Collection<NPC>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Quatabex.UI
+{
+    public enum ObjectiveStatus
+    {
+        NotDiscovered,
+        InProgress,
+        Completed,
+        Cancelled
+    }
+}

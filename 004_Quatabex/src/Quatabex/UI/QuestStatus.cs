@@ -1,0 +1,10 @@
+namespace Quatabex.UI
+{
+    public enum QuestStatus
+    {
+        Undiscovered,
+        InProgress,
+        Completed,
+        Cancelled
+    }
+}
