@@ -15,7 +15,7 @@ namespace Quatabex.Start
     /// </summary>
     public static class Program
     {
-        public const string FirstScene = Scenes.Boot;
+        public const string FirstScene = Scenes.Game;
 
         public static int Main()
         {

@@ -269,6 +269,7 @@ namespace UnityEngine
             _fixedAccumulator = 0;
             Coroutine.All.Clear();
             Time.ResetClock();
+            Application.QuitRequested = false;
             SceneManagement.SceneManager.Reset();
         }
     }

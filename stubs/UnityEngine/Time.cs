@@ -2,6 +2,7 @@
 // EngineLoop's frames, not the wall clock; Debug prints to standard output.
 using System;
 using System.IO;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -60,7 +61,12 @@ namespace UnityEngine
         public static void LogError(object message) => Write("Error: ", message);
         public static void LogError(object message, Object context) => LogError(message);
         public static void LogErrorFormat(string format, params object[] args) => LogError(string.Format(format, args));
-        public static void LogException(Exception exception) => Write("Exception: ", exception);
+        public static void LogException(Exception exception)
+        {
+            var frame = new System.Diagnostics.StackTrace(exception, true).GetFrames()?.FirstOrDefault(f => f.GetFileLineNumber() > 0);
+            var at = frame == null ? "" : $" (at {Path.GetFileName(frame.GetFileName())}:{frame.GetFileLineNumber()})";
+            Write("Exception: ", $"{exception.GetType().Name}: {exception.Message}{at}");
+        }
         public static void LogException(Exception exception, Object context) => LogException(exception);
         public static void Assert(bool condition) { if (!condition) Write("Assertion failed", ""); }
         public static void Assert(bool condition, object message) { if (!condition) Write("Assertion failed: ", message); }
@@ -100,7 +106,7 @@ namespace UnityEngine
         public static bool runInBackground { get; set; }
 
         /// <summary>Set by Quit; the start stops its loop when it sees it.</summary>
-        public static bool QuitRequested { get; private set; }
+        public static bool QuitRequested { get; internal set; }
         public static event Action quitting;
 
         public static void Quit()

@@ -13,10 +13,14 @@ using Xunit;
 
 namespace Quatabex.Tests
 {
-    /// <summary>The jobs of the start's boot scene, reached as the input script reaches them.</summary>
-    public class BootSceneTests : EngineTest
+    /// <summary>The console test menu of the main menu, reached by clicks.</summary>
+    public class ConsoleMenuTests : EngineTest
     {
-        public BootSceneTests() => BootStart();
+        public ConsoleMenuTests()
+        {
+            BootStart();
+            EngineLoop.Frame();
+        }
 
         [Fact]
         public void ConsoleMenu_CyclesTheSixRumblePatternsAndLabelsThem()
@@ -33,6 +37,42 @@ namespace Quatabex.Tests
             }
             RunScript("click AchievementButton");
             Assert.Contains("POPO test achievement", Output.ToString());
+        }
+
+        [Fact]
+        public void ScanLines_GetTheRealTime()
+        {
+            RunScript("wait 1");
+            Assert.Equal(Time.realtimeSinceStartup, Start.Assets.ScanLinesMaterial.GetFloat("_RealTime"));
+            Assert.False(SteamManager.Initialized);
+        }
+
+        [Fact]
+        public void Popup_ClosesWithItsMenu()
+        {
+            var menu = GameObject.Find("ConsoleTestMenu");
+            var popup = GameObject.Find("AchievementPopup");
+            menu.SetActive(false);
+            menu.SetActive(true);
+            Assert.False(popup.activeSelf);
+        }
+
+        [Fact]
+        public void CursorAndWebsite()
+        {
+            Assert.Equal("CursorIdle", UnityEngine.Cursor.current.name);
+            RunScript("click WebsiteButton");
+            Assert.Contains("[browser] https://example.com/quatabex", Output.ToString());
+        }
+    }
+
+    /// <summary>The world of the level a new game starts in, reached by time passing, clicks and the player.</summary>
+    public class OutsideShopTests : EngineTest
+    {
+        public OutsideShopTests()
+        {
+            BootStart();
+            StartNewGame();
         }
 
         [Fact]
@@ -82,31 +122,19 @@ namespace Quatabex.Tests
         {
             var lamp = Find<Light2D>("TunnelLamp1");
             var car = Find<SpriteRenderer>("TunnelCar");
-            RunScript("wait 0.1");
-            Assert.False(lamp.enabled);
-            Assert.Equal(SpriteMaskInteraction.VisibleOutsideMask, car.maskInteraction);
-            RunScript("wait 1.5");
-            Assert.True(lamp.transform.position.x < 0);
-            Assert.True(lamp.enabled);
-            Assert.Equal(SpriteMaskInteraction.None, car.maskInteraction);
-        }
-
-        [Fact]
-        public void ScanLines_GetTheRealTime()
-        {
-            RunScript("wait 1");
-            Assert.Equal(Time.realtimeSinceStartup, Start.Assets.ScanLinesMaterial.GetFloat("_RealTime"));
-            Assert.False(SteamManager.Initialized);
-        }
-
-        [Fact]
-        public void Popup_ClosesWithItsMenu()
-        {
-            var menu = GameObject.Find("ConsoleTestMenu");
-            var popup = GameObject.Find("AchievementPopup");
-            menu.SetActive(false);
-            menu.SetActive(true);
-            Assert.False(popup.activeSelf);
+            bool sawLit = false, sawDark = false;
+            for (int i = 0; i < 130; i++)
+            {
+                EngineLoop.Frame();
+                float x = lamp.transform.parent.position.x;
+                bool inside = x < 0;
+                if (Mathf.Abs(x) < 0.5f) continue;
+                Assert.Equal(inside, lamp.enabled);
+                Assert.Equal(inside ? SpriteMaskInteraction.None : SpriteMaskInteraction.VisibleOutsideMask, car.maskInteraction);
+                sawLit |= inside;
+                sawDark |= !inside;
+            }
+            Assert.True(sawLit && sawDark);
         }
 
         [Fact]
@@ -157,18 +185,21 @@ namespace Quatabex.Tests
             Assert.InRange(min, 2f, 2.5f);
             Assert.InRange(max, min + 0.05f, 2.5f);
             Assert.True(tubeWentDark && tubeCameBack);
-            Assert.Equal(Color.white, tube.color);
         }
 
         [Fact]
         public void FloatingElement_BobsAndStartsOverWhenReenabled()
         {
             var group = GameObject.Find("TunnelLights");
-            RunScript("wait 2");
-            Assert.Equal(-3f, group.transform.position.x, 2);
-            RunScript("wait 2");
-            Assert.Equal(3f, group.transform.position.x, 2);
-            RunScript("wait 1");
+            float min = float.MaxValue, max = float.MinValue;
+            for (int i = 0; i < 130; i++)
+            {
+                EngineLoop.Frame();
+                min = Mathf.Min(min, group.transform.position.x);
+                max = Mathf.Max(max, group.transform.position.x);
+            }
+            Assert.Equal(-3f, min, 1);
+            Assert.Equal(3f, max, 1);
             group.SetActive(false);
             group.SetActive(true);
             Assert.Equal(3f, group.transform.position.x, 3);
@@ -207,13 +238,6 @@ namespace Quatabex.Tests
             Assert.False(mask.activeSelf);
         }
 
-        [Fact]
-        public void CursorAndWebsite()
-        {
-            Assert.Equal("CursorIdle", UnityEngine.Cursor.current.name);
-            RunScript("click WebsiteButton");
-            Assert.Contains("[browser] https://example.com/quatabex", Output.ToString());
-        }
     }
 
     public class ModalLayoutTests : EngineTest

@@ -1,24 +1,33 @@
 using System;
 using System.IO;
+using System.Reflection;
+using Quatabex.Core;
+using Quatabex.Utility;
 using UnityEngine;
 using UnityEngine.InputSystem;
+using UnityEngine.Localization.Settings;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Quatabex.Tests
 {
-    /// <summary>Each test starts from an empty engine, and can read what the game printed.</summary>
+    /// <summary>Each test starts from an empty engine and its own save folder, and can read what the game printed.</summary>
     public abstract class EngineTest : IDisposable
     {
         readonly TextWriter _console = Console.Out;
         protected readonly StringWriter Output = new();
+        protected readonly string SaveFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "quatabex-tests-" + Guid.NewGuid().ToString("N"));
 
         protected EngineTest()
         {
             EngineLoop.Reset();
             InputFeed.Reset();
             DG.Tweening.DOTween.KillAll();
+            GameStateManager.SetGameState(GameState.Default);
+            LocalizationSettings.SelectedLocale = LocalizationSettings.AvailableLocales.GetLocale("en");
+            SplashPlayed(true);
+            Environment.SetEnvironmentVariable("QUATABEX_DATA", SaveFolder);
             Console.SetOut(Output);
         }
 
@@ -26,7 +35,12 @@ namespace Quatabex.Tests
         {
             Console.SetOut(_console);
             EngineLoop.Reset();
+            if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
         }
+
+        /// <summary>The splash plays once a run; tests choose whether this run has seen it.</summary>
+        protected static void SplashPlayed(bool played)
+            => typeof(SplashScreenPlayer).GetField("splashPlayed", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, played);
 
         /// <summary>Boots the start (its assets, scenes and first scene) as `dotnet run --project start` does.</summary>
         protected static void BootStart() => Start.Program.Boot();
@@ -38,6 +52,18 @@ namespace Quatabex.Tests
             Start.Program.Run(new StringReader(string.Join("\n", lines)), printed);
             return printed.ToString();
         }
+
+        /// <summary>From the main menu, as a player: any key, then New Game.</summary>
+        protected string StartNewGame() => RunScript("wait 0.5", "tap <Keyboard>/space", "click NewGameButton", "wait 1");
+
+        /// <summary>Switches level as the game does (fade, unload, load, entry).</summary>
+        protected void EnterLevel(string levelPath)
+        {
+            SingletonFindableMonobehavior<LevelManager>.Instance.SwitchToLevel(levelPath);
+            EngineLoop.Run(2f);
+        }
+
+        protected static ClockManager Clock => SingletonFindableMonobehavior<ClockManager>.Instance;
 
         protected static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
 

@@ -11,20 +11,20 @@ namespace Quatabex.Tests
         [Fact]
         public void Script_IsEchoedAndTheSceneShown()
         {
+            SplashPlayed(false);
             BootStart();
-            var printed = RunScript("wait 1", "screen", "tap <Gamepad>/buttonSouth", "bogus", "quit", "wait 1")
+            var printed = RunScript("wait 2", "screen", "tap <Gamepad>/buttonSouth", "bogus", "quit", "wait 1")
                 .Split('\n').Select(l => l.TrimEnd('\r')).ToList();
-            Assert.Equal(new[] { "> wait 1", "> screen", "> tap <Gamepad>/buttonSouth", "> bogus", "> quit" }, printed.Where(l => l.StartsWith(">")));
-            Assert.Contains("FarCrate: sprite FarCrate", printed);
-            Assert.DoesNotContain(printed, l => l.StartsWith("Hint:"));
+            Assert.Equal(new[] { "> wait 2", "> screen", "> tap <Gamepad>/buttonSouth", "> bogus", "> quit" }, printed.Where(l => l.StartsWith(">")));
+            Assert.Contains("Splash/Logos/PublisherLogo: image PublisherLogo", printed);
             Assert.Contains(printed, l => l.StartsWith("unknown command 'bogus'"));
         }
 
         [Fact]
-        public void BootScene_CullsItsOffScreenCrate()
+        public void NewGame_CullsTheOffScreenCrate()
         {
             BootStart();
-            EngineLoop.Frame();
+            StartNewGame();
             Assert.False(GameObject.Find("FarCrate").GetComponent<BoxCollider2D>().enabled);
         }
     }
