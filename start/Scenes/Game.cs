@@ -242,12 +242,7 @@ namespace Quatabex.Start
             var modal = Ui("ModalWindow", hud);
             var box = Ui("ModalBox", modal.transform);
             ModalWindow window = null;
-            ClickButton ModalButton(string name, System.Action<ModalWindow> onClick)
-            {
-                var button = UiImage(name, box.transform, "Button").gameObject.AddComponent<ClickButton>();
-                button.OnClick.AddListener(() => onClick(window));
-                return button;
-            }
+            ClickButton ModalButton(string name, System.Action<ModalWindow> onClick) => UiClickButton(name, box.transform, () => onClick(window));
             var horizontal = Ui("Horizontal", box.transform);
             var vertical = Ui("Vertical", box.transform);
             var dark = UiImage("DarkBackground", modal.transform, "Dark").gameObject;

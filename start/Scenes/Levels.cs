@@ -51,6 +51,10 @@ namespace Quatabex.Start
             new GameObject("CullingManager").AddComponent<CullingManager>()
                 .SetField("contactLayerMask", (LayerMask)(-1)).SetField("callbackLayerMask", (LayerMask)(-1));
             SpriteObject("FarCrate", null, 40, 0).gameObject.AddComponent<BoxCollider2D>();
+            var signpost = SpriteObject("Signpost", null, -3, 2).gameObject;
+            signpost.AddComponent<GuidComponent>();
+            signpost.AddComponent<DefaultPersistentObject>().SetField("persistentObjectsInSceneCollection", Assets.PersistentObjects)
+                .SetField("currentLevelNameVar", Assets.CurrentLevelName);
             var switches = UiCanvas("WorldSwitches").transform;
             BuildOutsideShopWorld(switches);
         }

@@ -57,6 +57,16 @@ namespace Quatabex.Start
             return button;
         }
 
+        /// <summary>The game's own button (keyboard/gamepad navigation, OnClick) with its background image.</summary>
+        public static Quatabex.Core.ClickButton UiClickButton(string name, Transform parent, UnityAction onClick)
+        {
+            var image = UiImage(name, parent, "Button");
+            var button = image.gameObject.AddComponent<Quatabex.Core.ClickButton>();
+            button.background = image;
+            if (onClick != null) button.OnClick.AddListener(onClick);
+            return button;
+        }
+
         public static TextMeshProUGUI UiText(string name, Transform parent, string text)
         {
             var label = Ui(name, parent).AddComponent<TextMeshProUGUI>();

@@ -145,6 +145,8 @@ namespace Quatabex.Core
         public void InitializeNewGameData()
         {
             ResetData();
+            // A new game starts with no saved objects; a loaded game replaces them from its save.
+            PersistentObjectsDB.Clear();
         }
 
         public void PopulateSaveData(SaveData saveData)
