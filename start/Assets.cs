@@ -79,6 +79,16 @@ namespace Quatabex.Start
             RegisterStrings();
         }
 
+        /// <summary>A belonging and the logic prefab that applies it when received.</summary>
+        static Belonging Belonging<TLogic>(string id, string description) where TLogic : MonoBehaviour
+        {
+            var logic = EngineLoop.Asset(() => new GameObject(id + "Logic"));
+            var component = logic.AddComponent<TLogic>();
+            if (component is BLogic belongingLogic) belongingLogic.SetField("hasBelonging", Get<BoolVariable>("Has" + id));
+            return Make<Belonging>(id).SetField("stringId", id).SetField("belongingName", id).SetField("description", description)
+                .SetField("sprite", SceneKit.Art(id)).SetField("logicPrefab", logic);
+        }
+
         static QuestSetting Quest(string id, string name)
         {
             var quest = Make<QuestSetting>(id).SetField("id", id).SetField("questNameRef", new LocalizedString("Quests", id));
@@ -89,7 +99,16 @@ namespace Quatabex.Start
         static void RegisterDatabases()
         {
             Addressables.Register("SingletonSO/ItemDatabase", Make<ItemDatabase>("ItemDatabase"));
-            Addressables.Register("SingletonSO/BelongingDatabase", Make<BelongingDatabase>("BelongingDatabase"));
+            Addressables.Register("SingletonSO/BelongingDatabase", Make<BelongingDatabase>("BelongingDatabase").SetField("belongings", new List<Belonging>
+            {
+                Belonging<BLogicClock>("Clock", "A pocket clock: the time of day, always at hand."),
+                Belonging<BLogicWallet>("Wallet", "Where the day's takings go."),
+                Belonging<BLogicPockets>("Pockets", "Room for a few wares."),
+                Belonging<BLogicPlasticBag>("PlasticBag", "Carries more wares at once."),
+                Belonging<BLogicSneakers>("Sneakers", "For running errands faster."),
+                Belonging<BLogicShowInventory>("Backpack", "Shows what you carry."),
+                Belonging<BLogicPDA>("PDA", "Planner, map and reports."),
+            }));
             Addressables.Register("SingletonSO/IconDatabase", Make<IconDatabase>("IconDatabase"));
             Addressables.Register("SingletonSO/StringReferenceHelper", Make<StringReferenceHelper>("StringReferenceHelper"));
         }

@@ -190,12 +190,29 @@ namespace Quatabex.Start
             daily.SetField("transitionMessages", sleepGroup).SetField("threeDaysLaterGO", threeDays);
 
             BuildDialogue(hud);
+            BuildPanels(hud);
             BuildMenus(hud);
 
             var fade = UiImage("FadeOverlay", hud, "Black");
             fade.color = Color.black;
             var fadeGroup = fade.gameObject.AddComponent<CanvasGroup>();
             fade.gameObject.AddComponent<TransitionManager>().SetField("fadeCanvasGroup", fadeGroup);
+        }
+
+        /// <summary>Two full-screen panels the HUD opens: the notebook keeps the game running behind it hidden
+        /// (DefaultUIBehaviour), the newspaper freezes play while it is open (StopInputWhileActive).</summary>
+        static void BuildPanels(Transform hud)
+        {
+            var notebook = UiImage("Notebook", hud, "Notebook").gameObject;
+            notebook.SetActive(false);
+            notebook.AddComponent<DefaultUIBehaviour>();
+            UiText("NotebookText", notebook.transform, "Notes");
+            UiButton("NotebookButton", hud, () => notebook.SetActive(true));
+
+            var newspaper = UiImage("Newspaper", hud, "Newspaper").gameObject;
+            newspaper.SetActive(false);
+            newspaper.AddComponent<StopInputWhileActive>();
+            UiButton("NewspaperButton", hud, () => newspaper.SetActive(true));
         }
 
         /// <summary>The dialogue box and the runner that feeds it the .yarn scripts, with the game's commands.</summary>
@@ -226,11 +243,13 @@ namespace Quatabex.Start
             menus.AddComponent<OpenGameMenuScript>().SetField("pdaUnlocked", Assets.Get<BoolVariable>("PDAUnlocked"));
 
             var pause = Ui("PauseMenu", hud);
-            var settingsPanel = Ui("SettingsPanel", pause.transform);
+            var settingsPanel = Ui("SettingsPanel", hud);
             var settings = settingsPanel.AddComponent<SettingsUI>().SetField("settingsPanel", settingsPanel)
                 .SetField("languageTMP", UiText("Language", settingsPanel.transform, "English"))
                 .SetField("languageCodes", new List<string> { "en", "de" });
             UiButton("LanguageButton", settingsPanel.transform, null);
+            settingsPanel.AddComponent<CloseOnExitPress>().SetField("objectToBeClosed", settingsPanel)
+                .SetField("closeAction", UnityEngine.InputSystem.InputActionReference.Create(new PlayerInputActions().UI.Exit));
             settingsPanel.SetActive(false);
             UiText("PauseTitle", pause.transform, "Paused");
             var pauseUi = menus.AddComponent<PauseUI>().SetField("hasPDA", Assets.Get<BoolVariable>("HasPDA")).SetField("pauseUIGO", pause)
