@@ -247,14 +247,14 @@ namespace Quatabex.Start
             var settings = settingsPanel.AddComponent<SettingsUI>().SetField("settingsPanel", settingsPanel)
                 .SetField("languageTMP", UiText("Language", settingsPanel.transform, "English"))
                 .SetField("languageCodes", new List<string> { "en", "de" });
-            UiButton("LanguageButton", settingsPanel.transform, null);
+            UiButton("LanguageButton", settingsPanel.transform, settings.NextLanguage);
             settingsPanel.AddComponent<CloseOnExitPress>().SetField("objectToBeClosed", settingsPanel)
                 .SetField("closeAction", UnityEngine.InputSystem.InputActionReference.Create(new PlayerInputActions().UI.Exit));
             settingsPanel.SetActive(false);
             UiText("PauseTitle", pause.transform, "Paused");
             var pauseUi = menus.AddComponent<PauseUI>().SetField("hasPDA", Assets.Get<BoolVariable>("HasPDA")).SetField("pauseUIGO", pause)
                 .SetField("settingsUI", settings);
-            UiButton("SettingsButton", pause.transform, () => settingsPanel.SetActive(true));
+            UiButton("SettingsButton", pause.transform, settings.Open);
             UiButton("MainMenuButton", pause.transform, () => { pause.SetActive(false); SingletonFindableMonobehavior<LevelManager>.Instance.ReturnToMainMenu(); });
             pause.SetActive(false);
 

@@ -82,7 +82,7 @@ namespace Quatabex.Tests
             Assert.Equal("Logo_en", logo.sprite.name);
             try
             {
-                LocalizationSettings.SelectedLocale = Locale.CreateLocale("de");
+                Assert.Contains("HUD/SettingsPanel/Language: text \"German (de)\"", RunScript("tap <Keyboard>/escape", "click SettingsButton", "click LanguageButton", "screen"));
                 Assert.Equal("Logo_de", logo.sprite.name);
                 LocalizationSettings.SelectedLocale = Locale.CreateLocale("fr");
                 Assert.Equal("Logo", logo.sprite.name);
