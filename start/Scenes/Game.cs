@@ -44,7 +44,11 @@ namespace Quatabex.Start
             managers.AddComponent<GamepadManager>().SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"));
             managers.AddComponent<UIMenuManager>();
             managers.AddComponent<NavigationManager>();
-            managers.AddComponent<VFXManager>();
+            managers.AddComponent<VFXManager>().SetField("doorOpenER", EventReference.Find("event:/SFX/Doors/DoorOpen"))
+                .SetField("doorCloseER", EventReference.Find("event:/SFX/Doors/DoorClose")).SetField("camperDoorOpenER", EventReference.Find("event:/SFX/Doors/CamperDoorOpen"))
+                .SetField("camperDoorCloseER", EventReference.Find("event:/SFX/Doors/CamperDoorClose"))
+                .SetField("slidingDoorOpenER", EventReference.Find("event:/SFX/Doors/SlidingDoorOpen"))
+                .SetField("slidingDoorCloseER", EventReference.Find("event:/SFX/Doors/SlidingDoorClose"));
             managers.AddComponent<WeatherManager>();
             managers.AddComponent<MainCinemachineTargetGroup>();
             managers.AddComponent<LateOpeningTeleporter>().SetField("shopStatusVariable", Assets.Get<ShopStatusVariable>("ShopStatus"))
@@ -58,7 +62,9 @@ namespace Quatabex.Start
                 .SetField("itemStackBeforeUseGameEvent", Assets.Get<ItemStackUsedEventArgsGameEvent>("ItemStackBeforeUse"))
                 .SetField("itemStackUsedGameEvent", Assets.Get<ItemStackUsedEventArgsGameEvent>("ItemStackUsed"))
                 .SetField("canPickWares", Assets.Get<BoolVariable>("CanPickWares")).SetField("canPickPlaceables", Assets.Get<BoolVariable>("CanPickPlaceables"))
-                .SetField("wallsInScene", Assets.Get<WallCollection>("WallsInScene"));
+                .SetField("wallsInScene", Assets.Get<WallCollection>("WallsInScene"))
+                .SetField("pickUpItemRef", Text("PickUpItem")).SetField("pickUpRef", Text("PickUp")).SetField("placeItemRef", Text("PlaceItem"))
+                .SetField("placeRef", Text("Place")).SetField("fmodFailSoundER", EventReference.Find("event:/SFX/UI/Fail"));
             var daily = managers.AddComponent<DailyLoopHandler>().SetField("dailyLoopSettings", Assets.DailyLoop).SetField("persistenceSystem", persistence)
                 .SetField("sleepStartedEvent", Assets.Get<GameEvent>("SleepStarted")).SetField("sleepEndedEvent", Assets.Get<GameEvent>("SleepEnded"))
                 .SetField("transitionedToNewDayEvent", Assets.Get<GameEvent>("TransitionedToNewDay"))
@@ -147,10 +153,12 @@ namespace Quatabex.Start
                 .SetField("hasInventoryVar", Assets.Get<BoolVariable>("HasInventory"));
 
             var glyphs = Ui("InteractionGlyphs", hud);
+            var interact = Ui("Interact", glyphs.transform);
+            var interact1 = Ui("Interact1", glyphs.transform);
             glyphs.AddComponent<InteractionGlyphs>().SetField("canvasGroup", glyphs.AddComponent<CanvasGroup>())
-                .SetField("interactTMP", UiText("InteractText", glyphs.transform, "")).SetField("interact1TMP", UiText("Interact1Text", glyphs.transform, ""))
-                .SetField("navigateGO", Ui("Navigate", glyphs.transform)).SetField("interactGO", Ui("Interact", glyphs.transform))
-                .SetField("interact1GO", Ui("Interact1", glyphs.transform)).SetField("holdGO", Ui("Hold", glyphs.transform))
+                .SetField("interactTMP", UiText("InteractText", interact.transform, "")).SetField("interact1TMP", UiText("Interact1Text", interact1.transform, ""))
+                .SetField("navigateGO", Ui("Navigate", glyphs.transform)).SetField("interactGO", interact)
+                .SetField("interact1GO", interact1).SetField("holdGO", Ui("Hold", glyphs.transform))
                 .SetField("backGO", Ui("Back", glyphs.transform));
 
             var cleaning = Ui("Cleaning", hud);

@@ -57,6 +57,7 @@ namespace Quatabex.Start
                 .SetField("currentLevelNameVar", Assets.CurrentLevelName);
             var switches = UiCanvas("WorldSwitches").transform;
             BuildOutsideShopWorld(switches);
+            BuildOutsideShopExtras();
         }
 
         /// <summary>The player's camper, where the day starts: the bed is the wake-up entry.</summary>

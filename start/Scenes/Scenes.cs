@@ -19,6 +19,7 @@ namespace Quatabex.Start
             SceneManager.Register(OutsideShop, BuildOutsideShop);
             SceneManager.Register(PlayerCamper, BuildPlayerCamper);
             SceneManager.Register(Empty, BuildEmpty);
+            RegisterShop();
         }
     }
 }
