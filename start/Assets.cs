@@ -76,7 +76,9 @@ namespace Quatabex.Start
             AnyInput = InputActionReference.Create(anyButton);
 
             RegisterDatabases();
+            RegisterPda();
             RegisterStrings();
+            RegisterStory();
         }
 
         /// <summary>A belonging and the logic prefab that applies it when received.</summary>

@@ -200,6 +200,8 @@ namespace Quatabex.Start
             BuildDialogue(hud);
             BuildPanels(hud);
             BuildMenus(hud);
+            BuildPda(hud);
+            BuildStory(hud);
 
             var fade = UiImage("FadeOverlay", hud, "Black");
             fade.color = Color.black;

@@ -58,6 +58,8 @@ namespace Quatabex.Start
             var switches = UiCanvas("WorldSwitches").transform;
             BuildOutsideShopWorld(switches);
             BuildOutsideShopExtras();
+            BuildMailbox(switches);
+            BuildOutsideShopStory();
         }
 
         /// <summary>The player's camper, where the day starts: the bed is the wake-up entry.</summary>
@@ -66,6 +68,7 @@ namespace Quatabex.Start
             SpriteObject("Bed", null, 2, 1);
             SpriteObject("CamperFloor", null, 0, 0);
             Go("CamperDoor", null, -2, -1);
+            BuildCamperSkins();
         }
 
         /// <summary>The empty scene passed through on the way back to the main menu.</summary>

@@ -27,6 +27,7 @@ namespace Quatabex.Tests
             GameStateManager.SetGameState(GameState.Default);
             LocalizationSettings.SelectedLocale = LocalizationSettings.AvailableLocales.GetLocale("en");
             SplashPlayed(true);
+            ForgetSingletonAssets();
             Environment.SetEnvironmentVariable("QUATABEX_DATA", SaveFolder);
             Console.SetOut(Output);
         }
@@ -36,6 +37,14 @@ namespace Quatabex.Tests
             Console.SetOut(_console);
             EngineLoop.Reset();
             if (Directory.Exists(SaveFolder)) Directory.Delete(SaveFolder, true);
+        }
+
+        /// <summary>Settings and databases are loaded once a run by address; each test boots its own.</summary>
+        static void ForgetSingletonAssets()
+        {
+            foreach (var type in typeof(GlobalDataManager).Assembly.GetTypes())
+                if (type.BaseType is { IsGenericType: true } b && b.GetGenericTypeDefinition() == typeof(SingletonScriptableObject<>))
+                    b.GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
 
         /// <summary>The splash plays once a run; tests choose whether this run has seen it.</summary>

@@ -19,7 +19,6 @@ namespace Quatabex.Core
         {
             if (openOnEnable)
             {
-                gameObject.SetActive(false);
                 RequestToTriggerDialogue();
             }
         }
@@ -27,13 +26,15 @@ namespace Quatabex.Core
         private void Update()
         {
             // Waiting for the game to enter passive state.
-            if (_requestDialogueStart && GameStateManager.GameState == GameState.Passive)
+            if (_requestDialogueStart && GameStateManager.GameState == GameState.Passive && !DialogueUtils.IsDialogueRunning())
             {
                 _requestDialogueStart = false;
                 DialogueUtils.StartDialogue(program, startNode, NPC.GetNPCByName(npcName), dialogueType).onDialogueComplete.AddListener(() =>
                 {
                     InteractionSystem.Instance.SetCanInteractNextFrame();
                 });
+                // One shot: the trigger goes with its dialogue
+                if (openOnEnable) gameObject.SetActive(false);
             }
         }
 

@@ -222,7 +222,10 @@ namespace Quatabex.Core
             foreach (string belongingId in data.belongingsId ?? new List<string>())
             {
                 Belonging belonging = SingletonScriptableObject<BelongingDatabase>.Instance.GetBelonging(belongingId);
-                if (belonging) belongings.Add(belonging);
+                if (!belonging) continue;
+                belongings.Add(belonging);
+                // The owned belonging's effect (its flag, the wallet, the PDA and its apps) applies again
+                if (belonging.LogicPrefab) Instantiate(belonging.LogicPrefab);
             }
 
             // JSON reads whole numbers back as long: the game stores them as int
