@@ -73,6 +73,7 @@ namespace Quatabex.Start
             var tickTock = managers.AddComponent<StudioEventEmitter>();
             tickTock.EventReference = EventReference.Find("event:/SFX/Clock/TickTock");
             daily.SetField("tickTockFmod", tickTock);
+            BuildShopManagers(managers);
 
             new GameObject("ControllerVibration").AddComponent<ControllerVibration>()
                 .SetField("_lowFrequency", 0.2f).SetField("_medFrequency", 0.4f)
@@ -201,6 +202,7 @@ namespace Quatabex.Start
             BuildPanels(hud);
             BuildMenus(hud);
             BuildPda(hud);
+            BuildOrderManagers(hud);
             BuildStory(hud);
 
             var fade = UiImage("FadeOverlay", hud, "Black");

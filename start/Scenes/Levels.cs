@@ -57,9 +57,10 @@ namespace Quatabex.Start
                 .SetField("currentLevelNameVar", Assets.CurrentLevelName);
             var switches = UiCanvas("WorldSwitches").transform;
             BuildOutsideShopWorld(switches);
-            BuildOutsideShopExtras();
             BuildMailbox(switches);
+            BuildOutsideShopExtras();
             BuildOutsideShopStory();
+            BuildOutsideShopTown();
         }
 
         /// <summary>The player's camper, where the day starts: the bed is the wake-up entry.</summary>
@@ -69,6 +70,7 @@ namespace Quatabex.Start
             SpriteObject("CamperFloor", null, 0, 0);
             Go("CamperDoor", null, -2, -1);
             BuildCamperSkins();
+            BuildCamperExit();
         }
 
         /// <summary>The empty scene passed through on the way back to the main menu.</summary>

@@ -20,6 +20,7 @@ namespace Quatabex.Start
             SceneManager.Register(PlayerCamper, BuildPlayerCamper);
             SceneManager.Register(Empty, BuildEmpty);
             RegisterShop();
+            RegisterCheckout();
         }
     }
 }

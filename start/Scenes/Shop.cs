@@ -21,6 +21,7 @@ namespace Quatabex.Start
         static void RegisterShop()
         {
             Assets.RegisterShop();
+            Assets.RegisterOrders();
             SceneManager.Register(ShopSmall, BuildShopSmall);
         }
 
@@ -67,6 +68,8 @@ namespace Quatabex.Start
             var zone = Go("MouseHintZone", null, 0, 1.5f);
             zone.AddComponent<ControllerTrigger>().SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"))
                 .SetField("keyboardTrigger", Trigger(zone, new Vector2(4f, 1f)));
+            BuildShopBusiness();
+            BuildShopOrders();
         }
 
         /// <summary>What the shop adds outside: the shop door and its hint, bottle spots, and the things that come and go

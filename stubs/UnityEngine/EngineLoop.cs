@@ -133,7 +133,17 @@ namespace UnityEngine
             switch (obj)
             {
                 case GameObject go:
-                    foreach (var g in go.SelfAndDescendants().Reverse().ToArray())
+                {
+                    var gos = go.SelfAndDescendants().Reverse().ToArray();
+                    // As Unity does, the whole hierarchy is disabled before any of it is destroyed: a component's
+                    // OnDisable still sees its siblings (a persistent object saving the state of the one next to it).
+                    foreach (var mb in gos.SelectMany(g => g.ComponentList.OfType<MonoBehaviour>()).ToArray())
+                    {
+                        if (mb.destroyed) continue;
+                        foreach (var co in mb.Coroutines.ToArray()) co.Stop();
+                        Sleep(mb);
+                    }
+                    foreach (var g in gos)
                     {
                         foreach (var c in g.ComponentList.ToArray()) DestroyComponent(c);
                         g.destroyed = true;
@@ -141,6 +151,7 @@ namespace UnityEngine
                     }
                     go.transform.parent?.Children.Remove(go.transform);
                     break;
+                }
                 case Transform t:
                     DestroyNow(t.gameObject);
                     break;

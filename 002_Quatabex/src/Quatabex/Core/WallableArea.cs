@@ -6,8 +6,8 @@ using UnityEngine;
 namespace Quatabex.Core
 {
     /// <summary>
-    /// A part of a wall where wallables (posters...) can hang. It shows or hides the wallables on it with its wall, and
-    /// fades a preview of itself in while the player can place a wallable.
+    /// A part of a wall where wallables (posters...) can hang. It takes none while its wall is hidden, and fades a
+    /// preview of itself in while the player can place a wallable.
     /// </summary>
     public class WallableArea : MonoBehaviour
     {
@@ -103,8 +103,6 @@ namespace Quatabex.Core
             if (wallable && !_wallables.Contains(wallable))
             {
                 _wallables.Add(wallable);
-                if (WallablesHidden)
-                    wallable.gameObject.SetActive(false);
             }
         }
 
@@ -113,16 +111,18 @@ namespace Quatabex.Core
             _wallables.Remove(wallable);
         }
 
+        /// <summary>Takes wallables again: its wall is shown.</summary>
         public void ShowWallables()
         {
             WallablesHidden = false;
-            SetWallablesActive(true);
         }
 
+        /// <summary>Takes no wallable while its wall is hidden (the player is behind it). What hangs on it stays: it
+        /// goes with the wall's own look, and the wall trigger shows the area again only for a player holding a
+        /// wallable.</summary>
         public void HideWallables()
         {
             WallablesHidden = true;
-            SetWallablesActive(false);
         }
 
         /// <summary>Fades the placement preview of this area in or out.</summary>
@@ -137,15 +137,6 @@ namespace Quatabex.Core
                 {
                     _fadeTweens.Add(sr.DOFade(target, fadeDuration));
                 }
-            }
-        }
-
-        private void SetWallablesActive(bool active)
-        {
-            _wallables.RemoveAll(w => !w);
-            foreach (var wallable in _wallables)
-            {
-                wallable.gameObject.SetActive(active);
             }
         }
 

@@ -225,7 +225,8 @@ namespace Quatabex.AI
                     // Check2: Do we still have the items in our inventory?
                     .Condition("Employee has 1 item?", () =>
                     {
-                        if (employee.InventoryHolder.Inventory.GetItemCount(itemStack.Item) > 0)
+                        // The trip's stack of five is used up: the rest stays in hand for the next trip, not lost.
+                        if (employee.InventoryHolder.Inventory.GetItemCount(itemStack.Item) > 0 && itemStack.Quantity > 0)
                         {
                             return true;
                         }

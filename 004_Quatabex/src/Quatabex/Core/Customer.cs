@@ -68,10 +68,6 @@ namespace Quatabex.Core
         public Vector2 hesitancy = new Vector2(0.3f, 1f);
 
         [Header("Shopping")]
-        [Tooltip("Number of different wares (min, max) on a random shopping list.")]
-        [SerializeField] private Vector2Int shoppingListSize = new Vector2Int(1, 3);
-        [Tooltip("Quantity (min, max) wanted of each ware of a random shopping list.")]
-        [SerializeField] private Vector2Int quantityPerItem = new Vector2Int(1, 2);
         [SerializeField] private List<CustomShoppingList> customShoppingLists = new List<CustomShoppingList>();
         [Tooltip("How close to a shelf the customer stands to take wares.")]
         [SerializeField] private float shelfProximity = 1.2f;
@@ -144,29 +140,12 @@ namespace Quatabex.Core
 
         #region Shopping lists
 
-        /// <summary>A random list among the wares the shop sells.</summary>
+        /// <summary>A random list among the wares the shop sells (longer the more wares it has; vendor posters add their
+        /// wares).</summary>
         public void PopulateShoppingList()
         {
             _shoppingList.Clear();
-
-            List<Item> candidates = new List<Item>();
-            if (GlobalDataManager.Instance && ItemDatabase.Instance)
-            {
-                foreach (string itemId in GlobalDataManager.Instance.AvailableItemsId)
-                {
-                    Item item = ItemDatabase.Instance.GetItem(itemId);
-                    if (item is CommercialItem && item.AvailableOnShoppingLists)
-                    {
-                        candidates.Add(item);
-                    }
-                }
-            }
-
-            int count = Mathf.Min(candidates.Count, Random.Range(shoppingListSize.x, shoppingListSize.y + 1));
-            foreach (Item item in candidates.OrderBy(_ => Random.value).Take(count))
-            {
-                _shoppingList.AddWantedItem(item, Mathf.Max(1, Random.Range(quantityPerItem.x, quantityPerItem.y + 1)));
-            }
+            ShoppingListGenerator.Populate(_shoppingList);
         }
 
         /// <summary>One of the customer's predefined lists; a random list if there is no such list.</summary>

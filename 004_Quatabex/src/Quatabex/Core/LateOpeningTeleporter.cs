@@ -54,9 +54,10 @@ namespace Quatabex.Core
                 return;
             }
 
-            // The first opening time of the day; none means the shop doesn't open today
+            // The first opening time of the day; none means the shop doesn't open today. Once the opening hours are
+            // over there is nothing left to be late for.
             ShopOpeningTimeEntry opening = shopSettings.GetNextOpeningTimeEntry(clock.DayOfWeek, 0, 0);
-            if (opening == null)
+            if (opening == null || !shopSettings.CanBeOpen(clock.DayOfWeek, clock.GetClockHours(), clock.GetClockMinutes(), out _))
             {
                 return;
             }

@@ -29,6 +29,8 @@ namespace Quatabex.Core
         [Header("Asset References")]
         [Tooltip("Shared with the persistence system and the map: the name of the current level.")]
         [SerializeField] private StringVariable currentLevelNameVar;
+        [Tooltip("Brings back the objects spawned at runtime in a level (crates, placed placeables...) when it loads.")]
+        [SerializeField] private PersistenceSystem persistenceSystem;
 
         private bool _switching;
 
@@ -120,6 +122,10 @@ namespace Quatabex.Core
                 else
                 {
                     SceneManager.SetActiveScene(scene);
+                    if (persistenceSystem)
+                    {
+                        persistenceSystem.ReInstantiateDynamicObjects(levelName);
+                    }
                     PlacePlayerAtEntry(scene, entryName);
                 }
             }

@@ -185,6 +185,9 @@ namespace Quatabex.Core
             PersistentObjectData data = CreateData();
             PopulateData(data);
             PersistentObjectsDB.SetPersistentData(Guid, data);
+            // Its state is now the saved one: a freshly spawned object must not load back what it saved before it was
+            // set up (a decayed poster's day, a challenge's order).
+            _loadAttempted = true;
         }
     }
 }

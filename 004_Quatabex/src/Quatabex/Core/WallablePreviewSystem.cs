@@ -13,6 +13,8 @@ namespace Quatabex.Core
     {
         [Header("References")]
         [SerializeField] private WallableAreaCollection wallableAreasInScene;
+        [Tooltip("The walls of the scene: an area is usable again once they are shown.")]
+        [SerializeField] private WallCollection wallsInScene;
 
         public bool isShowing;
 
@@ -28,6 +30,18 @@ namespace Quatabex.Core
         private void Update()
         {
             bool shouldShow = _forcedByCommand || PlayerHoldsWallable();
+            if (shouldShow && WallsShown())
+            {
+                // The wall trigger gives the areas back only to a player walking out with a wallable in hand.
+                foreach (var area in Areas())
+                {
+                    if (area.WallablesHidden)
+                    {
+                        area.ShowWallables();
+                        isShowing = false;
+                    }
+                }
+            }
             if (shouldShow != isShowing)
             {
                 Apply(shouldShow);
@@ -54,6 +68,18 @@ namespace Quatabex.Core
                 : new List<WallableArea>(FindObjectsOfType<WallableArea>());
             areas.RemoveAll(a => !a);
             return areas;
+        }
+
+        private bool WallsShown()
+        {
+            if (!wallsInScene)
+                return false;
+            foreach (var wall in wallsInScene)
+            {
+                if (wall && wall.isHidden)
+                    return false;
+            }
+            return true;
         }
 
         private static bool PlayerHoldsWallable()

@@ -12,7 +12,7 @@ namespace Quatabex.UI
     /// <summary>
     /// The benefits webshop of the challenge program: offers bought with the discounty points earned from
     /// challenges. Choosing an offer asks for confirmation (see <see cref="WebshopConfirmationPage"/>); bought
-    /// items are delivered to the player.
+    /// items are delivered to the player, bought posters are unlocked for printing.
     /// </summary>
     public class DiscountyWebshopUI : MonoBehaviour
     {
@@ -106,6 +106,15 @@ namespace Quatabex.UI
                 return false;
             }
             discountyPoints.Value -= offer.pointCost;
+
+            if (offer.item is WallableItem poster)
+            {
+                // A poster is not sent: it is unlocked at the printer.
+                GlobalDataManager.Instance.PostersUnlocked[poster.StringId] = true;
+                RuntimeManager.PlayOneShot(purchaseSoundER);
+                UpdateUI();
+                return true;
+            }
 
             var delivery = SingletonFindableMonobehavior<DeliveryManager>.Instance;
             if (delivery)
