@@ -158,6 +158,27 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void TwoCustomers_StopToChat_ThenGoOnShopping()
+        {
+            OpenShop();
+            var otto = Shop.SpawnCustomerInShop(Assets.CustomerAddress + "Otto").SetField("chatChance", 1f).SetField("impulseBuyChance", 0f);
+            var bruno = Shop.SpawnCustomerInShop(Assets.CustomerAddress + "Bruno").SetField("chatChance", 0f).SetField("impulseBuyChance", 0f);
+            foreach (var customer in new[] { otto, bruno })
+            {
+                customer.ShoppingList.Clear();
+                customer.ShoppingList.AddWantedItem(Assets.Apples, 1);
+            }
+            var shown = RunScript("wait 1", "screen");
+            Assert.Same(bruno, otto.interactionTarget);
+            Assert.Same(otto, bruno.interactionTarget);
+            Assert.Contains("Otto(Clone)/OttoLogic/ThoughtBubble/Bubble/ChatIcon(Clone): sprite ChatIcon", shown);
+            RunScript("wait 8");
+            Assert.Null(otto.interactionTarget);
+            Assert.Equal(1, otto.InventoryHolder.Inventory.GetItemCount(Assets.Apples));
+            Assert.Equal(1, bruno.InventoryHolder.Inventory.GetItemCount(Assets.Apples));
+        }
+
+        [Fact]
         public void Register_PricesEachWareOnTheCalculator_TheCustomerPays_AndTheMoneyCounts()
         {
             OpenShop();
@@ -316,13 +337,15 @@ namespace Quatabex.Tests
         }
 
         [Theory]
-        [InlineData(Shop.SpawnRateType.Slow, 30f, 45f)]
-        [InlineData(Shop.SpawnRateType.Fast, 1f, 2f)]
-        public void SpawnDelay_FollowsTheSpawnRate_SlowerOnTheFirstDays_AndIsAtLeastTwoSeconds(Shop.SpawnRateType rate, float delay, float expected)
+        [InlineData(Shop.SpawnRateType.Slow, 30f, 0f, 45f)]
+        [InlineData(Shop.SpawnRateType.Slow, 30f, 0.2f, 36f)]
+        [InlineData(Shop.SpawnRateType.Fast, 1f, 0f, 2f)]
+        public void SpawnDelay_FollowsTheSpawnRate_SlowerOnTheFirstDays_FasterWithPosters_AndIsAtLeastTwoSeconds(Shop.SpawnRateType rate, float delay, float poster, float expected)
         {
             var spawns = Assets.CustomerSpawns;
             spawns.minDelaySlow = spawns.maxDelaySlow = spawns.minDelayFast = spawns.maxDelayFast = delay;
             MondayInTheShop(9);
+            if (poster > 0) PosterManager.Instance.RegisterPoster(new SpawnRateEffect("p1", "Discounts", 9, poster));
             Clock.dayCount = 0;
             Shop.spawnRateType = rate;
             Shop.RequestStatusChange(ShopStatus.Open);

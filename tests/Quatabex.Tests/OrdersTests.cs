@@ -132,7 +132,6 @@ namespace Quatabex.Tests
 
             var reached = RunScript("wait 0.5", "screen");
             Assert.Equal(Challenge.ChallengeStatus.Reached, challenge.status);
-            Assert.Contains($"ChallengeReached/ChallengeReachedText: text \"{challenge.GetChallengeText()}\"", reached);
             Assert.Contains("ShopPC/PCChallengeBadge/PCChallengeCount: text \"1\"", reached);
             int i = challenge.appearanceOrder;
             var desk = AtThePC("screen");

@@ -17,6 +17,7 @@ namespace Quatabex.Core
     {
         public const char EntrySeparator = '@';
         public const string NoEntry = "NO_ENTRY";
+        public const string CamperLevel = "PlayerCamper";
 
         [Header("Settings")]
         [Tooltip("The level loaded when the game starts. Empty: none.")]
@@ -103,6 +104,7 @@ namespace Quatabex.Core
             }
             else
             {
+                string previousLevel = CurrentLevelName;
                 yield return UnloadCurrentLevelCoroutine();
 
                 // Known before the level wakes up, so its objects can read where they are
@@ -127,6 +129,14 @@ namespace Quatabex.Core
                         persistenceSystem.ReInstantiateDynamicObjects(levelName);
                     }
                     PlacePlayerAtEntry(scene, entryName);
+
+                    // The clock stands still in the camper (ClockManager.SetTimeMultiplier): stepping out of it sets
+                    // the day's time running again.
+                    var clock = SingletonFindableMonobehavior<ClockManager>.Instance;
+                    if (previousLevel == CamperLevel && levelName != mainMenuLevel && levelName != emptyLevel && clock)
+                    {
+                        clock.Resume();
+                    }
                 }
             }
 

@@ -61,7 +61,7 @@ namespace Quatabex.Core
                     order.Batches.Add(new OrderManager.Batch(item, batch.quantity));
                 }
             }
-            //_truck.AddOrder(order);
+            _truck.AddOrder(order);
         }
     }
 }
