@@ -19,15 +19,13 @@ namespace Quatabex.Start
         /// <summary>The customers, opening hours and checkout assets; after RegisterShop, whose wares they use.</summary>
         static void RegisterCheckout() => Assets.RegisterCheckout();
 
-        /// <summary>What the game scene's managers need of the shop: the opening hours (the late-opening warning), the wares
-        /// a new game starts with, and the posters' effects on the customers.</summary>
+        /// <summary>What the game scene's managers need of the shop: the opening hours (the late-opening warning) and the
+        /// wares a new game starts with. (The posters' effects on the customers come from the PosterManager that
+        /// BuildOrderManagers adds.)</summary>
         static void BuildShopManagers(GameObject managers)
         {
             managers.GetComponent<LateOpeningTeleporter>().SetField("shopSettings", Assets.ShopHours);
             managers.GetComponent<GlobalDataManager>().SetField("startingWaresId", new List<string> { "Apples", "Milk", "Soda" });
-            if (!Object.FindObjectOfType<PosterManager>())
-                managers.AddComponent<PosterManager>().SetField("posterEffects", Assets.Get<PosterCollection>("PosterEffects"))
-                    .SetField("transitionedToNewDayEvent", Assets.Get<GameEvent>("TransitionedToNewDay"));
         }
 
         /// <summary>The shop's business in its level: the door sign that opens it, the light over the door while it is
@@ -37,7 +35,7 @@ namespace Quatabex.Start
         {
             var status = Assets.Get<ShopStatusVariable>("ShopStatus");
             var scanner = Assets.Get<IntVariable>("ScannerUpgrade");
-            // Listening before the shop sets its status at wake-up: lit only while the shop is open.
+            // Built before the shop, so it listens when the shop's Awake sets the status: lit only while the shop is open.
             SpriteObject("OpenLight", null, 0, -4.9f).gameObject.AddComponent<ShopLevelExit>().SetField("shopStatusVar", status);
 
             var signGo = Interactive("DoorSign", null, 1.4f, -4.2f, new Vector2(0.8f, 0.8f), out var signGfx);

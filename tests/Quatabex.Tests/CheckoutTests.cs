@@ -47,7 +47,7 @@ namespace Quatabex.Tests
             EngineLoop.Run(0.5f);
         }
 
-        /// <summary>Monday (day 1) at the given time, in the shop, its shelf and fridge stocked.</summary>
+        /// <summary>Monday (day 1) at the given time.</summary>
         static void Monday(int hours, int minutes = 0)
         {
             Clock.dayCount = 1;
@@ -61,6 +61,7 @@ namespace Quatabex.Tests
             Clock.SetTime(hours, minutes);
         }
 
+        /// <summary>Monday in the shop, its shelf stocked with apples and its fridge with milk.</summary>
         void MondayInTheShop(int hours, int minutes = 0)
         {
             Monday(hours, minutes);
@@ -90,6 +91,7 @@ namespace Quatabex.Tests
             return customer;
         }
 
+        /// <summary>Stands behind the counter, points at the register and uses it, then goes on.</summary>
         string AtTheRegister(params string[] then)
         {
             Player.position = new Vector3(-7.2f, -2.2f, 0);
@@ -259,7 +261,7 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void Car_StopsForThePlayerOnTheRoad_HonksAndDrivesOn()
+        public void Car_StopsForThePlayerOnTheRoad_HonksJamsAndDrivesOn()
         {
             Sunday(9);
             EnterLevel(Scenes.OutsideShop + "@Demo");
@@ -271,6 +273,9 @@ namespace Quatabex.Tests
             RunScript("wait 1");
             Assert.Equal(stopped, car.position.x);
             Assert.Contains("[sound] event:/SFX/Cars/Horn", Output.ToString());
+            Clock.SetTime(10, 30);
+            RunScript("wait 0.1");
+            Assert.Contains("[Achievement] unlocked: jam", Output.ToString());
             Player.position = new Vector3(-1, -2, 0);
             var xs = Enumerable.Range(0, 10).Select(_ => { RunScript("wait 0.5"); return car.position.x; }).ToList();
             Assert.True(xs.Min() < -6);
@@ -278,11 +283,14 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void Elmer_WalksToHisBenchInTheMorning_AndLeavesAtTen()
+        public void Morning_OutOfTheCamper_ElmerWalksToHisBench_AndLeavesAtTen()
         {
             Sunday(7, 10);
             EnterLevel(Scenes.PlayerCamper + "@Bed");
-            EnterLevel(Scenes.OutsideShop + "@Camper");
+            Clock.Pause();
+            RunScript("press <Keyboard>/a", "wait 0.8", "release <Keyboard>/a", "press <Keyboard>/s", "wait 0.8", "release <Keyboard>/s", "wait 2");
+            Assert.Equal(Scenes.OutsideShop, LevelManager.Instance.CurrentLevelName);
+            Assert.False(Clock.IsPaused);
             var elmer = GameObject.Find("Elmer").transform;
             Assert.Contains("Elmer/ElmerSprite: sprite ElmerSprite", RunScript("screen"));
             RunScript("wait 6");
