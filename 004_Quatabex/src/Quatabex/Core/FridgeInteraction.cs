@@ -1,5 +1,4 @@
 using Quatabex.UI;
-using Quatabex.Utility;
 using UnityEngine;
 
 namespace Quatabex.Core
@@ -8,12 +7,10 @@ namespace Quatabex.Core
     /// Lets the player put the selected cooled wares into a fridge, and shows the fridge's description while it
     /// is pointed at. Taking wares out goes through the fridge's pick-up (see <see cref="Fridge"/>).
     /// </summary>
-    public class FridgeInteraction : CommonInteractable
+    public class FridgeInteraction : ContainerInteraction
     {
         [Header("References")]
         [SerializeField] private Fridge fridge;
-
-        private int _descriptionDisplayId = -1;
 
         public Fridge Fridge
         {
@@ -27,54 +24,8 @@ namespace Quatabex.Core
             }
         }
 
-        public override InteractionResult OnInteracted(ItemStack selectedItemStack, Vector2 worldPosition)
-        {
-            if (!Fridge)
-            {
-                return InteractionResult.Fail;
-            }
-            var result = Fridge.AddToFridgeFromPlayerInventory();
-            var panel = SingletonFindableMonobehavior<DescriptionPanel>.Instance;
-            if (panel)
-            {
-                panel.DataChanged();
-            }
-            return result;
-        }
-
-        public override void OnFocusEnter(ItemStack selectedItemStack, Vector2 worldPosition)
-        {
-            ShowDescription();
-        }
-
-        public override void OnFocusStay(ItemStack selectedItemStack, Vector2 worldPosition)
-        {
-            base.OnFocusStay(selectedItemStack, worldPosition);
-            ShowDescription();
-        }
-
-        public override void OnFocusExit(ItemStack selectedItemStack, Vector2 worldPosition)
-        {
-            base.OnFocusExit(selectedItemStack, worldPosition);
-            var panel = SingletonFindableMonobehavior<DescriptionPanel>.Instance;
-            if (panel && _descriptionDisplayId >= 0)
-            {
-                panel.StopDisplay(_descriptionDisplayId);
-            }
-            _descriptionDisplayId = -1;
-        }
-
-        private void ShowDescription()
-        {
-            var panel = SingletonFindableMonobehavior<DescriptionPanel>.Instance;
-            if (!panel || !Fridge)
-            {
-                return;
-            }
-            if (_descriptionDisplayId < 0 || !panel.RefreshDisplay(_descriptionDisplayId))
-            {
-                _descriptionDisplayId = panel.Display(Fridge, DescriptionPanel.LifetimeDuration);
-            }
-        }
+        protected override bool HasContainer => Fridge;
+        protected override InteractionResult AddFromPlayerInventory() => Fridge.AddToFridgeFromPlayerInventory();
+        protected override int Display(DescriptionPanel panel) => panel.Display(Fridge, DescriptionPanel.LifetimeDuration);
     }
 }
