@@ -88,6 +88,51 @@ Fisher: Anything else?
 ===
 ";
 
+        /// <summary>Grace's first talk in the shop: the first delivery's tutorials.</summary>
+        public const string GraceDeliveryYarn = @"title: Start
+---
+Grace: Welcome to your shop! I ordered your first wares, the truck is backing up behind the storeroom.
+Grace: Carry the crates out of it, then the shelf it brings, and put some apples on a shelf.
+<<tutorial_start crates>>
+===
+";
+
+        /// <summary>Grace's talk once the apples are on a shelf: the next deliveries are the player's to order.</summary>
+        public const string GraceOrdersYarn = @"title: Start
+---
+Grace: Well stocked! From now on you order your wares on the office computer, and the truck brings them.
+<<tutorial_start waitdelivery>>
+<<tutorial_start emptytruckdelivery>>
+===
+";
+
+        public const string GraceSmallTalkYarn = @"title: Start
+---
+Grace: Keep the shelves full and the customers happy.
+===
+";
+
+        /// <summary>Offered after each conversation with Grace.</summary>
+        public const string GraceMenuYarn = @"title: Start
+---
+Grace: I'll be in the back room if you need me.
+===
+";
+
+        /// <summary>The driver's words when the tutorial truck opens.</summary>
+        public const string GuyDeliveryYarn = @"title: Start
+---
+Guy: Delivery! Take it all out, I'll wait.
+===
+";
+
+        /// <summary>The global blackboard key set once the first delivery's wares are on a shelf.</summary>
+        public const string ShopRestockedKey = "ShopRestocked";
+
+        public static NPCSettings Grace { get; private set; }
+        public static DialogueSettings GraceDialogue { get; private set; }
+        public static NPCSettings Guy { get; private set; }
+        public static YarnProgram GuyDelivery { get; private set; }
         public static NPCSettings PlayerSpeaker { get; private set; }
         public static NPCSettings Fisher { get; private set; }
         public static DialogueSettings FisherDialogue { get; private set; }
@@ -111,6 +156,25 @@ Fisher: Anything else?
             FisherDialogue = Make<DialogueSettings>("FisherDialogue");
             FisherDialogue.dialogueOptions = new List<DialogueOption> { cannery, smallTalk };
             FisherDialogue.menuProgram = YarnProgram.FromText("FisherMenu", FisherMenuYarn);
+
+            Grace = Speaker("Grace", Voice.Grace);
+            Guy = Speaker("Guy", Voice.Guy);
+            GuyDelivery = YarnProgram.FromText("GuyDelivery", GuyDeliveryYarn);
+            GraceDialogue = Make<DialogueSettings>("GraceDialogue");
+            GraceDialogue.dialogueOptions = new List<DialogueOption>
+            {
+                new() { yarnProgram = YarnProgram.FromText("GraceDelivery", GraceDeliveryYarn), priority = 2, maxPlayCount = 1, allowFurtherNonFallback = true },
+                new()
+                {
+                    yarnProgram = YarnProgram.FromText("GraceOrders", GraceOrdersYarn), priority = 1, maxPlayCount = 1,
+                    conditions = new DialogueConditionSet
+                    {
+                        conditions = { new DialogueCondition { variablePath = "$" + ShopRestockedKey, comparison = DialogueConditionComparison.IsDefined } },
+                    },
+                },
+                new DialogueOption { yarnProgram = YarnProgram.FromText("GraceSmallTalk", GraceSmallTalkYarn) }.SetField("isFallback", true),
+            };
+            GraceDialogue.menuProgram = YarnProgram.FromText("GraceMenu", GraceMenuYarn);
 
             ((List<QuestSetting>)Quests.GetField("quests")).AddRange(new[]
             {

@@ -34,6 +34,8 @@ namespace Quatabex.Start
                 .SetField("bottleSpawnLvlVar", Assets.Get<IntVariable>("BottleSpawnLevel"))
                 .SetField("dayBottlesUnlockedVar", Assets.Get<IntVariable>("DayBottlesUnlocked"));
             managers.AddComponent<PersistenceRunner>().SetField("persistenceSystem", persistence);
+            managers.AddComponent<SingletonScriptableObjectKeeper>().scriptableObjects = new ScriptableObject[]
+                { SingletonScriptableObject<ItemDatabase>.Instance, SingletonScriptableObject<BelongingDatabase>.Instance, SingletonScriptableObject<IconDatabase>.Instance };
             managers.AddComponent<ClockManager>().SetField("persistenceSystem", persistence)
                 .SetField("timeOfDaySettings", Assets.TimeOfDay).SetField("stateOfDaySettings", Assets.StateOfDay)
                 .SetField("mondayRef", Text("Monday")).SetField("tuesdayRef", Text("Tuesday")).SetField("wednesdayRef", Text("Wednesday"))
@@ -212,19 +214,21 @@ namespace Quatabex.Start
         }
 
         /// <summary>Two full-screen panels the HUD opens: the notebook keeps the game running behind it hidden
-        /// (DefaultUIBehaviour), the newspaper freezes play while it is open (StopInputWhileActive).</summary>
+        /// (DefaultUIBehaviour), the newspaper freezes play while it is open (StopInputWhileActive) and hides the two
+        /// HUD buttons (ToggleOtherGameObjects).</summary>
         static void BuildPanels(Transform hud)
         {
             var notebook = UiImage("Notebook", hud, "Notebook").gameObject;
             notebook.SetActive(false);
             notebook.AddComponent<DefaultUIBehaviour>();
             UiText("NotebookText", notebook.transform, "Notes");
-            UiButton("NotebookButton", hud, () => notebook.SetActive(true));
+            var notebookButton = UiButton("NotebookButton", hud, () => notebook.SetActive(true));
 
             var newspaper = UiImage("Newspaper", hud, "Newspaper").gameObject;
             newspaper.SetActive(false);
             newspaper.AddComponent<StopInputWhileActive>();
-            UiButton("NewspaperButton", hud, () => newspaper.SetActive(true));
+            var newspaperButton = UiButton("NewspaperButton", hud, () => newspaper.SetActive(true));
+            newspaper.AddComponent<ToggleOtherGameObjects>().SetField("gameObjects", new[] { notebookButton.gameObject, newspaperButton.gameObject });
         }
 
         /// <summary>The dialogue box and the runner that feeds it the .yarn scripts, with the game's commands.</summary>
@@ -277,9 +281,13 @@ namespace Quatabex.Start
             var horizontal = Ui("Horizontal", box.transform);
             var vertical = Ui("Vertical", box.transform);
             var dark = UiImage("DarkBackground", modal.transform, "Dark").gameObject;
+            var title = UiText("Title", box.transform, "");
+            var verticalText = UiText("VerticalText", vertical.transform, "");
+            var fixer = box.AddComponent<ModalWindowLayoutFixer>();
+            (fixer.headerField, fixer.contentField, fixer.layoutElement, fixer.characterWrapLimit) = (title, verticalText, box.AddComponent<LayoutElement>(), 40);
             window = modal.AddComponent<ModalWindow>().SetField("modalWindowBox", box).SetField("darkBackgroundPanel", dark)
-                .SetField("titleTMP", UiText("Title", box.transform, "")).SetField("headerArea", Ui("Header", box.transform).transform)
-                .SetField("verticalLayoutArea", vertical.transform).SetField("verticalText", UiText("VerticalText", vertical.transform, ""))
+                .SetField("titleTMP", title).SetField("headerArea", Ui("Header", box.transform).transform)
+                .SetField("verticalLayoutArea", vertical.transform).SetField("verticalText", verticalText)
                 .SetField("verticalImage", UiImage("VerticalImage", vertical.transform, "Blank"))
                 .SetField("horizontalLayoutArea", horizontal.transform).SetField("horizontalText", UiText("HorizontalText", horizontal.transform, ""))
                 .SetField("horizontalImage", UiImage("HorizontalImage", horizontal.transform, "Blank"))

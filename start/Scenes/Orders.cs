@@ -24,7 +24,7 @@ namespace Quatabex.Start
         {
             var pcCanvas = UiCanvas("PCCanvas").transform;
             Go("OrderManager").AddComponent<OrderManager>().SetField("playerMoney", Assets.Get<IntVariable>("PlayerMoney"));
-            BuildTruck();
+            var truck = BuildTruck();
             var challenges = BuildChallengeProgram(pcCanvas);
             var ordering = BuildOrderingProgram(pcCanvas);
             BuildPC(pcCanvas, ordering, challenges);
@@ -38,6 +38,7 @@ namespace Quatabex.Start
             OpenStoreroomDoorway();
             BuildEmployee();
             Go("CrateRegistry").AddComponent<ShopCrateRegistry>();
+            BuildShopTutorials(truck);
         }
 
         // --- The truck ---
@@ -45,7 +46,7 @@ namespace Quatabex.Start
         /// <summary>The delivery truck backs up to the storeroom's back gate: its bed is two rows of thirteen cells
         /// behind the storeroom (the 26 crates a delivery may hold); the gate, the dark over the bed and the lights open
         /// when it arrives.</summary>
-        static void BuildTruck()
+        static TruckDeliveryManager BuildTruck()
         {
             var truck = Go("TruckDelivery", null, -1.5f, 5f);
             var area = Go("TruckDeliveryArea", null, -8, 5).AddComponent<TruckDeliveryArea>().SetField("sizeInCells", new Vector2Int(13, 2));
@@ -82,6 +83,7 @@ namespace Quatabex.Start
             manager.deliveryArea = area;
             manager.LevelExits = new List<ShopLevelExit>();
             Persistent<TruckDeliveryPersistentObject>(truck);
+            return manager;
         }
 
         // --- The computer ---

@@ -240,18 +240,11 @@ namespace Quatabex.Start
         /// shopping list, an emote, a path for cutscenes and his dialogue choice kept in the save.</summary>
         static NPC BuildFisher(float x, float y)
         {
-            var root = Go("FisherNPC", null, x, y);
-            root.SetActive(false);
-            root.layer = StaticVariables.Layers.Interactive;
-            root.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1.2f);
-            var sprite = SpriteObject("Fisher", root.transform);
-            var gfx = sprite.gameObject.AddComponent<HumanCommonGFX>().SetField("animator", sprite.gameObject.AddComponent<Animator>())
-                .SetField("spriteRenderer", sprite);
+            var npc = SpeakingNpc("Fisher", Assets.Fisher, x, y);
+            var root = npc.gameObject;
             var emote = SpriteObject("Emote", root.transform, 0, 1.2f).gameObject;
             emote.SetActive(false);
-            var npc = root.AddComponent<NPC>().SetField("npcSettings", Assets.Fisher).SetField("humanCommonGfx", gfx)
-                .SetField("parentGO", root).SetField("npcsInSceneCollection", Assets.Get<NPCCollection>("NPCsInScene"))
-                .SetField("emote", new NPCEmote().SetField("emoteRoot", emote).SetField("animator", emote.AddComponent<Animator>()));
+            npc.SetField("emote", new NPCEmote().SetField("emoteRoot", emote).SetField("animator", emote.AddComponent<Animator>()));
             npc.dialogueBlackboardBehaviours.entries.Add(new DialogueBlackboardBehaviours.Entry
             {
                 key = "FisherFavours", operation = DialogueBlackboardBehaviours.Operation.Increment,

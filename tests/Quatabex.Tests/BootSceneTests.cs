@@ -245,18 +245,15 @@ namespace Quatabex.Tests
         [Fact]
         public void LongText_TurnsTheWrappingLayoutOn()
         {
-            var window = Make("Modal");
-            var fixer = window.AddComponent<Quatabex.UI.ModalWindowLayoutFixer>();
-            fixer.headerField = Make("Header").AddComponent<TextMeshProUGUI>();
-            fixer.contentField = Make("Content").AddComponent<TextMeshProUGUI>();
-            fixer.layoutElement = window.AddComponent<LayoutElement>();
-            fixer.characterWrapLimit = 10;
-            fixer.headerField.text = "Short";
-            EngineLoop.Frame();
-            Assert.False(fixer.layoutElement.enabled);
-            fixer.contentField.text = "A much longer text";
-            EngineLoop.Frame();
-            Assert.True(fixer.layoutElement.enabled);
+            BootStart();
+            var window = Quatabex.Utility.SingletonFindableMonobehavior<Quatabex.UI.ModalWindow>.Instance;
+            window.Show("Order", null, "Buy 5 crates?", Quatabex.UI.ModalWindowLayout.Vertical, () => { });
+            RunScript("wait 0.1");
+            var layout = GameObject.Find("ModalBox").GetComponent<LayoutElement>();
+            Assert.False(layout.enabled);
+            window.Show("Order", null, "Buy five crates of apples for the weekend market?", Quatabex.UI.ModalWindowLayout.Vertical, () => { });
+            RunScript("wait 0.1");
+            Assert.True(layout.enabled);
         }
     }
 }

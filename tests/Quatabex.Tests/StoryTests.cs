@@ -485,3 +485,83 @@ namespace Quatabex.Tests
         }
     }
 }
+
+namespace Quatabex.Tests
+{
+    public class ShopTutorialTests : StoryTest
+    {
+        static TruckDeliveryManager Truck => TruckDeliveryManager.Instance;
+        static PlayerInventoryHolder Holder => PlayerController.Instance.GetComponent<PlayerInventoryHolder>();
+
+        string Stand(float x, float y, string stick)
+        {
+            PlayerController.Instance.transform.position = new Vector3(x, y, 0);
+            return RunScript($"tap <Gamepad>/leftStick/{stick}", "wait 0.2");
+        }
+
+        /// <summary>Stands below each placeable and holds Interact: each goes into the inventory.</summary>
+        void PickUp(System.Collections.Generic.IEnumerable<Placeable> placeables)
+        {
+            foreach (var placeable in placeables.ToArray())
+            {
+                Stand(placeable.transform.position.x + 0.5f, placeable.transform.position.y - 1f, "up");
+                RunScript("press <Keyboard>/e", "wait 1", "release <Keyboard>/e", "wait 0.3");
+            }
+        }
+
+        string TalkToGrace()
+        {
+            Holder.SelectedSlot = 5;
+            var shown = Stand(2.5f, 1.5f, "right") + RunScript("tap <Gamepad>/buttonSouth", "wait 1", "screen");
+            ReadToEnd();
+            return shown;
+        }
+
+        /// <summary>Reads the running dialogue to its end (Grace's menu line too).</summary>
+        void ReadToEnd()
+        {
+            for (int i = 0; i < 40 && (DialogueUtils.IsDialogueRunning() || GameStateManager.GameState != GameState.Default); i++)
+                RunScript("tap <Keyboard>/space", "wait 0.3");
+        }
+
+        [Fact]
+        public void Grace_TeachesTheFirstDelivery_CratesThenShelfThenRestocking_ThenTheWaitForAnOrder()
+        {
+            SkipIntro();
+            EnterLevel(Scenes.ShopSmall + "@ShopEntrance");
+            Assert.Contains("Speaker: text \"Grace\"", TalkToGrace());
+            Assert.True(Tutorials.IsTutorialActive("crates"));
+            for (int i = 0; i < 100 && !Truck.IsTruckHere(); i++) RunScript("wait 0.1");
+            var shown = RunScript("wait 0.5", "screen");
+            Assert.Contains("Speaker: text \"Guy\"", shown);
+            ReadToEnd();
+            Assert.Contains("CratesKey: sprite CratesKey", shown);
+            Assert.Contains("Crate(Clone)/EntityItem - Soda/Quantity: text \"20\"", shown);
+
+            PickUp(((CratesTutorial)Tutorials.GetTutorial("crates")).crates);
+            Assert.True(Tutorials.IsTutorialComplete("crates"));
+            Assert.Contains("ShelvesKey: sprite ShelvesKey", RunScript("wait 12", "screen"));
+            PickUp(((ShelvesTutorial)Tutorials.GetTutorial("shelves")).shelves);
+            Assert.True(Tutorials.IsTutorialComplete("shelves"));
+            Assert.Equal(2, Holder.Inventory.GetItemCount(Assets.CrateItem));
+            Assert.Equal(1, Holder.Inventory.GetItemCount(Assets.ShelfItem));
+
+            Holder.Inventory.SetStackInSlot(3, new ItemStack(Assets.Apples, 12));
+            Holder.SelectedSlot = 3;
+            shown = Stand(-1.5f, -1.1f, "up") + RunScript("tap <Keyboard>/e", "wait 1", "screen");
+            Assert.True(Tutorials.IsTutorialComplete("restocking"));
+            Assert.Contains("GraceNPC/TalkKey: sprite TalkKey", shown);
+            Assert.Contains("[sound] event:/SFX/Truck/DoorClose", Output.ToString());
+
+            Assert.Contains("Well stocked!", TalkToGrace());
+            Assert.True(Tutorials.IsTutorialComplete("talking"));
+            Assert.True(Tutorials.IsTutorialActive("waitdelivery") && Tutorials.IsTutorialActive("emptytruckdelivery"));
+            Truck.TruckArrive(new OrderManager.Order { Batches = { new OrderManager.Batch(Assets.Milk, 20) } });
+            RunScript("wait 7");
+            Assert.True(Tutorials.IsTutorialComplete("waitdelivery"));
+            PickUp(Object.FindObjectsOfType<CratePlaceable>().Where(c => c.transform.position.y > 5));
+            RunScript("wait 1");
+            Assert.True(Tutorials.IsTutorialComplete("emptytruckdelivery"));
+        }
+    }
+}

@@ -41,10 +41,12 @@ namespace Quatabex.Tests
         public void Newspaper_FreezesPlayAndEscapeClosesIt()
         {
             RunScript("click NewspaperButton");
+            Assert.Null(GameObject.Find("NotebookButton"));
             Assert.True(Clock.IsPaused);
             Assert.False(PlayerController.Instance.canMove);
             RunScript("tap <Keyboard>/escape", "wait 0.1");
             Assert.False(GameObject.Find("HUD").transform.Find("Newspaper").gameObject.activeSelf);
+            Assert.NotNull(GameObject.Find("NotebookButton"));
             Assert.False(Clock.IsPaused);
             Assert.True(PlayerController.Instance.canMove);
         }

@@ -320,18 +320,5 @@ namespace Quatabex.Tests
             Assert.Equal("Assets/Art/a.png", FileUtility.AssetRelativePath(Application.dataPath + "/Art/a.png"));
             Assert.Throws<ArgumentException>(() => FileUtility.AssetRelativePath("/elsewhere/a.png"));
         }
-
-        [Fact]
-        public void ToggleOtherGameObjects_HidesOnEnableAndShowsOnDisable()
-        {
-            var hint = new GameObject("Hint");
-            var toggle = new GameObject("Toggle");
-            toggle.SetActive(false);
-            toggle.AddComponent<ToggleOtherGameObjects>().SetField("gameObjects", new[] { hint });
-            toggle.SetActive(true);
-            Assert.False(hint.activeSelf);
-            toggle.SetActive(false);
-            Assert.True(hint.activeSelf);
-        }
     }
 }
