@@ -92,7 +92,9 @@ Fisher: Anything else?
         public const string GraceDeliveryYarn = @"title: Start
 ---
 Grace: Welcome to your shop! I ordered your first wares, the truck is backing up behind the storeroom.
-Grace: Carry the crates out of it, then the shelf it brings, and put some apples on a shelf.
+Grace: Carry the crates out of it, then the shelf it brings, and put some apples on a shelf. Take these.
+<<belonging_give Backpack>>
+<<belonging_give Pockets>>
 <<tutorial_start crates>>
 ===
 ";
@@ -101,6 +103,9 @@ Grace: Carry the crates out of it, then the shelf it brings, and put some apples
         public const string GraceOrdersYarn = @"title: Start
 ---
 Grace: Well stocked! From now on you order your wares on the office computer, and the truck brings them.
+Grace: And a bag for the day's shopping, and sneakers for the errands.
+<<belonging_give PlasticBag>>
+<<belonging_give Sneakers>>
 <<tutorial_start waitdelivery>>
 <<tutorial_start emptytruckdelivery>>
 ===

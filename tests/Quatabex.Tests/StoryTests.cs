@@ -511,7 +511,7 @@ namespace Quatabex.Tests
 
         string TalkToGrace()
         {
-            Holder.SelectedSlot = 5;
+            Holder.SelectedSlot = 4;
             var shown = Stand(2.5f, 1.5f, "right") + RunScript("tap <Gamepad>/buttonSouth", "wait 1", "screen");
             ReadToEnd();
             return shown;
@@ -521,7 +521,7 @@ namespace Quatabex.Tests
         void ReadToEnd()
         {
             for (int i = 0; i < 40 && (DialogueUtils.IsDialogueRunning() || GameStateManager.GameState != GameState.Default); i++)
-                RunScript("tap <Keyboard>/space", "wait 0.3");
+                RunScript("tap <Keyboard>/space", "wait 0.3", "tap <Keyboard>/enter", "wait 0.3");
         }
 
         [Fact]
@@ -531,6 +531,8 @@ namespace Quatabex.Tests
             EnterLevel(Scenes.ShopSmall + "@ShopEntrance");
             Assert.Contains("Speaker: text \"Grace\"", TalkToGrace());
             Assert.True(Tutorials.IsTutorialActive("crates"));
+            Assert.True(Assets.Get<BoolVariable>("HasBackpack").Value);
+            Assert.Equal(5, Holder.Inventory.AvailableSlots);
             for (int i = 0; i < 100 && !Truck.IsTruckHere(); i++) RunScript("wait 0.1");
             var shown = RunScript("wait 0.5", "screen");
             Assert.Contains("Speaker: text \"Guy\"", shown);
@@ -555,6 +557,7 @@ namespace Quatabex.Tests
 
             Assert.Contains("Well stocked!", TalkToGrace());
             Assert.True(Tutorials.IsTutorialComplete("talking"));
+            Assert.True(Assets.Get<BoolVariable>("HasPlasticBag").Value && Assets.Get<BoolVariable>("HasSneakers").Value);
             Assert.True(Tutorials.IsTutorialActive("waitdelivery") && Tutorials.IsTutorialActive("emptytruckdelivery"));
             Truck.TruckArrive(new OrderManager.Order { Batches = { new OrderManager.Batch(Assets.Milk, 20) } });
             RunScript("wait 7");
