@@ -219,15 +219,19 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void PauseMenu_LeadsBackToTheMainMenu()
+        public void PauseMenu_LeadsBackToTheMainMenu_AndANewGameStartsEmptyHanded()
         {
             BootStart();
             StartNewGame();
+            var inventory = PlayerController.Instance.InventoryHolder.Inventory;
+            inventory.Add(new ItemStack(Assets.Apples, 3));
             var shown = RunScript("tap <Keyboard>/escape", "click MainMenuButton", "wait 1", "screen");
             Assert.Equal("EmptyScene", Levels.CurrentLevelName);
             shown = RunScript("wait 3", "screen");
             Assert.Equal("MainMenu", Levels.CurrentLevelName);
             Assert.Contains("MainMenuCanvas/PressAnyKey", shown);
+            StartNewGame();
+            Assert.Equal(0, inventory.GetItemCount(Assets.Apples));
         }
 
         [Fact]

@@ -35,6 +35,9 @@ namespace Quatabex.Core
         /// <summary>Raised after a save's data replaced the database.</summary>
         public static event Action Loaded;
 
+        /// <summary>Raised after the database was emptied for a new game.</summary>
+        public static event Action Cleared;
+
         public static PersistentObjectData GetPersistentData(Guid guid)
         {
             CommitPendingRemovals(false);
@@ -119,6 +122,7 @@ namespace Quatabex.Core
             _levels = new Dictionary<string, LevelData>();
             PlayerData = null;
             RestorePlayerPosition = false;
+            Cleared?.Invoke();
         }
 
         /// <summary>Copies the database into the save data.</summary>

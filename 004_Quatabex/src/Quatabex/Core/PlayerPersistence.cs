@@ -14,17 +14,20 @@ namespace Quatabex.Core
         private PlayerController _player;
         private InventoryHolder _inventoryHolder;
         private bool _started;
+        private int _startingSlots;
 
         private void Awake()
         {
             _player = GetComponent<PlayerController>();
             _inventoryHolder = GetComponent<InventoryHolder>();
             PersistentObjectsDB.Loaded += OnSaveLoaded;
+            PersistentObjectsDB.Cleared += OnNewGame;
         }
 
         private void Start()
         {
             _started = true;
+            _startingSlots = _inventoryHolder ? _inventoryHolder.Inventory.AvailableSlots : 0;
             if (PersistentObjectsDB.PlayerData != null)
             {
                 LoadDataIntoObject(PersistentObjectsDB.PlayerData);
@@ -43,6 +46,7 @@ namespace Quatabex.Core
         private void OnDestroy()
         {
             PersistentObjectsDB.Loaded -= OnSaveLoaded;
+            PersistentObjectsDB.Cleared -= OnNewGame;
         }
 
         /// <summary>Writes the player's current state into the player data.</summary>
@@ -59,6 +63,18 @@ namespace Quatabex.Core
             {
                 LoadDataIntoObject(PersistentObjectsDB.PlayerData);
             }
+        }
+
+        /// <summary>A new game: the player starts empty-handed, with the scene's slots and an empty blackboard.</summary>
+        private void OnNewGame()
+        {
+            if (!_started) return;
+            if (_inventoryHolder)
+            {
+                _inventoryHolder.Inventory.Clear();
+                _inventoryHolder.UpdateAvailableSlots(_startingSlots);
+            }
+            if (_player && _player.BlackBoard) _player.BlackBoard.ClearValues();
         }
 
         private void PopulateData(PlayerData data)
