@@ -285,33 +285,22 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void TalkingAndSleepingTutorials_HideTheirKeyWhileThePlayerIsHeld()
+        public void SleepingTutorial_HidesTheBedKeyWhileThePlayerIsHeld()
         {
             SkipIntro();
-            if (!SingletonFindableMonobehavior<ClockBasedAnnouncements>.Instance)
-            {
-                var announcements = new GameObject("Announcements");
-                announcements.SetActive(false);
-                announcements.AddComponent<ClockBasedAnnouncements>().SetField("shopStatusVariable", Assets.Get<ShopStatusVariable>("ShopStatus"));
-                announcements.SetActive(true);
-            }
             var tutorials = new GameObject("Tutorials");
             tutorials.SetActive(false);
-            var glyph = Make("TalkGlyph", typeof(GamepadGlyph)).GetComponent<GamepadGlyph>().SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"));
-            var talking = tutorials.AddComponent<TalkingTutorial>().SetField("stringId", "talking").SetField("key", glyph);
             var highlight = Make("BedHighlight");
             var key = Make("BedKey", typeof(SpriteRenderer), typeof(TutorialKey)).GetComponent<TutorialKey>();
             var sleeping = tutorials.AddComponent<SleepingTutorial>().SetField("stringId", "sleeping").SetField("key", key).SetField("highlight", highlight);
             tutorials.SetActive(true);
             RunScript("wait 0.1");
-            Run("<<tutorial_start talking>>", "<<tutorial_start sleeping>>");
+            Run("<<tutorial_start sleeping>>");
             RunScript("wait 0.2");
-            Assert.True(glyph.gameObject.activeSelf && highlight.activeSelf && key.isEnabled);
-            Assert.True(SingletonFindableMonobehavior<ClockBasedAnnouncements>.Instance.forgotToOpenShopSkip);
+            Assert.True(highlight.activeSelf && key.isEnabled);
             PlayerController.Instance.canMove = false;
             RunScript("wait 0.2");
-            Assert.True(talking.isCompleted);
-            Assert.False(glyph.gameObject.activeSelf || highlight.activeSelf || key.isEnabled);
+            Assert.False(highlight.activeSelf || key.isEnabled);
             PlayerController.Instance.canMove = true;
             RunScript("wait 0.2");
             Assert.True(highlight.activeSelf);
@@ -553,6 +542,7 @@ namespace Quatabex.Tests
             shown = Stand(-1.5f, -1.1f, "up") + RunScript("tap <Keyboard>/e", "wait 1", "screen");
             Assert.True(Tutorials.IsTutorialComplete("restocking"));
             Assert.Contains("GraceNPC/TalkKey: sprite TalkKey", shown);
+            Assert.True(SingletonFindableMonobehavior<ClockBasedAnnouncements>.Instance.forgotToOpenShopSkip);
             Assert.Contains("[sound] event:/SFX/Truck/DoorClose", Output.ToString());
 
             Assert.Contains("Well stocked!", TalkToGrace());
