@@ -65,6 +65,21 @@ namespace Quatabex.Tests
         /// <summary>From the main menu, as a player: any key, then New Game.</summary>
         protected string StartNewGame() => RunScript("wait 0.5", "tap <Keyboard>/space", "click NewGameButton", "wait 1");
 
+        /// <summary>Puts the player at (x, y) and turns it with the stick, so it points just in front of itself.</summary>
+        protected string Stand(float x, float y, string stick)
+        {
+            PlayerController.Instance.transform.position = new Vector3(x, y, 0);
+            return RunScript($"tap <Gamepad>/leftStick/{stick}", "wait 0.2");
+        }
+
+        /// <summary>Reads the running dialogue to its end and confirms each belonging it gives.</summary>
+        protected void ReadToEnd()
+        {
+            for (int i = 0; i < 40 && (DialogueUtils.IsDialogueRunning() || GameStateManager.GameState != GameState.Default
+                || SingletonFindableMonobehavior<Quatabex.UI.BelongingUnlockUI>.Instance.unlocking); i++)
+                RunScript("tap <Keyboard>/space", "wait 0.6", "click BelongingConfirm");
+        }
+
         /// <summary>Switches level as the game does (fade, unload, load, entry).</summary>
         protected void EnterLevel(string levelPath)
         {

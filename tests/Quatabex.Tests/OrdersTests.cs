@@ -37,12 +37,6 @@ namespace Quatabex.Tests
             RunScript("wait 2");
         }
 
-        string Stand(float x, float y, string stick)
-        {
-            Player.transform.position = new Vector3(x, y, 0);
-            return RunScript($"tap <Gamepad>/leftStick/{stick}", "wait 0.2");
-        }
-
         string AtThePC(params string[] lines) => Stand(4f, 3.6f, "up") + RunScript(new[] { "tap <Keyboard>/e", "wait 0.3" }.Concat(lines).ToArray());
 
         static OrderManager.Order Order(params (CommercialItem item, int units)[] batches)

@@ -40,8 +40,7 @@ namespace Quatabex.Tests
             BootStart();
             RunScript("wait 0.5");
             EnterLevel(level);
-            for (int i = 0; i < 40 && (DialogueUtils.IsDialogueRunning() || GameStateManager.GameState != GameState.Default || Unlock.unlocking); i++)
-                RunScript("tap <Keyboard>/space", "wait 0.6", "click BelongingConfirm");
+            ReadToEnd();
         }
 
         void GiveThePda()

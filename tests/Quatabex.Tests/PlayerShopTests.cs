@@ -31,15 +31,7 @@ namespace Quatabex.Tests
             if (!Levels) BootStart();
             EnterLevel(Scenes.OutsideShop + "@Demo");
             // A dialogue on arrival is read to its end.
-            for (int i = 0; i < 40 && (DialogueUtils.IsDialogueRunning() || GameStateManager.GameState != GameState.Default); i++)
-                RunScript("tap <Keyboard>/space", "wait 0.3");
-        }
-
-        /// <summary>Puts the player at (x, y) and turns it with the stick, so it points just in front of itself.</summary>
-        string Stand(float x, float y, string stick)
-        {
-            Player.transform.position = new Vector3(x, y, 0);
-            return RunScript($"tap <Gamepad>/leftStick/{stick}", "wait 0.2");
+            ReadToEnd();
         }
 
         static void Hold(Item item, int quantity, int slot = 0)

@@ -482,12 +482,6 @@ namespace Quatabex.Tests
         static TruckDeliveryManager Truck => TruckDeliveryManager.Instance;
         static PlayerInventoryHolder Holder => PlayerController.Instance.GetComponent<PlayerInventoryHolder>();
 
-        string Stand(float x, float y, string stick)
-        {
-            PlayerController.Instance.transform.position = new Vector3(x, y, 0);
-            return RunScript($"tap <Gamepad>/leftStick/{stick}", "wait 0.2");
-        }
-
         /// <summary>Stands below each placeable and holds Interact: each goes into the inventory.</summary>
         void PickUp(System.Collections.Generic.IEnumerable<Placeable> placeables)
         {
@@ -504,13 +498,6 @@ namespace Quatabex.Tests
             var shown = Stand(2.5f, 1.5f, "right") + RunScript("tap <Gamepad>/buttonSouth", "wait 1", "screen");
             ReadToEnd();
             return shown;
-        }
-
-        /// <summary>Reads the running dialogue to its end (Grace's menu line too).</summary>
-        void ReadToEnd()
-        {
-            for (int i = 0; i < 40 && (DialogueUtils.IsDialogueRunning() || GameStateManager.GameState != GameState.Default); i++)
-                RunScript("tap <Keyboard>/space", "wait 0.3", "tap <Keyboard>/enter", "wait 0.3");
         }
 
         [Fact]
