@@ -117,9 +117,14 @@ namespace Quatabex.Tests
         public void Checkouts_ReachADailyChallenge_ItsBadgeShows_AndItsPointsAreClaimedOnThePC()
         {
             EnterShop();
-            var challenge = Object.FindObjectsOfType<Challenge>().First(c => c.GetComponent<SellItemChallengeListener>() || c.GetComponent<SellTypeChallengeListener>());
-            if (challenge.GetComponent<SellItemChallengeListener>() is { } byItem) byItem.item = Assets.Soda;
-            else challenge.GetComponent<SellTypeChallengeListener>().type = CommercialItemType.Drinks;
+            var sellers = Object.FindObjectsOfType<Challenge>().Where(c => c.GetComponent<SellItemChallengeListener>() || c.GetComponent<SellTypeChallengeListener>()).ToArray();
+            var challenge = sellers[0];
+            // Only the chosen challenge counts soda: the other daily may be a sale challenge too
+            foreach (var seller in sellers)
+            {
+                if (seller.GetComponent<SellItemChallengeListener>() is { } byItem) byItem.item = seller == challenge ? Assets.Soda : Assets.Milk;
+                else seller.GetComponent<SellTypeChallengeListener>().type = seller == challenge ? CommercialItemType.Drinks : CommercialItemType.AnimalProducts;
+            }
             var buyer = Make("Buyer", typeof(InventoryHolder), typeof(Customer)).GetComponent<Customer>();
             buyer.InventoryHolder.Inventory.Add(new ItemStack(Assets.Soda, 8));
             Assets.Get<CheckoutGameEvent>("Checkout").Raise(new CheckoutEventArgs { customer = buyer });
