@@ -15,6 +15,8 @@ namespace Quatabex.Tests
     {
         static LevelManager Levels => SingletonFindableMonobehavior<LevelManager>.Instance;
         static GlobalDataManager Global => SingletonFindableMonobehavior<GlobalDataManager>.Instance;
+        static IntVariable Money => Assets.Get<IntVariable>("PlayerMoney");
+        static IntVariable Points => Assets.Get<IntVariable>("DiscountyPoints");
 
         [Fact]
         public void Splash_ShowsTheLogosInTurnThenTheMenu()
@@ -157,6 +159,7 @@ namespace Quatabex.Tests
             StartNewGame();
             Clock.dayCount = 4;
             Clock.SetTime(18, 30);
+            (Money.Value, Points.Value) = (100, 20);
             GameObject.Find("Signpost").transform.position = new Vector3(5, 6, 0);
             Assert.Equal(0, Assets.Persistence.SaveJsonData().Result);
 
@@ -167,6 +170,7 @@ namespace Quatabex.Tests
             Assert.Equal(4, Clock.dayCount);
             Assert.InRange(Clock.GetTotalMinutes(), 18 * 60 + 30 - 2, 18 * 60 + 30 + 2);
             Assert.Equal(new Vector3(5, 6, 0), GameObject.Find("Signpost").transform.position);
+            Assert.Equal((100, 20), (Money.Value, Points.Value));
             Assert.Contains("HUD/ClockAndMoney/DayOfWeek: text \"Thursday\"", shown);
         }
 
@@ -213,9 +217,13 @@ namespace Quatabex.Tests
             var open = RunScript("tap <Keyboard>/escape", "screen");
             Assert.Contains("HUD/PauseMenu/PauseTitle: text \"Paused\"", open);
             Assert.Equal(GameState.Paused, GameStateManager.GameState);
-            var closed = RunScript("tap <Keyboard>/escape", "screen");
+            float paused = Clock.rawClockTime;
+            RunScript("wait 2");
+            Assert.Equal(paused, Clock.rawClockTime);
+            var closed = RunScript("tap <Keyboard>/escape", "wait 2", "screen");
             Assert.DoesNotContain("PauseMenu", closed);
             Assert.Equal(GameState.Default, GameStateManager.GameState);
+            Assert.True(Clock.rawClockTime > paused);
         }
 
         [Fact]
@@ -225,13 +233,22 @@ namespace Quatabex.Tests
             StartNewGame();
             var inventory = PlayerController.Instance.InventoryHolder.Inventory;
             inventory.Add(new ItemStack(Assets.Apples, 3));
+            Money.Value = 100;
             var shown = RunScript("tap <Keyboard>/escape", "click MainMenuButton", "wait 1", "screen");
             Assert.Equal("EmptyScene", Levels.CurrentLevelName);
             shown = RunScript("wait 3", "screen");
             Assert.Equal("MainMenu", Levels.CurrentLevelName);
             Assert.Contains("MainMenuCanvas/PressAnyKey", shown);
+            Assert.DoesNotContain("Dialogue", shown);
+            Assert.DoesNotContain("BelongingPanel", shown);
+            int inMenu = Clock.GetTotalMinutes();
+            RunScript("wait 10");
+            Assert.Equal(inMenu, Clock.GetTotalMinutes());
+            Assert.False(File.Exists(System.IO.Path.Combine(SaveFolder, "SaveGame.json")));
             StartNewGame();
             Assert.Equal(0, inventory.GetItemCount(Assets.Apples));
+            Assert.Equal(0, Money.Value);
+            Assert.True(SingletonFindableMonobehavior<CutsceneManager>.Instance.CutsceneIsPlaying());
         }
 
         [Fact]

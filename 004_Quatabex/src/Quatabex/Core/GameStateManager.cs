@@ -1,4 +1,5 @@
 using System;
+using Quatabex.Utility;
 using UnityEngine;
 
 namespace Quatabex.Core
@@ -12,6 +13,8 @@ namespace Quatabex.Core
 
         public static event Action GameStateChanged;
 
+        private static bool _clockPausedByState;
+
         public static void SetGameState(GameState gameState)
         {
             if (GameState == gameState)
@@ -20,6 +23,18 @@ namespace Quatabex.Core
             }
 
             GameState = gameState;
+            // A paused game stops the running clock until it is resumed
+            var clock = SingletonFindableMonobehavior<ClockManager>.Instance;
+            if (gameState == GameState.Paused && clock && !clock.IsPaused)
+            {
+                clock.Pause();
+                _clockPausedByState = true;
+            }
+            else if (gameState != GameState.Paused && _clockPausedByState)
+            {
+                _clockPausedByState = false;
+                if (clock) clock.Resume();
+            }
             if (Debug.isDebugBuild)
             {
                 Debug.Log($"[{nameof(GameStateManager)}] Game state: {gameState}");

@@ -186,6 +186,16 @@ namespace Quatabex.Core
 
         private IEnumerator ReturnToMainMenuCoroutine()
         {
+            // No game runs on in the menu: the clock stands still (a received clock starts it again), and the
+            // dialogue, the cutscene and the belonging panel end
+            var clock = SingletonFindableMonobehavior<ClockManager>.Instance;
+            if (clock) clock.DisableTimeProgression();
+            if (DialogueUtils.IsDialogueRunning()) DialogueUtils.StopDialogue();
+            var cutscenes = SingletonFindableMonobehavior<CutsceneManager>.Instance;
+            if (cutscenes && cutscenes.currentCutscene) cutscenes.currentCutscene.EndCutscene();
+            var belongingUnlock = SingletonFindableMonobehavior<BelongingUnlockUI>.Instance;
+            if (belongingUnlock) belongingUnlock.Close();
+
             var transitionManager = SingletonFindableMonobehavior<TransitionManager>.Instance;
             if (transitionManager)
             {

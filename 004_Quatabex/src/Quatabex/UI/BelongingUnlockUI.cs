@@ -88,6 +88,13 @@ namespace Quatabex.UI
                 return;
             }
 
+            Close();
+        }
+
+        /// <summary>Closes the panel at once, with the belongings still waiting to show (leaving the game).</summary>
+        public void Close()
+        {
+            _pending.Clear();
             Current = null;
             unlocking = false;
             _inputActions.UI.Disable();
