@@ -32,7 +32,8 @@ namespace Quatabex.Start
                 .SetField("saveFileName", "SaveGame.json").SetField("startingWaresId", new List<string>())
                 .SetField("numWaresInTheGameVar", Assets.Get<IntVariable>("NumWaresInTheGame"))
                 .SetField("bottleSpawnLvlVar", Assets.Get<IntVariable>("BottleSpawnLevel"))
-                .SetField("dayBottlesUnlockedVar", Assets.Get<IntVariable>("DayBottlesUnlocked"));
+                .SetField("dayBottlesUnlockedVar", Assets.Get<IntVariable>("DayBottlesUnlocked"))
+                .SetField("playerMoney", Assets.Get<IntVariable>("PlayerMoney")).SetField("discountyPoints", Assets.Get<IntVariable>("DiscountyPoints"));
             managers.AddComponent<PersistenceRunner>().SetField("persistenceSystem", persistence);
             managers.AddComponent<SingletonScriptableObjectKeeper>().scriptableObjects = new ScriptableObject[]
                 { SingletonScriptableObject<ItemDatabase>.Instance, SingletonScriptableObject<BelongingDatabase>.Instance, SingletonScriptableObject<IconDatabase>.Instance };
@@ -109,7 +110,7 @@ namespace Quatabex.Start
         {
             var player = Go("Player");
             player.tag = "Player";
-            player.AddComponent<PlayerInventoryHolder>().SetField("inventorySize", 10).SetField("availableSlots", 10);
+            player.AddComponent<PlayerInventoryHolder>().SetField("inventorySize", 10).SetField("availableSlots", 3);
             var body = player.AddComponent<Rigidbody2D>();
             body.gravityScale = 0;
             player.AddComponent<BoxCollider2D>().size = new Vector2(0.6f, 0.4f);

@@ -40,7 +40,7 @@ namespace Quatabex.Tests
         }
 
         /// <summary>Settings and databases are loaded once a run by address; each test boots its own.</summary>
-        static void ForgetSingletonAssets()
+        protected static void ForgetSingletonAssets()
         {
             foreach (var type in typeof(GlobalDataManager).Assembly.GetTypes())
                 if (type.BaseType is { IsGenericType: true } b && b.GetGenericTypeDefinition() == typeof(SingletonScriptableObject<>))

@@ -377,6 +377,19 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void Hud_TracksTheLoadedQuestAfterContinue()
+        {
+            PlayIntro();
+            Assert.Equal(0, Assets.Persistence.SaveJsonData().Result);
+            EngineLoop.Reset();
+            ForgetSingletonAssets();
+            BootStart();
+            var shown = RunScript("wait 0.5", "tap <Keyboard>/space", "click ContinueButton", "wait 2", "screen");
+            Assert.Contains("HUD/QuestNotifications/TrackedQuest/TrackedQuestName: text \"The old cannery\"", shown);
+            Assert.Contains("TrackedQuest/TrackedObjective: text \"Talk to the fisherman\\n\"", shown);
+        }
+
+        [Fact]
         public void Banner_AnnouncesStartsCompletionsAndFailures()
         {
             SkipIntro();

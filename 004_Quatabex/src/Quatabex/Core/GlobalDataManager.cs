@@ -43,6 +43,9 @@ namespace Quatabex.Core
         [SerializeField] private IntVariable numWaresInTheGameVar;
         public IntVariable bottleSpawnLvlVar;
         public IntVariable dayBottlesUnlockedVar;
+        [Tooltip("Saved with the global data, reset by a new game.")]
+        [SerializeField] private IntVariable playerMoney;
+        [SerializeField] private IntVariable discountyPoints;
 
         [Header("Runtime Only")]
         [Tooltip("The game was continued from a save, not started anew.")]
@@ -134,6 +137,10 @@ namespace Quatabex.Core
             public bool hasOpenedDelivery;
             public bool hasOpenedScanner;
             public bool show3DaysLater;
+            public int playerMoney;
+            public int discountyPoints;
+            public ShopStatsData shopStatsData;
+            public EmployeeData chesterData;
             public List<string> availableItemsId = new List<string>();
             public List<string> newItemsId = new List<string>();
             public List<string> belongingsId = new List<string>();
@@ -163,6 +170,10 @@ namespace Quatabex.Core
                 hasOpenedDelivery = hasOpenedDelivery,
                 hasOpenedScanner = hasOpenedScanner,
                 show3DaysLater = Show3DaysLater,
+                playerMoney = playerMoney ? playerMoney.Value : 0,
+                discountyPoints = discountyPoints ? discountyPoints.Value : 0,
+                shopStatsData = shopStatsData,
+                chesterData = ChesterData,
                 availableItemsId = new List<string>(_availableItemsId),
                 newItemsId = new List<string>(_newItemsId),
                 belongingsId = belongings.Where(b => b).Select(b => b.StringId).ToList(),
@@ -174,7 +185,7 @@ namespace Quatabex.Core
                     .ToDictionary(kvp => kvp.Key, kvp => kvp.Value),
             };
 
-            if (!FileManager.WriteToFile(GlobalDataFileName, JsonConvert.SerializeObject(data, Formatting.Indented)))
+            if (!FileManager.WriteToFile(GlobalDataFileName, JsonConvert.SerializeObject(data, SaveData.JsonSettings)))
             {
                 Debug.LogError($"[{nameof(GlobalDataManager)}] Could not write {GlobalDataFileName}.");
             }
@@ -198,7 +209,7 @@ namespace Quatabex.Core
             GlobalSaveData data;
             try
             {
-                data = JsonConvert.DeserializeObject<GlobalSaveData>(json);
+                data = JsonConvert.DeserializeObject<GlobalSaveData>(json, SaveData.JsonSettings);
             }
             catch (JsonException e)
             {
@@ -215,6 +226,10 @@ namespace Quatabex.Core
             hasOpenedDelivery = data.hasOpenedDelivery;
             hasOpenedScanner = data.hasOpenedScanner;
             Show3DaysLater = data.show3DaysLater;
+            if (playerMoney) playerMoney.Value = data.playerMoney;
+            if (discountyPoints) discountyPoints.Value = data.discountyPoints;
+            shopStatsData = data.shopStatsData ?? new ShopStatsData();
+            ChesterData = data.chesterData;
             _availableItemsId = data.availableItemsId ?? new List<string>();
             _newItemsId = data.newItemsId ?? new List<string>();
             PostersUnlocked = data.postersUnlocked ?? new Dictionary<string, bool>();
@@ -251,6 +266,8 @@ namespace Quatabex.Core
             belongings.Clear();
             ChesterData = null;
             shopStatsData = new ShopStatsData();
+            if (playerMoney) playerMoney.Value = 0;
+            if (discountyPoints) discountyPoints.Value = 0;
             Blackboard.ClearValues();
         }
 

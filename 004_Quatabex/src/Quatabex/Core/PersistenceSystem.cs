@@ -181,6 +181,7 @@ namespace Quatabex.Core
                 }
                 SingletonFindableMonobehavior<ClockManager>.Instance.SetNewDayMultiplier();
                 yield return SingletonFindableMonobehavior<LevelManager>.Instance.SwitchToLevelCoroutine(saveData.levelToLoadPath + "@NO_ENTRY");
+                if (questSystem.trackedQuest != null) SingletonFindableMonobehavior<Quatabex.UI.QuestObjectiveNotificationUI>.Instance.TrackQuest(questSystem.trackedQuest);
                 Debug.Log("Load Completed");
             }
         }
