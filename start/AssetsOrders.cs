@@ -18,7 +18,8 @@ namespace Quatabex.Start
         public const string PosterAddress = "Wallables/DiscountyPoster";
         public const string DecayedPosterAddress = "Wallables/DecayedPoster";
 
-        public static readonly List<string> DailyChallenges = new() { "Challenges/sell_x_item(minor)", "Challenges/sell_x_type(minor)", "Challenges/order_x_crates(minor)" };
+        public static readonly List<string> DailyChallenges = new() { "Challenges/sell_x_item(minor)", "Challenges/sell_x_type(minor)", "Challenges/order_x_crates(minor)",
+            "Challenges/avoid_x_item(minor)", "Challenges/checkout_x_happy_customers(minor)" };
         public static readonly List<string> WeeklyChallenges = new() { "Challenges/order_x_crates(major)", "Challenges/order_x_crates(bulk)" };
 
         public static WallableItem Poster { get; private set; }
@@ -42,6 +43,12 @@ namespace Quatabex.Start
             ChallengePrefab("sell_x_type(minor)", "Sell *amount* wares of the kind *what* today", 10, 1, 8, Core.Challenge.ChallengeDurationType.Daily,
                 go => go.AddComponent<SellTypeChallengeListener>().SetField("CheckoutGameEvent", Get<CheckoutGameEvent>("Checkout")),
                 go => go.AddComponent<SellXTypePersistentObject>());
+            ChallengePrefab("avoid_x_item(minor)", "Sell no *what* today", 10, 1, 1, Core.Challenge.ChallengeDurationType.Daily,
+                go => go.AddComponent<SellItemChallengeListener>().SetField("CheckoutGameEvent", Get<CheckoutGameEvent>("Checkout")),
+                go => go.AddComponent<SellXItemPersistentObject>(), Core.Challenge.TaskType.Avoidance);
+            ChallengePrefab("checkout_x_happy_customers(minor)", "Check out *amount* happy customers today", 10, 1, 3, Core.Challenge.ChallengeDurationType.Daily,
+                go => go.AddComponent<CheckoutXHappyCustomersChallengeListener>().SetField("CheckoutGameEvent", Get<CheckoutGameEvent>("Checkout")),
+                go => go.AddComponent<CheckoutXHappyCustomersPersistentObject>());
             ChallengePrefab("order_x_crates(minor)", "Order *amount* crate of *what* today", 10, 1, 1, Core.Challenge.ChallengeDurationType.Daily,
                 go => go.AddComponent<BatchOrderedChallengeListener>(), go => go.AddComponent<BatchOrderedChallengePersistentObject>());
             ChallengePrefab("order_x_crates(major)", "Order *amount* crates of *what* this week", 20, 7, 2, Core.Challenge.ChallengeDurationType.Weekly,
@@ -66,7 +73,8 @@ namespace Quatabex.Start
 
         /// <summary>A challenge prefab: the challenge with its setting, the listener that counts it and its persistence.</summary>
         static void ChallengePrefab(string name, string text, int reward, int days, int maxCount, Core.Challenge.ChallengeDurationType duration,
-            System.Func<GameObject, ChallengeListener> listener, System.Func<GameObject, PersistentObject> persistence)
+            System.Func<GameObject, ChallengeListener> listener, System.Func<GameObject, PersistentObject> persistence,
+            Core.Challenge.TaskType taskType = Core.Challenge.TaskType.Counter)
         {
             string address = "Challenges/" + name;
             LocalizationSettings.RegisterTable("en", "Challenges", new Dictionary<string, string> { [name] = text });
@@ -74,7 +82,7 @@ namespace Quatabex.Start
             setting.reward = reward;
             setting.daysToComplete = days;
             setting.maxCount = maxCount;
-            setting.taskType = Core.Challenge.TaskType.Counter;
+            setting.taskType = taskType;
             setting.challengeDurationType = duration;
             Addressables.Register(address, EngineLoop.Asset(() =>
             {

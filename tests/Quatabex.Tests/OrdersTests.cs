@@ -98,16 +98,16 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void OrderOnItsWay_WaitsWhileTheShopIsAway_AndComesWhenItIsBackTheNextMorning()
+        public void OrderDueAfterTheNight_WaitsWhileTheShopIsAway_AndComesWhenItIsBackTheNextMorning()
         {
             EnterShop();
             Money.Value = 100;
+            Clock.SetTime(20, 50);
             OrderManager.Instance.AddItem(Assets.Soda);
             OrderManager.Instance.shippingTime = OrderManager.ShippingTime.Express;
             Assert.True(OrderManager.Instance.ComfirmOrder());
-            EnterLevel(Scenes.PlayerCamper + "@Bed");
-            Clock.dayCount++;
-            Clock.SetTime(7, 0);
+            RunScript("wait 30");
+            Assert.Equal((Scenes.PlayerCamper, 1), (LevelManager.Instance.CurrentLevelName, Clock.dayCount));
             EnterShop();
             RunScript("wait 6");
             Assert.Single(CratesOf(Assets.Soda));
@@ -116,9 +116,10 @@ namespace Quatabex.Tests
         [Fact]
         public void Checkouts_ReachADailyChallenge_ItsBadgeShows_AndItsPointsAreClaimedOnThePC()
         {
+            UnityEngine.Random.InitState(1); // the day's dailies hold a sale challenge to reach
             EnterShop();
             var sellers = Object.FindObjectsOfType<Challenge>().Where(c => c.GetComponent<SellItemChallengeListener>() || c.GetComponent<SellTypeChallengeListener>()).ToArray();
-            var challenge = sellers[0];
+            var challenge = sellers.First(c => c.challengeSetting.taskType == Challenge.TaskType.Counter);
             // Only the chosen challenge counts soda: the other daily may be a sale challenge too
             foreach (var seller in sellers)
             {

@@ -28,6 +28,7 @@ namespace Quatabex.Core
         public float timeScale = 1f;
 
         private NPC _npc;
+        private Employee _employee;
         private NPCWorldMover _worldMover;
         private InventoryHolder _inventoryHolder;
         private IThoughtBubble _thoughtBubble;
@@ -104,6 +105,8 @@ namespace Quatabex.Core
             {
                 float speed = customSpeed >= 0f ? customSpeed
                     : _npc && _npc.NpcSettings ? _npc.NpcSettings.baseSpeed : baseSpeed;
+                // The employee walks faster with his upgrades
+                if (_employee) speed *= _employee.SpeedModifier;
                 return speed * Mathf.Max(0f, timeScale);
             }
         }
@@ -118,6 +121,7 @@ namespace Quatabex.Core
                 seeker = GetComponent<Seeker>();
             }
             _npc = GetComponent<NPC>();
+            _employee = GetComponent<Employee>();
             _worldMover = GetComponent<NPCWorldMover>();
 
             if (seeker)

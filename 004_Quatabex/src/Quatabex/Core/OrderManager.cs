@@ -69,6 +69,8 @@ namespace Quatabex.Core
             public List<PlaceableBatch> PlaceableBatches = new List<PlaceableBatch>();
             /// <summary>The clock time (in hours) at which the truck arrives.</summary>
             public float time;
+            /// <summary>The day the truck is due on (the day of the confirmation).</summary>
+            public int day;
             public ShippingTime shippingTime;
         }
 
@@ -247,6 +249,7 @@ namespace Quatabex.Core
         {
             _order.shippingTime = shippingTime;
             _order.time = ComputeArrivalTime(shippingTime);
+            _order.day = ClockManager.Instance ? ClockManager.Instance.dayCount : 0;
         }
 
         /// <summary>

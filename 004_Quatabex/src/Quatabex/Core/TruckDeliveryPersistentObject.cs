@@ -2,7 +2,7 @@ namespace Quatabex.Core
 {
     /// <summary>
     /// Keeps the order on its way to the shop while the shop is not loaded (see
-    /// <see cref="TruckDeliveryManager.AddOrder"/>). An order saved on an earlier day is overdue: the truck comes as soon
+    /// <see cref="TruckDeliveryManager.AddOrder"/>). An order due on an earlier day is overdue: the truck comes as soon
     /// as the shop is back.
     /// </summary>
     public class TruckDeliveryPersistentObject : PersistentObject
@@ -25,13 +25,13 @@ namespace Quatabex.Core
             TruckDeliveryPersistentObjectData castedData = (TruckDeliveryPersistentObjectData)data;
             OrderManager.Order order = _truck ? _truck.GetOrder() : null;
             castedData.hasOrder = order != null && order.Batches.Count > 0;
-            castedData.dayCount = ClockManager.Instance ? ClockManager.Instance.dayCount : 0;
             if (!castedData.hasOrder)
             {
                 return;
             }
 
             castedData.time = order.time;
+            castedData.dayCount = order.day;
             foreach (OrderManager.Batch batch in order.Batches)
             {
                 if (batch.Item)
@@ -52,7 +52,8 @@ namespace Quatabex.Core
 
             var order = new OrderManager.Order
             {
-                time = castedData.dayCount < ClockManager.Instance.dayCount ? 0f : castedData.time
+                time = castedData.dayCount < ClockManager.Instance.dayCount ? 0f : castedData.time,
+                day = castedData.dayCount
             };
             foreach (TruckDeliveryPersistentObjectData.BatchData batch in castedData.batches)
             {

@@ -15,7 +15,7 @@ namespace Quatabex.Core
 
         public bool hasOrder;
         public List<BatchData> batches = new List<BatchData>();
-        /// <summary>The clock time (in hours) the truck was due, on the day the order was saved.</summary>
+        /// <summary>The clock time (in hours) the truck is due, on the order's day.</summary>
         public float time;
         public int dayCount;
     }
