@@ -51,8 +51,11 @@ namespace UnityEngine
                 {
                     var built = Built.ToArray();
                     Built.Clear();
-                    foreach (var go in built.Where(g => g.transform.parent == null || !built.Contains(g.transform.parent.gameObject)))
-                        if (go.activeInHierarchy) Wake(go);
+                    // As a loaded scene does, Awake follows the script execution order, then the hierarchy
+                    var roots = built.Where(g => g.activeInHierarchy && (g.transform.parent == null || !built.Contains(g.transform.parent.gameObject)));
+                    foreach (var mb in roots.SelectMany(g => g.SelfAndDescendants()).Where(g => g.activeInHierarchy)
+                                 .SelectMany(g => g.ComponentList.OfType<MonoBehaviour>()).OrderBy(Order).ToArray())
+                        WakeBehaviour(mb);
                 }
             }
         }

@@ -12,6 +12,7 @@ namespace Quatabex.UI
     /// point), shows the chosen option as the player's line, and for cutscenes writes into the inner
     /// (cutscene) box. It listens to the YarnToQuatabexDialogueUI it sits under.
     /// </summary>
+    [DefaultExecutionOrder(-1)]
     public class DialogueContainerUI : SingletonFindableMonobehavior<DialogueContainerUI>
     {
         [Header("References")]
