@@ -148,6 +148,30 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void AvoidanceChallenge_FailsOnItsWare_IsReachedByAWeekdayEveningCheckoutWithout_HappyCustomersCount()
+        {
+            EnterShop();
+            Challenge Daily(string name)
+            {
+                return Assets.Persistence.InstantiateAsync("Challenges/" + name, Vector3.zero, Quaternion.identity,
+                    go => go.GetComponent<Challenge>().Innit(5, false)).WaitForCompletion().GetComponent<Challenge>();
+            }
+            var (noSoda, noMilk, happy) = (Daily("avoid_x_item(minor)"), Daily("avoid_x_item(minor)"), Daily("checkout_x_happy_customers(minor)"));
+            noSoda.GetComponent<SellItemChallengeListener>().item = Assets.Soda;
+            noMilk.GetComponent<SellItemChallengeListener>().item = Assets.Milk;
+            RunScript("wait 0.1");
+            Clock.dayCount = 1;
+            Clock.SetTime(17, 0);
+            Assert.True(Shop.Instance.RequestStatusChange(ShopStatus.Open));
+            var buyer = Make("Buyer", typeof(InventoryHolder), typeof(Customer)).GetComponent<Customer>();
+            buyer.InventoryHolder.Inventory.Add(new ItemStack(Assets.Soda, 2));
+            Assets.Get<CheckoutGameEvent>("Checkout").Raise(new CheckoutEventArgs { customer = buyer, score = ShopStatsData.Happy });
+            Assets.Get<CheckoutGameEvent>("Checkout").Raise(new CheckoutEventArgs { customer = buyer, score = ShopStatsData.Angry });
+            Assert.Equal((Challenge.ChallengeStatus.Failed, Challenge.ChallengeStatus.Reached), (noSoda.status, noMilk.status));
+            Assert.Equal((1, Challenge.ChallengeStatus.InProgress), (happy.counter, happy.status));
+        }
+
+        [Fact]
         public void Poster_UnlockedWithPoints_PrintedAndHung_ShortensTheCustomersSpawnDelay()
         {
             EnterShop();
