@@ -126,7 +126,11 @@ namespace Quatabex.Core
                     SceneManager.SetActiveScene(scene);
                     if (persistenceSystem)
                     {
-                        persistenceSystem.ReInstantiateDynamicObjects(levelName);
+                        // The objects spawned at runtime in the level, which its scene does not hold
+                        foreach (System.Guid guid in PersistentObjectsDB.GetDynamicObjectsInLevel(levelName))
+                        {
+                            persistenceSystem.ReInstantiateAsync(guid);
+                        }
                     }
                     PlacePlayerAtEntry(scene, entryName);
 

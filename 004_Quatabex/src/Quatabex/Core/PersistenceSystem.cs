@@ -202,15 +202,6 @@ namespace Quatabex.Core
             return false;
         }
 
-        /// <summary>Re-instantiates the objects spawned at runtime in the level, which its scene does not hold.</summary>
-        public void ReInstantiateDynamicObjects(string level)
-        {
-            foreach (Guid guid in PersistentObjectsDB.GetDynamicObjectsInLevel(level))
-            {
-                ReInstantiateAsync(guid);
-            }
-        }
-
         public void ReInstantiateAsync(Guid guid)
         {
             PersistentObjectData data = PersistentObjectsDB.GetPersistentData(guid);
