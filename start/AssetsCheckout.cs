@@ -61,7 +61,7 @@ namespace Quatabex.Start
             var icons = Addressables.LoadAssetAsync<IconDatabase>("SingletonSO/IconDatabase").WaitForCompletion();
             if (icons) icons.chatIconPrefab = EngineLoop.Asset(() => SceneKit.SpriteObject("ChatIcon").gameObject);
             Addressables.Register(BeltItemAddress, EngineLoop.Asset(BeltItem));
-            BeltWares = new List<BeltWare> { BeltWare(Apples), BeltWare(Milk), BeltWare(Soda) };
+            BeltWares = new List<BeltWare> { BeltWare(Apples), BeltWare(Milk), BeltWare(Soda), BeltWare(Cola) };
             RegisterCheckoutStrings();
         }
 

@@ -11,17 +11,17 @@ using UnityEngine.Localization.Settings;
 namespace Quatabex.Start
 {
     /// <summary>The assets of ordering, challenges and marketing: the cooler box the truck brings cooled wares in, the
-    /// challenge prefabs at "Challenges/&lt;name&gt;" with their settings, the poster (its item, its wall prefab and its
-    /// decayed remains), and their texts.</summary>
+    /// challenge prefabs at "Challenges/&lt;name&gt;" with their settings, the posters (their items, their wall prefabs and
+    /// the decayed remains), and their texts.</summary>
     public static partial class Assets
     {
-        public const string PosterAddress = "Wallables/DiscountyPoster";
         public const string DecayedPosterAddress = "Wallables/DecayedPoster";
 
         public static readonly List<string> DailyChallenges = new() { "Challenges/sell_x_item(minor)", "Challenges/sell_x_type(minor)", "Challenges/order_x_crates(minor)" };
         public static readonly List<string> WeeklyChallenges = new() { "Challenges/order_x_crates(major)", "Challenges/order_x_crates(bulk)" };
 
         public static WallableItem Poster { get; private set; }
+        public static WallableItem ColaPoster { get; private set; }
 
         static ItemDatabase _ordersIn;
 
@@ -49,19 +49,28 @@ namespace Quatabex.Start
             ChallengePrefab("order_x_crates(bulk)", "Order *amount* crates of *what* this week", 30, 7, 3, Core.Challenge.ChallengeDurationType.Weekly,
                 go => go.AddComponent<BatchOrderedChallengeListener>(), go => go.AddComponent<BatchOrderedChallengePersistentObject>());
 
-            Poster = Make<WallableItem>("DiscountyPoster").SetField("stringId", "DiscountyPoster").SetField("itemName", "Discounty poster")
-                .SetField("maxStack", 5).SetField("wallablePrefabAddress", PosterAddress).SetField("persistenceSystem", Persistence)
-                .SetField("wallablePlacedEvent", Get<GameObjectGameEvent>("WallablePlaced"))
-                .SetField("placedSoundER", Sound("Shop/PosterPlaced")).SetField("failSoundER", Sound("UI/Fail"))
-                .SetField("availableOnShoppingLists", false);
-            Poster.sprite = SceneKit.Art("DiscountyPoster");
-            ((List<Item>)items.GetField("items")).Add(Poster);
-            Addressables.Register(PosterAddress, EngineLoop.Asset(() => Scenes.PosterObject(Poster)));
+            Poster = PosterItem(items, "DiscountyPoster", "Discounty poster", go => go.AddComponent<SpawnRateEffector>().SetField("modifier", 0.05f));
+            ColaPoster = PosterItem(items, "ColaPoster", "Cola poster",
+                go => go.AddComponent<ShoppingListEffector>().SetField("vendorName", "Vendor_Cola").SetField("addChance", 100));
             Addressables.Register(DecayedPosterAddress, EngineLoop.Asset(Scenes.DecayedPosterObject));
 
             // The report counts the wares unlocked against all the wares there are.
             Get<IntVariable>("NumWaresInTheGame").Value = items.Items.Count(i => i is CommercialItem);
             RegisterOrderStrings();
+        }
+
+        /// <summary>A poster item and its wall prefab at "Wallables/&lt;id&gt;", with the effect its effector gives.</summary>
+        static WallableItem PosterItem(ItemDatabase items, string id, string name, System.Func<GameObject, PosterEffector> effector)
+        {
+            var poster = Make<WallableItem>(id).SetField("stringId", id).SetField("itemName", name)
+                .SetField("maxStack", 5).SetField("wallablePrefabAddress", "Wallables/" + id).SetField("persistenceSystem", Persistence)
+                .SetField("wallablePlacedEvent", Get<GameObjectGameEvent>("WallablePlaced"))
+                .SetField("placedSoundER", Sound("Shop/PosterPlaced")).SetField("failSoundER", Sound("UI/Fail"))
+                .SetField("availableOnShoppingLists", false);
+            poster.sprite = SceneKit.Art(id);
+            ((List<Item>)items.GetField("items")).Add(poster);
+            Addressables.Register("Wallables/" + id, EngineLoop.Asset(() => Scenes.PosterObject(poster, effector)));
+            return poster;
         }
 
         /// <summary>A challenge prefab: the challenge with its setting, the listener that counts it and its persistence.</summary>

@@ -20,6 +20,7 @@ namespace Quatabex.Start
         public static CommercialItem Apples { get; private set; }
         public static CommercialItem Milk { get; private set; }
         public static CommercialItem Soda { get; private set; }
+        public static CommercialItem Cola { get; private set; }
         public static PlaceableItem ShelfItem { get; private set; }
         public static PlaceableItem CrateItem { get; private set; }
         public static PlaceableItem PlantItem { get; private set; }
@@ -40,11 +41,12 @@ namespace Quatabex.Start
             Apples = Ware("Apples", "Apples", "Orchard Hill", CommercialItemType.Produce, 3);
             Milk = Ware("Milk", "Milk", "Meadow Farm", CommercialItemType.AnimalProducts, 2, Cooled);
             Soda = Ware("Soda", "Soda", "Fizz", CommercialItemType.Drinks, 2);
+            Cola = Ware("item_cola", "Cola", "Cola", CommercialItemType.Drinks, 3).SetField("vendor", VendorName.Vendor_Cola);
             EntityItemPrefab = EngineLoop.Asset(Scenes.EntityItem);
             ShelfItem = Placeable("SmallShelf", "Small shelf", ShelfAddress, PlaceableItem.PlaceableItemType.shelf, 40, "Holds ten wares that need no cooling.");
             CrateItem = Placeable("Crate", "Crate", PlaceableUtils.CratePrefabAddress, PlaceableItem.PlaceableItemType.shelf, 5, "Holds twenty wares.");
             PlantItem = Placeable("Plant", "Potted plant", PlantAddress, PlaceableItem.PlaceableItemType.decoration, 10, "A leafy friend for a corner of the shop.");
-            ((List<Item>)items.GetField("items")).AddRange(new Item[] { Apples, Milk, Soda, ShelfItem, CrateItem, PlantItem });
+            ((List<Item>)items.GetField("items")).AddRange(new Item[] { Apples, Milk, Soda, Cola, ShelfItem, CrateItem, PlantItem });
             Addressables.Register(ShelfAddress, EngineLoop.Asset(() => Scenes.ShelfObject("SmallShelf", null, 0, 0)));
             Addressables.Register(PlaceableUtils.CratePrefabAddress, EngineLoop.Asset(() => Scenes.CrateObject("Crate", null, 0, 0)));
             Addressables.Register(PlantAddress, EngineLoop.Asset(() => Scenes.PlantObject("Plant", null, 0, 0)));

@@ -328,10 +328,12 @@ namespace Quatabex.Start
 
             var webshop = shop.AddComponent<DiscountyWebshopUI>().SetField("panel", panel).SetField("confirmationPage", confirmation)
                 .SetField("pointsTMP", UiText("WebshopPoints", panel.transform, "")).SetField("discountyPoints", points)
-                .SetField("offers", new List<DiscountyWebshopUI.WebshopOffer> { new() { item = Assets.Poster, quantity = 1, pointCost = 10 } })
-                .SetField("offerTexts", new List<TMP_Text> { UiText("WebshopOffer0Text", panel.transform, "") })
+                .SetField("offers", new List<DiscountyWebshopUI.WebshopOffer> { new() { item = Assets.Poster, quantity = 1, pointCost = 10 },
+                    new() { item = Assets.ColaPoster, quantity = 1, pointCost = 10 } })
+                .SetField("offerTexts", new List<TMP_Text> { UiText("WebshopOffer0Text", panel.transform, ""), UiText("WebshopOffer1Text", panel.transform, "") })
                 .SetField("purchaseSoundER", Assets.Sound("UI/Purchase")).SetField("failSoundER", Assets.Sound("UI/Fail"));
             Button("WebshopOffer0", panel.transform, () => webshop.SelectOffer(0));
+            Button("WebshopOffer1", panel.transform, () => webshop.SelectOffer(1));
             Button("CloseWebshopButton", panel.transform, webshop.Close);
             panel.SetActive(false);
             return (webshop, confirmation);
@@ -346,10 +348,12 @@ namespace Quatabex.Start
             var screen = Ui("PrinterUI", canvas);
             var panel = Ui("PrinterPanel", screen.transform);
             var printer = screen.AddComponent<PrinterUI>().SetField("panel", panel)
-                .SetField("printOptions", new List<PrinterUI.PrintOption> { new() { posterItem = Assets.Poster, price = 10 } })
-                .SetField("optionTexts", new List<TMP_Text> { UiText("PrintOption0", panel.transform, "") })
+                .SetField("printOptions", new List<PrinterUI.PrintOption> { new() { posterItem = Assets.Poster, price = 10 },
+                    new() { posterItem = Assets.ColaPoster, price = 10 } })
+                .SetField("optionTexts", new List<TMP_Text> { UiText("PrintOption0", panel.transform, ""), UiText("PrintOption1", panel.transform, "") })
                 .SetField("playerMoney", Assets.Get<IntVariable>("PlayerMoney")).SetField("notEnoughMoneyRef", OrderText("NotEnoughMoney"))
                 .SetField("inventoryFullRef", OrderText("InventoryFull")).SetField("printSoundER", Assets.Sound("Shop/Print")).SetField("failSoundER", Assets.Sound("UI/Fail"));
+            UiButton("NextPrintOptionButton", panel.transform, printer.SelectNext);
             UiButton("PrintButton", panel.transform, () => printer.PrintSelected());
             UiButton("ClosePrinterButton", panel.transform, printer.ClosePrinter);
 
@@ -368,14 +372,13 @@ namespace Quatabex.Start
                 .SetField("wallsInScene", Assets.Get<WallCollection>("WallsInScene"));
         }
 
-        /// <summary>The poster on the wall (also its prefab): hung from the poster item, it lowers the customers' spawn
-        /// delay until it decays.</summary>
-        internal static GameObject PosterObject(WallableItem item)
+        /// <summary>A poster on the wall (also its prefab): hung from the poster item, its effector's effect (fewer minutes
+        /// between customers, or a vendor's wares on their lists) lasts until it decays.</summary>
+        internal static GameObject PosterObject(WallableItem item, System.Func<GameObject, PosterEffector> effector)
         {
-            var go = Interactive("DiscountyPoster", null, 0, 0, new Vector2(0.8f, 0.8f), out var gfx);
+            var go = Interactive(item.StringId, null, 0, 0, new Vector2(0.8f, 0.8f), out var gfx);
             go.layer = StaticVariables.Layers.Wallable;
-            var effector = go.AddComponent<SpawnRateEffector>().SetField("modifier", 0.05f);
-            go.AddComponent<PosterWallable>().SetField("wallableId", item.StringId).SetField("wallableItem", item).SetField("posterEffector", effector)
+            go.AddComponent<PosterWallable>().SetField("wallableId", item.StringId).SetField("wallableItem", item).SetField("posterEffector", effector(go))
                 .SetField("decayedPosterPrefabAdress", Assets.DecayedPosterAddress).SetField("persistenceSystem", Assets.Persistence)
                 .SetField("pickedUpSoundER", Assets.Sound("Shop/PosterPickedUp")).SetField("focusGfx", gfx).SetField("animator", go.AddComponent<Animator>());
             Persistent<PosterPersistentObject>(go);

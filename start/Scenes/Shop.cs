@@ -47,6 +47,7 @@ namespace Quatabex.Start
             chest.Inventory.Add(new ItemStack(Assets.Soda, 8));
             chest.Inventory.Add(new ItemStack(Assets.Milk, 10));
             chest.Inventory.Add(new ItemStack(Assets.Apples, 12));
+            chest.Inventory.Add(new ItemStack(Assets.Cola, 8));
             Persistent<ChestPersistentObject>(chest.gameObject);
 
             var backWall = Wall("BackWall", -2.5f, 2.5f, 11);

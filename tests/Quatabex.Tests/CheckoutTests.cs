@@ -248,16 +248,14 @@ namespace Quatabex.Tests
             var back = Newtonsoft.Json.JsonConvert.DeserializeObject<ShoppingList>(json, SaveData.JsonSettings);
             Assert.All(list.GetWantedItems(), item => Assert.Equal(list.GetWantedQuantity(item), back.GetWantedQuantity(item)));
 
-            var cola = Assets.Make<CommercialItem>("Cola").SetField("stringId", "Cola").SetField("vendor", VendorName.Vendor_Cola);
-            ((System.Collections.Generic.List<Item>)ItemDatabase.Instance.GetField("items")).Add(cola);
-            GlobalDataManager.Instance.AvailableItemsId.Add("Cola");
             var fresh = new ShoppingList();
             ShoppingListGenerator.Populate(fresh);
-            Assert.Equal(0, fresh.GetWantedQuantity(cola));
-            new GameObject("Poster").AddComponent<ShoppingListEffector>().SetField("vendorName", "Vendor_Cola").SetField("addChance", 100);
-            PosterManager.Instance.RegisterPoster(Object.FindObjectOfType<ShoppingListEffector>().CreateEffect("p1", "ColaPoster", 9));
+            Assert.Equal(0, fresh.GetWantedQuantity(Assets.Cola));
+            Player.position = new Vector3(1.5f, 1.2f, 0);
+            Assets.ColaPoster.OnUse(new ItemStack(Assets.ColaPoster, 1), new Vector2(1.5f, 2.6f));
+            RunScript("wait 0.1");
             ShoppingListGenerator.Populate(fresh);
-            Assert.InRange(fresh.GetWantedQuantity(cola), 1, 3);
+            Assert.InRange(fresh.GetWantedQuantity(Assets.Cola), 1, 3);
         }
 
         [Fact]

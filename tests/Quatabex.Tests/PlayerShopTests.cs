@@ -372,7 +372,7 @@ namespace Quatabex.Tests
             Assert.Equal(6, OnShelf());
             // By id: the database the save was read with may be an earlier boot's (assets outlive EngineLoop.Reset).
             var chest = Find<ChestInteraction>("Chest").Inventory;
-            Assert.Equal(new[] { "Soda 8", "Milk 6", "Apples 12" }, chest.Select(s => $"{s.Item.StringId} {s.Quantity}"));
+            Assert.Equal(new[] { "Soda 8", "Milk 6", "Apples 12", "item_cola 8" }, chest.Select(s => $"{s.Item.StringId} {s.Quantity}"));
         }
 
         /// <summary>The walls' triggers share whether the walls are hidden (a static field): each wall test starts shown.</summary>
