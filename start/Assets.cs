@@ -124,6 +124,7 @@ namespace Quatabex.Start
                 ["Friday"] = "Friday", ["Saturday"] = "Saturday", ["Sunday"] = "Sunday",
                 ["GettingSleepy"] = "Getting sleepy", ["GettingSleepyBody"] = "Better head to bed soon.",
                 ["LateWarning"] = "Running late", ["LateWarningBody"] = "The shop should be open by now.",
+                ["DeliveryArrived"] = "A parcel arrived", ["DeliveryArrivedBody"] = "{0} sent you {1} {2}.",
             });
         }
     }

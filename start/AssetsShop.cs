@@ -42,7 +42,7 @@ namespace Quatabex.Start
             Soda = Ware("Soda", "Soda", "Fizz", CommercialItemType.Drinks, 2);
             EntityItemPrefab = EngineLoop.Asset(Scenes.EntityItem);
             ShelfItem = Placeable("SmallShelf", "Small shelf", ShelfAddress, PlaceableItem.PlaceableItemType.shelf, 40, "Holds ten wares that need no cooling.");
-            CrateItem = Placeable("Crate", "Crate", PlaceableUtils.CratePrefabAddress, PlaceableItem.PlaceableItemType.shelf, 5, "Holds twenty wares.");
+            CrateItem = Placeable("placeable_crate", "Crate", PlaceableUtils.CratePrefabAddress, PlaceableItem.PlaceableItemType.shelf, 5, "Holds twenty wares.");
             PlantItem = Placeable("Plant", "Potted plant", PlantAddress, PlaceableItem.PlaceableItemType.decoration, 10, "A leafy friend for a corner of the shop.");
             ((List<Item>)items.GetField("items")).AddRange(new Item[] { Apples, Milk, Soda, ShelfItem, CrateItem, PlantItem });
             Addressables.Register(ShelfAddress, EngineLoop.Asset(() => Scenes.ShelfObject("SmallShelf", null, 0, 0)));

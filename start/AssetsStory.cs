@@ -31,12 +31,14 @@ namespace Quatabex.Start
         public static NPCSettings Fisher { get; private set; }
         public static DialogueSettings FisherDialogue { get; private set; }
         public static YarnProgram Intro { get; private set; }
+        public static YarnProgram Camper { get; private set; }
 
         static void RegisterStory()
         {
             PlayerSpeaker = Speaker("Player", Voice.Guy);
             Fisher = Speaker(FisherName, Voice.Fisher);
             Intro = Yarn("Intro");
+            Camper = Yarn("Camper");
 
             var cannery = new DialogueOption
             {

@@ -52,6 +52,8 @@ namespace Quatabex.Start
                 .SetField("slidingDoorOpenER", EventReference.Find("event:/SFX/Doors/SlidingDoorOpen"))
                 .SetField("slidingDoorCloseER", EventReference.Find("event:/SFX/Doors/SlidingDoorClose"));
             managers.AddComponent<WeatherManager>();
+            managers.AddComponent<DeliveryManager>().SetField("deliveryArrivedRef", Text("DeliveryArrived"))
+                .SetField("deliveryArrivedBodyRef", Text("DeliveryArrivedBody"));
             managers.AddComponent<MainCinemachineTargetGroup>();
             managers.AddComponent<LateOpeningTeleporter>().SetField("shopStatusVariable", Assets.Get<ShopStatusVariable>("ShopStatus"))
                 .SetField("lateWarningRef", Text("LateWarning")).SetField("lateWarningBodyRef", Text("LateWarningBody"));
@@ -165,7 +167,7 @@ namespace Quatabex.Start
                 .SetField("backGO", Ui("Back", glyphs.transform));
 
             var cleaning = Ui("Cleaning", hud);
-            var cleaningPanel = Ui("CleaningPanel", cleaning.transform);
+            var cleaningPanel = UiImage("CleaningPanel", cleaning.transform).gameObject;
             cleaningPanel.SetActive(false);
             cleaning.AddComponent<CleaningUI>().SetField("panel", cleaningPanel).SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
                 .SetField("dirtCleanedToday", Assets.Get<IntVariable>("DirtCleanedToday"));

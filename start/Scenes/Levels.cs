@@ -63,14 +63,15 @@ namespace Quatabex.Start
             BuildOutsideShopTown();
         }
 
-        /// <summary>The player's camper, where the day starts: the bed is the wake-up entry.</summary>
+        /// <summary>The player's camper, where the day starts: the bed is the wake-up entry; the sleeping tutorial.</summary>
         static void BuildPlayerCamper()
         {
-            SpriteObject("Bed", null, 2, 1);
+            var bed = SpriteObject("Bed", null, 2, 1);
             SpriteObject("CamperFloor", null, 0, 0);
             Go("CamperDoor", null, -2, -1);
             BuildCamperSkins();
             BuildCamperExit();
+            BuildCamperStory(bed.transform);
         }
 
         /// <summary>The empty scene passed through on the way back to the main menu.</summary>

@@ -19,7 +19,8 @@ namespace Quatabex.Start
     public static partial class Scenes
     {
         /// <summary>The shop's back rooms: the truck's loading space behind the storeroom gate, the office with the
-        /// computer (ordering and challenges) and the poster printer, the wall posters hang on, and the employee.</summary>
+        /// computer (ordering and challenges) and the poster printer, the wall posters hang on, the employee, and the
+        /// dirt that the floor gets once allowed.</summary>
         static void BuildShopOrders()
         {
             var pcCanvas = UiCanvas("PCCanvas").transform;
@@ -32,6 +33,8 @@ namespace Quatabex.Start
                 .SetField("weeklyChallenges", new List<string>(Assets.WeeklyChallenges)).SetField("challengeUI", challenges)
                 .SetField("discountyPoints", Assets.Get<IntVariable>("DiscountyPoints")).SetField("persistenceSystem", Assets.Persistence)
                 .SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"));
+            Go("DirtSpawnSystem").AddComponent<DirtSpawnSystem>().SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
+                .SetField("dirtCleanedToday", Assets.Get<IntVariable>("DirtCleanedToday")).SetField("shopStatusVar", Assets.Get<ShopStatusVariable>("ShopStatus"));
             BuildPrinter(pcCanvas);
             BuildPosterWall();
             AdvertiseRefills(GameObject.Find("SmallShelf"));
@@ -81,7 +84,7 @@ namespace Quatabex.Start
                 .SetField("truckBackingEmitter", backing).SetField("truckDoorCloseFmodER", Assets.Sound("Truck/DoorClose"))
                 .SetField("truckStartEngineFmodER", Assets.Sound("Truck/StartEngine"));
             manager.deliveryArea = area;
-            manager.LevelExits = new List<ShopLevelExit>();
+            manager.LevelExits = new List<ShopLevelExit> { GameObject.Find("OpenLight").GetComponent<ShopLevelExit>() };
             Persistent<TruckDeliveryPersistentObject>(truck);
             return manager;
         }

@@ -21,7 +21,7 @@ namespace Quatabex.Start
     {
         /// <summary>The story's part of the persistent scene: the dialogue box's option buttons, inner cutscene box and
         /// input, the player as a speaker, the tutorial, shake, music, achievement and telemetry managers, the planner,
-        /// the quest banner and the guys box.</summary>
+        /// the quest banner, the trade deal screen and the guys box.</summary>
         static void BuildStory(Transform hud)
         {
             BuildDialogueParts(hud.Find("Dialogue"));
@@ -62,6 +62,7 @@ namespace Quatabex.Start
 
             BuildQuestBanner(hud);
             BuildPlanner(hud);
+            BuildTradeDeal(hud);
             var guys = Ui("GuysBox", hud);
             guys.AddComponent<GuysBoxUI>().SetField("rectTransform", guys.GetComponent<RectTransform>())
                 .SetField("textTMP", UiText("GuysText", guys.transform, "")).SetField("animator", guys.AddComponent<Animator>())
@@ -124,6 +125,16 @@ namespace Quatabex.Start
                 .SetField("questSystem", Assets.Quests).SetField("questStatusUpdatedGameEvent", Assets.Get<QuestSettingGameEvent>("QuestStatusUpdated"));
         }
 
+        /// <summary>The trade deal screen a vendor shows in dialogue (Escape closes it).</summary>
+        static void BuildTradeDeal(Transform hud)
+        {
+            var trade = Ui("TradeDeal", hud);
+            var panel = UiImage("TradeDealPanel", trade.transform, "Panel").transform;
+            trade.AddComponent<TradeDealUI>().SetField("panel", panel.gameObject).SetField("vendorNameTMP", UiText("Vendor", panel, ""))
+                .SetField("levelTMP", UiText("Level", panel, "")).SetField("perksTMP", UiText("Perks", panel, ""))
+                .SetField("upgradeCostTMP", UiText("UpgradeCost", panel, "")).SetField("playerMoney", Assets.Get<IntVariable>("PlayerMoney"));
+        }
+
         /// <summary>The planner's quest log (a menu screen the PlannerButton opens): the quest list, the selected quest's
         /// log entry, stage and objectives, and the explainer shown while the tutorial quest is young.</summary>
         static void BuildPlanner(Transform hud)
@@ -183,23 +194,28 @@ namespace Quatabex.Start
             return entry;
         }
 
-        /// <summary>The harbour's story: the fisherman, the new game's intro (once a save), the arrival cutscene, the
-        /// bus, the cannery pipes, the walking, sprint and interact tutorials, and the Sunday market stall.</summary>
+        /// <summary>The harbour's story: the fisherman, the new game's intro (once a save) with its bus, the arrival and
+        /// pier cutscenes, the cannery pipes, the walking, sprint and interact tutorials, and the Sunday market stall.</summary>
         static void BuildOutsideShopStory()
         {
             var fisher = BuildFisher(3, 0);
-            var bus = SpriteObject("Bus", null, -6, -3);
-            Go("IntroBus").AddComponent<BusIntroDropoff>().SetField("bus", bus.transform)
-                .SetField("driveOffTarget", Go("BusStopExit", null, -30, -3).transform);
-
             var arrival = Go("Arrival");
             arrival.SetActive(false);
             arrival.AddComponent<Cutscene>().SetField("npcList", new List<NPC> { fisher })
                 .SetField("cameraPoints", new List<Transform> { Go("PierView", arrival.transform, 5, -4).transform, Go("ShopView", arrival.transform, 0, 3).transform });
             arrival.SetActive(true);
+            var pier = Go("Pier");
+            pier.SetActive(false);
+            pier.AddComponent<Cutscene>().SetField("npcList", new List<NPC> { fisher })
+                .SetField("cameraPoints", new List<Transform> { Go("PierEndView", pier.transform, 6, -4).transform, Go("RocksView", pier.transform, 9, -5).transform });
+            pier.SetActive(true);
 
+            // The bus belongs to the intro: a later load of the harbour has none
             var intro = Go("Intro");
             intro.SetActive(false);
+            var bus = SpriteObject("Bus", intro.transform, -6, -3);
+            Go("IntroBus", intro.transform).AddComponent<BusIntroDropoff>().SetField("bus", bus.transform)
+                .SetField("driveOffTarget", Go("BusStopExit", intro.transform, -30, -3).transform);
             var introDialogue = Go("IntroDialogue", intro.transform);
             introDialogue.SetActive(false);
             introDialogue.AddComponent<DialogueTrigger>().SetField("openOnEnable", true).SetField("program", Assets.Intro)
@@ -263,6 +279,7 @@ namespace Quatabex.Start
             root.AddComponent<NPCWorldMover>().SetField("aiPath", path).SetField("npc", npc).SetField("paths", new List<NPCWorldMover.NamedPath>
             {
                 new() { name = "ToPier", waypoints = new List<Transform> { Go("PierEnd", null, x + 3, y - 3).transform } },
+                new() { name = "Back", waypoints = new List<Transform> { Go("FisherSpot", null, x, y).transform } },
             });
             root.SetActive(true);
             return npc;
@@ -276,16 +293,6 @@ namespace Quatabex.Start
             var pc = Go("Keys", walking.transform);
             var pad = SpriteObject("LeftStick", walking.transform).gameObject;
             pad.SetActive(false);
-            TutorialKey Key(string name, Transform parent, float x, float y, InputAction action = null)
-            {
-                var sprite = SpriteObject(name, parent, x, y);
-                sprite.enabled = false;
-                var key = sprite.gameObject.AddComponent<TutorialKey>()
-                    .SetField("pressTime", 0.1f).SetField("scaleAmount", 0.2f).SetField("pressedColor", new Color(0.6f, 0.6f, 0.6f, 1f))
-                    .SetField("completedSound", EventReference.Find("event:/UI/Tutorial/KeyPressed"));
-                if (action != null) key.keyReference = InputActionReference.Create(action);
-                return key;
-            }
             var actions = new PlayerInputActions();
             var walkingTutorial = walking.AddComponent<WalkingTutorial>().SetField("stringId", "walking")
                 .SetField("upKey", Key("KeyW", pc.transform, 0, 0.5f)).SetField("leftKey", Key("KeyA", pc.transform, -0.5f, 0))
@@ -309,6 +316,33 @@ namespace Quatabex.Start
                 .SetField("gamepadKey", Key("ButtonSouth", interact.transform, 0, 0, actions.Player.Interact))
                 .SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"));
             return walkingTutorial;
+        }
+
+        /// <summary>A key of a tutorial, hidden until its tutorial shows it.</summary>
+        static TutorialKey Key(string name, Transform parent, float x, float y, InputAction action = null)
+        {
+            var sprite = SpriteObject(name, parent, x, y);
+            sprite.enabled = false;
+            var key = sprite.gameObject.AddComponent<TutorialKey>()
+                .SetField("pressTime", 0.1f).SetField("scaleAmount", 0.2f).SetField("pressedColor", new Color(0.6f, 0.6f, 0.6f, 1f))
+                .SetField("completedSound", EventReference.Find("event:/UI/Tutorial/KeyPressed"));
+            if (action != null) key.keyReference = InputActionReference.Create(action);
+            return key;
+        }
+
+        /// <summary>The camper's story: the sleeping tutorial (a key and a highlight over the bed) and the camper's
+        /// script, which runs each time the camper loads and each morning the player wakes up in it.</summary>
+        static void BuildCamperStory(Transform bed)
+        {
+            var highlight = SpriteObject("BedHighlight", bed);
+            highlight.gameObject.SetActive(false);
+            Go("SleepingTutorial").AddComponent<SleepingTutorial>().SetField("stringId", "sleeping")
+                .SetField("key", Key("BedKey", bed, 0, 1)).SetField("highlight", highlight.gameObject);
+            var dialogue = Go("CamperDialogue");
+            dialogue.AddComponent<DialogueTrigger>().SetField("openOnEnable", true).SetField("program", Assets.Camper)
+                .SetField("npcName", "Player").SetField("dialogueType", DialogueType.NotBlocking);
+            Go("CamperMorning").AddComponent<WakeUpDialogue>().SetField("sleepEnded", Assets.Get<GameEvent>("SleepEnded"))
+                .SetField("dialogueTrigger", dialogue);
         }
     }
 }

@@ -1,6 +1,7 @@
 using Quatabex.Core;
 using Quatabex.UI;
 using Quatabex.Utility;
+using ScriptableObjectArchitecture;
 using UnityEngine;
 using UnityEngine.InputSystem;
 
@@ -52,6 +53,20 @@ namespace Quatabex.Start
             cutscenes.intro = true;
             introDialogue.SetActive(true);
         }
+    }
+
+    /// <summary>The camper's morning, a persistent call in its scene: when the player wakes up (the SleepEnded event),
+    /// the camper's one-shot dialogue trigger is shown again, so that its script runs each morning as on each load.</summary>
+    public class WakeUpDialogue : MonoBehaviour
+    {
+        [SerializeField] private GameEvent sleepEnded;
+        [SerializeField] private GameObject dialogueTrigger;
+
+        private void OnEnable() => sleepEnded.AddListener(Show);
+
+        private void OnDisable() => sleepEnded.RemoveListener(Show);
+
+        private void Show() => dialogueTrigger.SetActive(true);
     }
 
     /// <summary>The planner entry's click, a persistent call in a scene: the button selects (or tracks) its quest.</summary>

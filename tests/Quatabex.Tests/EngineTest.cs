@@ -72,12 +72,16 @@ namespace Quatabex.Tests
             return RunScript($"tap <Gamepad>/leftStick/{stick}", "wait 0.2");
         }
 
-        /// <summary>Reads the running dialogue to its end and confirms each belonging it gives.</summary>
+        /// <summary>Reads the running dialogue to its end (an NPC's menu after it too), taking the first option of each
+        /// choice, and confirms each belonging it gives.</summary>
         protected void ReadToEnd()
         {
             for (int i = 0; i < 40 && (DialogueUtils.IsDialogueRunning() || GameStateManager.GameState != GameState.Default
-                || SingletonFindableMonobehavior<Quatabex.UI.BelongingUnlockUI>.Instance.unlocking); i++)
-                RunScript("tap <Keyboard>/space", "wait 0.6", "click BelongingConfirm");
+                || SingletonFindableMonobehavior<Quatabex.UI.BelongingUnlockUI>.Instance.unlocking
+                || System.Array.Exists(UnityEngine.Object.FindObjectsOfType<NPC>(), npc => npc.InDialogue)); i++)
+                RunScript(GameObject.Find("HUD/Dialogue/DialogueContainer/DialogueBox/Options/Option0") ? "tap <Gamepad>/dpad/down" : "wait 0",
+                    GameObject.Find("HUD/Dialogue/DialogueContainer/DialogueBox/Options/Option0") ? "tap <Gamepad>/buttonSouth" : "tap <Keyboard>/space",
+                    "wait 0.6", "click BelongingConfirm");
         }
 
         /// <summary>Switches level as the game does (fade, unload, load, entry).</summary>

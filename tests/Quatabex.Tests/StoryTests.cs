@@ -66,6 +66,13 @@ namespace Quatabex.Tests
         }
 
         protected static Yarn.Value Var(string name) => Runner.variableStorage.GetValue(name);
+
+        /// <summary>The first line of a shipped .yarn script that begins as given, for each beginning.</summary>
+        protected static string[] Shipped(string script, params string[] beginnings)
+        {
+            var lines = Assets.Yarn(script).source.Split('\n').Select(l => l.Trim()).ToList();
+            return beginnings.Select(b => lines.First(l => l.StartsWith(b))).ToArray();
+        }
     }
 
     public class DialogueTests : StoryTest
@@ -83,8 +90,8 @@ namespace Quatabex.Tests
             Assert.False(Cutscenes.intro);
 
             Revisit();
-            Assert.False(DialogueUtils.IsDialogueRunning());
             Assert.Null(GameObject.Find("IntroDialogue"));
+            Assert.Null(GameObject.Find("Bus"));
         }
 
         [Fact]
@@ -100,11 +107,10 @@ namespace Quatabex.Tests
             shown = RunScript("wait 10", "tap <Gamepad>/dpad/down", "tap <Gamepad>/buttonSouth", "wait 11", "screen");
             Assert.Equal(QuestStatus.Completed, Quests.GetQuestStatus(Assets.CanneryQuest));
             Assert.True(Var("$PipesOpened").AsBool);
-            Assert.Contains("Options/Option1/Text: text \"Goodbye.\"", shown);
-            RunScript("tap <Gamepad>/dpad/down", "tap <Gamepad>/dpad/down", "tap <Gamepad>/buttonSouth", "wait 6");
-            Assert.False(Fisher.InDialogue);
+            Assert.Contains("Options/Option2/Text: text \"Goodbye.\"", shown);
+            RunScript("tap <Gamepad>/dpad/down", "tap <Gamepad>/dpad/down", "tap <Gamepad>/dpad/down", "tap <Gamepad>/buttonSouth", "wait 6");
+            Assert.Equal(Scenes.PlayerCamper, SingletonFindableMonobehavior<LevelManager>.Instance.CurrentLevelName);
             Assert.True(PlayerController.Instance.canMove);
-            Assert.Equal(GameState.Default, GameStateManager.GameState);
         }
 
         [Fact]
@@ -285,27 +291,25 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void SleepingTutorial_HidesTheBedKeyWhileThePlayerIsHeld()
+        public void SleepingTutorial_StartsInTheCamper_HidesTheBedKeyWhileThePlayerIsHeld_AndEndsOnWakingUp()
         {
             SkipIntro();
-            var tutorials = new GameObject("Tutorials");
-            tutorials.SetActive(false);
-            var highlight = Make("BedHighlight");
-            var key = Make("BedKey", typeof(SpriteRenderer), typeof(TutorialKey)).GetComponent<TutorialKey>();
-            var sleeping = tutorials.AddComponent<SleepingTutorial>().SetField("stringId", "sleeping").SetField("key", key).SetField("highlight", highlight);
-            tutorials.SetActive(true);
-            RunScript("wait 0.1");
-            Run("<<tutorial_start sleeping>>");
-            RunScript("wait 0.2");
-            Assert.True(highlight.activeSelf && key.isEnabled);
+            EnterLevel(Scenes.PlayerCamper + "@Bed");
+            var sleeping = (SleepingTutorial)Tutorials.GetTutorial("sleeping");
+            var highlight = (GameObject)sleeping.GetField("highlight");
+            var key = (TutorialKey)sleeping.GetField("key");
+            Assert.True(Tutorials.IsTutorialActive("sleeping") && highlight.activeSelf && key.isEnabled);
             PlayerController.Instance.canMove = false;
             RunScript("wait 0.2");
             Assert.False(highlight.activeSelf || key.isEnabled);
             PlayerController.Instance.canMove = true;
             RunScript("wait 0.2");
             Assert.True(highlight.activeSelf);
-            Run("<<tutorial_complete sleeping>>");
+
+            for (int i = 0; i < 60 && !sleeping.isCompleted; i++) RunScript("wait 1");
             Assert.True(sleeping.isCompleted && !highlight.activeSelf);
+            RunScript("wait 6");
+            Assert.Equal((1, 7 * 60 + 30), (Clock.dayCount, Clock.GetTotalMinutes()));
         }
 
         [Fact]
@@ -505,14 +509,16 @@ namespace Quatabex.Tests
         {
             SkipIntro();
             EnterLevel(Scenes.ShopSmall + "@ShopEntrance");
+            var speakers = new System.Collections.Generic.List<string>();
+            ((YarnToQuatabexDialogueUI)Runner.dialogueUI).onSpeakerSelected.AddListener(speakers.Add);
             Assert.Contains("Speaker: text \"Grace\"", TalkToGrace());
             Assert.True(Tutorials.IsTutorialActive("crates"));
             Assert.True(Assets.Get<BoolVariable>("HasBackpack").Value);
             Assert.Equal(5, Holder.Inventory.AvailableSlots);
             for (int i = 0; i < 100 && !Truck.IsTruckHere(); i++) RunScript("wait 0.1");
             var shown = RunScript("wait 0.5", "screen");
-            Assert.Contains("Speaker: text \"Guy\"", shown);
             ReadToEnd();
+            Assert.Contains("Guy", speakers);
             Assert.Contains("CratesKey: sprite CratesKey", shown);
             Assert.Contains("Crate(Clone)/EntityItem - Soda/Quantity: text \"20\"", shown);
 

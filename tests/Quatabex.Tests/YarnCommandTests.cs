@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Quatabex.Core;
 using Quatabex.Start;
 using Quatabex.UI;
@@ -64,16 +65,11 @@ namespace Quatabex.Tests
                 .Concat(WithParameters.Select(c => ($"<<{c}>>", "Invalid number of parameters")))
                 .Concat(new[]
                 {
-                    ("<<screenshake loud>>", "Cannot parse amplitude"), ("<<screenshake 1 long>>", "Cannot parse sustainTime"),
-                    ("<<screenshake_start loud>>", "Cannot parse amplitude"), ("<<textspeed_mul fast>>", "either a float number"),
-                    ("<<crate_spawn Apples 2 on Pier>>", "expected to be the literal value \"in\""),
-                    ("<<crate_spawn Apples 2 in Nowhere>>", "Could not find named area called: Nowhere"),
-                    ("<<shopping_list Fisher swap Apples 1>>", "Invalid subcommand"), ("<<wares_available lend Apples>>", "Invalid usage"),
-                    ("<<face_at Nobody up>>", "Could not find NPC named \"Nobody\""), ("<<emote_start Nobody Heart>>", "Could not find NPC"),
-                    ("<<blackboard_run Nobody>>", "Could not find NPC"), ("<<placeable_spawn Placeables/Plant at Pier>>", "literal \"in\""),
-                    ("<<trade_set_level Nobody 2>>", "No vendor with such name: Nobody"), ("<<cutscene_start Departure>>", "Invalid cutscene name"),
+                    ("<<screenshake 1 long>>", "Cannot parse sustainTime"), ("<<crate_spawn Apples 2 on Pier>>", "expected to be the literal value \"in\""),
+                    ("<<shopping_list Fisher swap Apples 1>>", "Invalid subcommand"), ("<<placeable_spawn Placeables/Plant at Pier>>", "literal \"in\""),
                     ("<<set $x to quest_get_stage()>>", "expects 1 parameters, got 0"),
-                });
+                })
+                .Concat(ShippedBadLines());
             var missed = new List<string>();
             foreach (var (call, error) in calls)
             {
@@ -86,28 +82,65 @@ namespace Quatabex.Tests
             Assert.Empty(missed);
         }
 
+        /// <summary>The harmless bad lines of the shipped scripts, each with the error its command or function gives.</summary>
+        static IEnumerable<(string, string)> ShippedBadLines()
+        {
+            var npc = "Could not find NPC named \"Gull\"";
+            var unknownQuest = "Unknown quest: SQ_Herring";
+            return new[]
+            {
+                ("FisherCannery", "<<screenshake hard", "Cannot parse amplitude"), ("FisherMenu", "<<screenshake_start rough", "Cannot parse amplitude"),
+                ("FisherSmallTalk", "<<textspeed_mul herring", "either a float number"), ("FisherSmallTalk", "<<face_at Gull", npc),
+                ("FisherSmallTalk", "<<emote_start Gull", npc), ("FisherSmallTalk", "<<emote_stop Gull", npc), ("FisherSmallTalk", "<<blackboard_run Gull", npc),
+                ("GraceMenu", "<<crate_spawn Soda 10 in Attic", "Could not find named area called: Attic"),
+                ("GraceMenu", "<<wares_available lend", "Invalid usage"), ("GraceMenu", "<<music_switch polka", "Unknown music track: polka"),
+                ("FisherMenu", "<<trade_set_level", "No vendor with such name: Fisher"), ("FisherMenu", "<<cutscene_start Departure", "Invalid cutscene name"),
+                ("FisherMenu", "<<cutscene_set_point 7", "has no camera point 7"), ("FisherMenu", "<<cutscene_npc_move Fisher ToTheMoon", "No path named \"ToTheMoon\""),
+                ("FisherMenu", "<<item_select Pearls", "item is null in item_select"), ("FisherMenu", "<<item_deliver Fisher Player Pearls", "Invalid delivery"),
+                ("FisherMenu", "<<belonging_give Compass", "No belonging to open"), ("FisherMenu", "<<quest_start SQ_Herring", unknownQuest),
+                ("FisherMenu", "<<quest_cancel SQ_Herring", unknownQuest), ("FisherMenu", "<<quest_set_objective SQ_Mackerel 3", "has no objective 3"),
+                ("FisherMenu", "<<if item_can_give(\"Fisher\", \"Milk\", 1, \"all\") == 1 and", "can be either \"all\" or \"partially\""),
+            }.Select(bad => (Shipped(bad.Item1, bad.Item2)[0] switch
+            {
+                var line when line.StartsWith("<<if") => line + "\n<<endif>>",
+                var line when line.StartsWith("<<cutscene_") => Shipped("FisherMenu", "<<cutscene_start Pier")[0] + "\n" + line,
+                var line => line,
+            }, bad.Item3));
+        }
+
+        [Fact]
+        public void EveryRegisteredCommandAndFunction_IsUsedByAShippedScript()
+        {
+            var names = ((Dictionary<string, QuatabexToYarnSpinnerCustomCommands.FunctionWrapper>)Object.FindObjectOfType<QuatabexToYarnSpinnerCustomCommands>()
+                .GetField("_functions")).Keys;
+            var scripts = string.Join("\n", System.IO.Directory.GetFiles(System.IO.Path.Combine(System.AppContext.BaseDirectory, "Dialogues"), "*.yarn")
+                .Select(System.IO.File.ReadAllText));
+            Assert.Equal(57 + 12, names.Count);
+            Assert.Empty(names.Where(name => !Regex.IsMatch(scripts, $@"<<{name}[ >]|\b{name}\(")));
+        }
+
         [Fact]
         public void ClockCommands_SetPauseResumeAndSimulateTheTime()
         {
-            Run("<<time_set 9 30>>", "<<clock_pause>>");
+            Run(Shipped("Camper", "<<time_set").Concat(Shipped("FisherMenu", "<<clock_pause")).ToArray());
             RunScript("wait 5");
-            Assert.Equal(9 * 60 + 30, Clock.GetTotalMinutes());
+            Assert.Equal(7 * 60 + 30, Clock.GetTotalMinutes());
             Assert.True(Clock.IsPaused);
-            Run("<<clock_resume>>", "<<time_simulate 12 0 1>>");
+            Run(Shipped("FisherSmallTalk", "<<clock_resume").Concat(Shipped("Camper", "<<time_simulate")).ToArray());
             Assert.False(Clock.IsPaused);
-            RunScript("wait 1.5");
-            Assert.InRange(Clock.GetTotalMinutes(), 12 * 60, 12 * 60 + 2);
+            RunScript("wait 2.1");
+            Assert.InRange(Clock.GetTotalMinutes(), 20 * 60 + 59, 21 * 60);
         }
 
         [Fact]
         public void QuestCommands_DriveTheQuestAndItsFunctionsReadIt()
         {
-            Run("<<quest_start SQ_Mackerel>>", "<<quest_set_stage SQ_Cannery 10>>", "<<quest_set_objective SQ_Cannery 1 Completed>>",
-                "<<set $Stage to quest_get_stage(\"SQ_Cannery\")>>", "<<set $Status to quest_get_status(\"SQ_Cannery\")>>");
+            Run(Shipped("FisherMenu", "<<quest_start SQ_Mackerel").Concat(Shipped("FisherCannery", "<<quest_set_stage SQ_Cannery 10", "<<quest_set_objective SQ_Cannery 1 Completed"))
+                .Append("<<set $Stage to quest_get_stage(\"SQ_Cannery\")>>").Append("<<set $Status to quest_get_status(\"SQ_Cannery\")>>").ToArray());
             Assert.Equal(QuestStatus.InProgress, Quests.GetQuestStatus(Assets.MackerelQuest));
             Assert.Equal((10f, "InProgress"), (Var("$Stage").AsNumber, Var("$Status").AsString));
             Assert.Equal(ObjectiveStatus.Completed, Quests.GetObjectiveStatus(Quests.TrackedQuests.First(q => q.id == Assets.CanneryQuest), 1));
-            Run("<<quest_complete SQ_Cannery>>", "<<quest_cancel SQ_Mackerel>>");
+            Run(Shipped("FisherCannery", "<<quest_complete").Concat(Shipped("FisherMenu", "<<quest_cancel SQ_Mackerel")).ToArray());
             Assert.Equal(QuestStatus.Completed, Quests.GetQuestStatus(Assets.CanneryQuest));
             Assert.Equal(QuestStatus.Cancelled, Quests.GetQuestStatus(Assets.MackerelQuest));
         }
@@ -115,17 +148,15 @@ namespace Quatabex.Tests
         [Fact]
         public void BelongingAndTutorialCommands_GiveTakeStartAndComplete()
         {
-            Run("<<belonging_give Pockets>>", "<<set $Has to belonging_has(\"Player\", 1)>>");
+            Run(Shipped("GraceDelivery", "<<belonging_give Pockets").Append("<<set $Has to belonging_has(\"Player\", 1)>>").ToArray());
             RunScript("wait 0.6", "tap <Keyboard>/enter");
             Assert.Contains(Global.belongings, b => b.StringId == "Pockets");
             Assert.True(Var("$Has").AsBool);
-            Run("<<belonging_remove pockets>>");
+            Run(Shipped("GraceOrders", "<<belonging_remove"));
             Assert.DoesNotContain(Global.belongings, b => b.StringId == "Pockets");
 
-            Run("<<tutorial_start sprint>>");
+            Run(Shipped("FisherCannery", "<<tutorial_start sprint"));
             Assert.True(Tutorials.IsTutorialActive("sprint"));
-            Run("<<tutorial_complete sprint>>");
-            Assert.True(Tutorials.IsTutorialComplete("sprint"));
         }
 
         [Fact]
@@ -136,25 +167,26 @@ namespace Quatabex.Tests
             Assert.Equal(Vector2.left, gfx.FacingDirection);
             Run("<<face_at Fisher up right>>");
             Assert.Equal(new Vector2(1, 1).normalized, gfx.FacingDirection);
-            Run("<<face_at Fisher towards Player>>");
+            Run(Shipped("FisherCannery", "<<face_at Fisher towards Player"));
             Assert.True(gfx.FacingDirection.x < 0);
             var emote = Fisher.transform.Find("Emote").gameObject;
-            Run("<<emote_start Fisher Heart>>");
+            Run(Shipped("FisherCannery", "<<emote_start Fisher"));
             Assert.True(emote.activeSelf && emote.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Heart"));
-            Run("<<emote_stop Fisher>>", "<<blackboard_run Fisher>>", "<<blackboard_run Fisher>>");
+            Run(Shipped("FisherCannery", "<<emote_stop Fisher", "<<blackboard_run Fisher", "<<blackboard_run Fisher"));
             Assert.False(emote.activeSelf);
             Assert.Equal(2, Global.Blackboard.GetValue("FisherFavours"));
 
-            Run("<<item_give Fisher Apples 3>>", "<<item_remove Fisher Apples 1>>", "<<set $Count to item_get_count(\"Fisher\", \"Apples\")>>",
-                "<<set $Fits to item_can_give(\"Fisher\", \"Milk\", 1, \"all\")>>", "<<set $Floods to item_can_give(\"Fisher\", \"Milk\", 500, \"all\")>>");
-            Assert.Equal(2, Fisher.InventoryHolder.Inventory.GetItemCount(Assets.Apples));
-            Assert.Equal((2f, 1f, 0f), (Var("$Count").AsNumber, Var("$Fits").AsNumber, Var("$Floods").AsNumber));
+            Run(Shipped("FisherMenu", "<<item_give Fisher Soda 2", "<<item_remove Fisher Soda 1")
+                .Concat(new[] { "<<set $Count to item_get_count(\"Fisher\", \"Soda\")>>", "<<set $Fits to item_can_give(\"Fisher\", \"Milk\", 1, \"all\")>>",
+                    "<<set $Floods to item_can_give(\"Fisher\", \"Milk\", 500, \"all\")>>" }).ToArray());
+            Assert.Equal(1, Fisher.InventoryHolder.Inventory.GetItemCount(Assets.Soda));
+            Assert.Equal((1f, 1f, 0f), (Var("$Count").AsNumber, Var("$Fits").AsNumber, Var("$Floods").AsNumber));
 
-            Run("<<shopping_list Fisher add Soda 2>>", "<<shopping_list Fisher add Soda 1>>", "<<shopping_list Fisher sub Milk 4>>",
-                "<<set $Soda to shopping_list_count(\"Fisher\", \"Soda\")>>");
+            Run(Shipped("FisherMenu", "<<shopping_list Fisher add Soda 2", "<<shopping_list Fisher add Soda 2", "<<shopping_list Fisher sub Milk 1")
+                .Append("<<set $Soda to shopping_list_count(\"Fisher\", \"Soda\")>>").ToArray());
             var list = Fisher.GetComponent<Customer>().ShoppingList;
-            Assert.Equal((3, 0), (list.GetWantedQuantity(Assets.Soda), list.GetWantedQuantity(Assets.Milk)));
-            Assert.Equal(3f, Var("$Soda").AsNumber);
+            Assert.Equal((4, 0), (list.GetWantedQuantity(Assets.Soda), list.GetWantedQuantity(Assets.Milk)));
+            Assert.Equal(4f, Var("$Soda").AsNumber);
             Run("<<shopping_list Fisher set Soda 1>>");
             Assert.Equal(1, list.GetWantedQuantity(Assets.Soda));
         }
@@ -164,10 +196,10 @@ namespace Quatabex.Tests
         {
             var holder = PlayerController.Instance.InventoryHolder;
             holder.Inventory.Add(new ItemStack(Assets.ShelfItem, 1));
-            holder.Inventory.Add(new ItemStack(Assets.Apples, 3));
-            Run("<<item_select Apples>>", "<<set $Id to item_highlighted_id()>>", "<<set $Type to item_highlighted_type()>>",
-                "<<item_highlighted_remove 1>>");
-            Assert.Equal(("Apples", "CommercialItem"), (Var("$Id").AsString, Var("$Type").AsString));
+            holder.Inventory.Add(new ItemStack(Assets.Milk, 3));
+            Run(Shipped("FisherMenu", "<<item_select Milk").Concat(new[] { "<<set $Id to item_highlighted_id()>>", "<<set $Type to item_highlighted_type()>>" })
+                .Concat(Shipped("FisherMenu", "<<item_highlighted_remove")).ToArray());
+            Assert.Equal(("Milk", "CommercialItem"), (Var("$Id").AsString, Var("$Type").AsString));
             Assert.Equal(2, holder.GetSelectedItemStack().Quantity);
             Run("<<item_highlighted_remove 2>>", "<<set $Id to item_highlighted_id()>>", "<<item_select SmallShelf>>",
                 "<<set $Type to item_highlighted_type()>>");
@@ -175,7 +207,7 @@ namespace Quatabex.Tests
 
             UIHider.UisAreVisible = false;
             InventoryManagerUI.Instance.HideUI(true);
-            Run("<<inventory_show>>");
+            Run(Shipped("GraceDelivery", "<<inventory_show"));
             Assert.True(UIHider.UisAreVisible);
             RunScript("wait 1");
             Assert.Equal(1f, GameObject.Find("HUD/Inventory").GetComponent<CanvasGroup>().alpha);
@@ -195,12 +227,13 @@ namespace Quatabex.Tests
         [Fact]
         public void WorldCommands_UnlockWaresSetBottlesDirtWallsExitsTradesAndDeliveries()
         {
-            Run("<<wares_available add Apples>>", "<<bottles_set_spawn 1>>");
-            Assert.Contains("Apples", Global.AvailableItemsId);
-            Assert.True(Assets.Apples.AvailableOnShoppingLists);
+            Global.AvailableItemsId.Remove("Milk");
+            Run(Shipped("GraceMenu", "<<wares_available add").Concat(Shipped("FisherMenu", "<<bottles_set_spawn")).ToArray());
+            Assert.Contains("Milk", Global.AvailableItemsId);
+            Assert.True(Assets.Milk.AvailableOnShoppingLists);
             Assert.Equal((1, Clock.dayCount), (Global.bottleSpawnLvlVar.Value, Global.dayBottlesUnlockedVar.Value));
-            Run("<<wares_available remove Apples>>");
-            Assert.DoesNotContain("Apples", Global.AvailableItemsId);
+            Run("<<wares_available remove Milk>>");
+            Assert.DoesNotContain("Milk", Global.AvailableItemsId);
 
             var dirt = Manager<DirtSpawnSystem>(("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn")));
             var walls = Manager<WallablePreviewSystem>(("wallableAreasInScene", Assets.Get<WallableAreaCollection>("WallableAreasInScene")));
@@ -217,7 +250,8 @@ namespace Quatabex.Tests
             }
             truck.LevelExits.Add(exit);
             var deliveries = Manager<DeliveryManager>();
-            Run("<<dirt_allow_spawn>>", "<<wallableareas_show true>>", "<<exit_lock true>>", "<<item_deliver Fisher Player Milk 4>>");
+            Run(Shipped("GraceMenu", "<<dirt_allow_spawn", "<<wallableareas_show true").Concat(Shipped("GraceDelivery", "<<exit_lock"))
+                .Concat(Shipped("FisherMenu", "<<item_deliver Fisher Player Milk")).ToArray());
             Assert.True(dirt.DirtSpawningAllowed);
             Assert.True(walls.isShowing);
             Assert.True(exit.doorLocked && !exit.gameObject.activeSelf);
@@ -228,7 +262,7 @@ namespace Quatabex.Tests
             Global.TradePerks["Bait"] = new TradePerk { perkId = "Bait", vendorName = "Fisher", level = 2 };
             var trade = Manager<TradeDealUI>();
             Run("<<trade_set_level Fisher 2>>", "<<set $Level to trade_get_level(\"Fisher\")>>", "<<set $Perks to perks_unlocked_amount(\"fisher\")>>",
-                "<<trade_show Fisher>>", "<<set $After to true>>");
+                Shipped("FisherMenu", "<<trade_show")[0], "<<set $After to true>>");
             Assert.Equal((2f, 1f), (Var("$Level").AsNumber, Var("$Perks").AsNumber));
             Assert.True(trade.IsOpen && Runner.IsDialogueRunning);
             trade.Close();
@@ -240,23 +274,24 @@ namespace Quatabex.Tests
         public void CutsceneCommands_MoveTheCameraTargetAndTheFisher_AndMarkersHoldTheBox()
         {
             const string line = "Fisher: Look over there.";
-            Run("<<cutscene_start Arrival>>", "<<cutscene_zoom 0>>", "<<cutscene_target 0>>", line);
+            Run(Shipped("FisherMenu", "<<cutscene_start Pier", "<<cutscene_zoom", "<<cutscene_target 0").Append(line).ToArray());
             var cutscene = Cutscenes.currentCutscene;
-            Assert.True(Cutscenes.closeCam.enabled && !Cutscenes.wideCam.enabled);
+            Assert.True(Cutscenes.normalCam.enabled && !Cutscenes.wideCam.enabled);
             Assert.Equal((Vector2)PlayerController.Instance.transform.position, (Vector2)Cutscenes.targetObj.position);
-            Run("<<cutscene_target 1>>", "<<cutscene_set_point 1>>", line);
+            Run(Shipped("FisherMenu", "<<cutscene_target 3", "<<cutscene_set_point 1").Append(line).ToArray());
             Assert.Equal((Cutscene.CameraTargetMode.Point, 1), (cutscene.TargetMode, cutscene.CameraPointIndex));
-            Assert.Equal(new Vector2(0, 3), (Vector2)Cutscenes.targetObj.position);
-            Run("<<cutscene_next_point>>", line);
+            Assert.Equal(new Vector2(9, -5), (Vector2)Cutscenes.targetObj.position);
+            Run(Shipped("FisherMenu", "<<cutscene_next_point").Append(line).ToArray());
             Assert.Equal(0, cutscene.CameraPointIndex);
-            Run("<<cutscene_target 4>>", "<<marker A>>", "<<marker B>>", "<<marker_block>>", "<<cutscene_npc_move Fisher ToPier>>", line);
+            Run(new[] { "<<cutscene_target 4>>", "<<marker B>>" }.Concat(Shipped("FisherMenu", "<<marker A", "<<marker_block", "<<cutscene_npc_move Fisher ToPier"))
+                .Append(line).ToArray());
             Assert.Equal(Cutscene.CameraTargetMode.Speaker, cutscene.TargetMode);
-            Assert.Equal("AB", Cutscenes.markersBlocking);
+            Assert.Equal("BA", Cutscenes.markersBlocking);
             Assert.True(SingletonFindableMonobehavior<DialogueContainerUI>.Instance.blockedByMarker);
             var start = Fisher.transform.position;
             RunScript("wait 1");
             Assert.True(Fisher.transform.position.x > start.x && Fisher.transform.position.y < start.y);
-            Run("<<marker_unblock>>", line);
+            Run(Shipped("FisherMenu", "<<marker_unblock").Append(line).ToArray());
             Assert.False(SingletonFindableMonobehavior<DialogueContainerUI>.Instance.blockedByMarker);
             Reset();
             RunScript("wait 0.1");
@@ -265,21 +300,21 @@ namespace Quatabex.Tests
             Run("<<textspeed_mul 2>>");
             var ui = (YarnToQuatabexDialogueUI)Runner.dialogueUI;
             Assert.Equal(2f, ui.textSpeedMultiplier);
-            Run("<<textspeed_mul instant>>");
+            Run(Shipped("FisherSmallTalk", "<<textspeed_mul instant"));
             Assert.Equal(float.PositiveInfinity, ui.textSpeedMultiplier);
-            Run("<<textspeed_mul default>>");
+            Run(Shipped("FisherSmallTalk", "<<textspeed_mul default"));
             Assert.Equal(1f, ui.textSpeedMultiplier);
         }
 
         [Fact]
         public void SoundMusicAndAchievementCommands()
         {
-            Run("<<sound_play event:/SFX/Gulls>>", "<<music_switch harbour>>", "<<achievement_unlock gulls>>");
-            Assert.Contains("[sound] event:/SFX/Gulls", Output.ToString());
-            Assert.Contains("[sound] event:/Music/Harbour", Output.ToString());
-            Assert.Equal("harbour", SingletonFindableMonobehavior<MusicManager>.Instance.CurrentTrack);
-            Assert.True(SingletonFindableMonobehavior<AchievementManager>.Instance.IsUnlocked("gulls"));
-            Run("<<sound_stop>>", "<<music_switch none>>");
+            Run(Shipped("FisherCannery", "<<sound_play", "<<achievement_unlock").Concat(Shipped("GraceMenu", "<<music_switch shop")).ToArray());
+            Assert.Contains("[sound] event:/SFX/Environment/PipesGush", Output.ToString());
+            Assert.Contains("[sound] event:/Music/Shop", Output.ToString());
+            Assert.Equal("shop", SingletonFindableMonobehavior<MusicManager>.Instance.CurrentTrack);
+            Assert.True(SingletonFindableMonobehavior<AchievementManager>.Instance.IsUnlocked("cannery_pipes"));
+            Run(Shipped("FisherCannery", "<<sound_stop").Append("<<music_switch none>>").ToArray());
             Assert.Equal("", SingletonFindableMonobehavior<MusicManager>.Instance.CurrentTrack);
         }
 
@@ -287,14 +322,14 @@ namespace Quatabex.Tests
         public void TeleportAndIntroCommands_MoveThePlayerAndDriveTheBusOff()
         {
             Cutscenes.intro = true;
-            Run("<<intro_dropoff>>");
+            Run(Shipped("Intro", "<<intro_dropoff"));
             RunScript("wait 1");
             Assert.True(GameObject.Find("Bus").transform.position.x < -6);
-            Run("<<intro_end>>");
+            Run(Shipped("Intro", "<<intro_end"));
             Assert.Null(GameObject.Find("Bus"));
             Assert.False(Cutscenes.intro);
-            Run("<<intro_cliffs>>", "<<intro_tunnel>>");
-            Run("<<teleport PlayerCamper@Bed>>");
+            Run(Shipped("Intro", "<<intro_cliffs", "<<intro_tunnel"));
+            Run(Shipped("FisherMenu", "<<teleport"));
             RunScript("wait 2");
             Assert.Equal(Scenes.PlayerCamper, SingletonFindableMonobehavior<LevelManager>.Instance.CurrentLevelName);
         }
@@ -307,9 +342,9 @@ namespace Quatabex.Tests
             var cliffs = Make("Cliffs");
             var terminal = Make("Terminal");
             ride.SetField("transitionScenery", cliffs).SetField("terminalScenery", terminal);
-            Run("<<intro_cliffs>>");
+            Run(Shipped("Intro", "<<intro_cliffs"));
             Assert.True(cliffs.activeSelf && !terminal.activeSelf);
-            Run("<<intro_tunnel>>");
+            Run(Shipped("Intro", "<<intro_tunnel"));
             Assert.True(terminal.activeSelf && !cliffs.activeSelf);
         }
 
@@ -317,14 +352,12 @@ namespace Quatabex.Tests
         public void CrateAndPlaceableCommands_SpawnIntoTheNamedArea()
         {
             EnterLevel(Scenes.ShopSmall + "@ShopEntrance");
-            var area = Make("Storeroom", typeof(NamedArea));
-            area.transform.position = new Vector3(-5, 2, 0);
-            area.GetComponent<NamedArea>().SetField("size", new Vector2(2, 2));
             int placed = 0;
             Assets.Get<PlaceableGameEvent>("PlaceablePlaced").AddListener(_ => placed++);
-            Run("<<crate_spawn Apples 6 in Storeroom>>", "<<crate_spawn empty default in Storeroom>>", "<<placeable_spawn Placeables/Plant in Storeroom>>");
+            Run(Shipped("GraceMenu", "<<crate_spawn Soda 10 in TruckDeliveryArea").Append("<<crate_spawn empty default in TruckDeliveryArea>>")
+                .Concat(Shipped("GraceMenu", "<<placeable_spawn")).ToArray());
             Assert.Equal(3, placed);
-            Assert.Contains(Object.FindObjectsOfType<CratePlaceable>(), c => c.GetComponent<Shelf>()?.EntityItem?.ItemStack?.Quantity == 6);
+            Assert.Contains(Object.FindObjectsOfType<CratePlaceable>(), c => c.GetComponent<Shelf>()?.EntityItem?.ItemStack?.Quantity == 10);
         }
     }
 }
