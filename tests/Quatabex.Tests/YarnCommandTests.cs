@@ -100,6 +100,7 @@ namespace Quatabex.Tests
                 ("FisherMenu", "<<belonging_give Compass", "No belonging to open"), ("FisherMenu", "<<quest_start SQ_Herring", unknownQuest),
                 ("FisherMenu", "<<quest_cancel SQ_Herring", unknownQuest), ("FisherMenu", "<<quest_set_objective SQ_Mackerel 3", "has no objective 3"),
                 ("FisherMenu", "<<if item_can_give(\"Fisher\", \"Milk\", 1, \"all\") == 1 and", "can be either \"all\" or \"partially\""),
+                ("Camper", "<<time_set 25", "Invalid parameter hours: 25"), ("Camper", "<<time_simulate 21 0 0", "Invalid parameter duration: 0"),
             }.Select(bad => (Shipped(bad.Item1, bad.Item2)[0] switch
             {
                 var line when line.StartsWith("<<if") => line + "\n<<endif>>",
