@@ -234,7 +234,7 @@ namespace Quatabex.Tests
         public void CanneryPipes_OpenTheOutletThenTheGushThenTheBubbles()
         {
             SkipIntro();
-            Run("<<cannery_open_pipes>>");
+            Run(Shipped("FisherCannery", "<<cannery_open_pipes"));
             var outlet = GameObject.Find("CanneryPipes/CanneryOutlet").GetComponent<Animator>();
             Assert.True(outlet.enabled && outlet.GetCurrentAnimatorStateInfo(0).IsName("Entry"));
             Assert.DoesNotContain("CanneryPipes/Gush", RunScript("screen"));
@@ -265,7 +265,7 @@ namespace Quatabex.Tests
         public void KeyTutorials_EndOnlyOnTheirOwnKey()
         {
             SkipIntro();
-            Run("<<tutorial_start sprint>>", "<<tutorial_start interact>>");
+            Run(Shipped("FisherCannery", "<<tutorial_start sprint").Concat(Shipped("Intro", "<<tutorial_start interact")).ToArray());
             var shown = RunScript("screen");
             Assert.Contains("SprintTutorial/KeyShift: sprite KeyShift", shown);
             Assert.Contains("FisherNPC/InteractTutorial/KeyE: sprite KeyE", shown);
@@ -340,12 +340,12 @@ namespace Quatabex.Tests
         {
             SkipIntro();
             var impulse = Object.FindObjectOfType<CinemachineImpulseSource>().m_ImpulseDefinition;
-            Run("<<screenshake 2 0.5>>");
+            Run(Shipped("FisherCannery", "<<screenshake 2 0.5"));
             Assert.Equal((2f, 0.5f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
-            Run("<<screenshake_start 3>>");
+            Run(Shipped("FisherMenu", "<<screenshake_start 1"));
             RunScript("wait 0.3");
-            Assert.Equal((3f, 0.2f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
-            Run("<<screenshake_stop>>");
+            Assert.Equal((1f, 0.2f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
+            Run(Shipped("FisherMenu", "<<screenshake_stop"));
             impulse.m_AmplitudeGain = 0;
             RunScript("wait 0.5");
             Assert.Equal(0f, impulse.m_AmplitudeGain);
@@ -366,16 +366,16 @@ namespace Quatabex.Tests
             var shown = PlayIntro();
             Assert.Contains("HUD/QuestNotifications/TrackedQuest/TrackedQuestName: text \"The old cannery\"", shown);
             Assert.Contains("TrackedQuest/TrackedObjective: text \"Talk to the fisherman\\n\"", shown);
-            Run("<<quest_set_objective SQ_Cannery 0 Completed>>", "<<quest_set_objective SQ_Cannery 1 InProgress>>");
+            Run(Shipped("FisherCannery", "<<quest_set_objective SQ_Cannery 0 Completed", "<<quest_set_objective SQ_Cannery 1 InProgress"));
             Assert.Contains("TrackedQuest/TrackedObjective: text \"Open the cannery pipes\\n\"", RunScript("screen"));
 
-            Run("<<quest_start SQ_Mackerel>>", "<<quest_set_objective SQ_Mackerel 0 InProgress>>");
+            Run(Shipped("FisherMenu", "<<quest_start SQ_Mackerel", "<<quest_set_objective SQ_Mackerel 0"));
             shown = RunScript("wait 0.5", "screen");
             Assert.Contains("HUD/QuestNotifications/Popups/QuestName: text \"A bucket for the fisherman\"", shown);
             Assert.Contains("Popups/Objective: text \"Bring the fisherman a bucket\\n\"", shown);
             Assert.DoesNotContain("Popups/QuestName", RunScript("wait 6", "screen"));
 
-            Run("<<quest_complete SQ_Cannery>>");
+            Run(Shipped("FisherCannery", "<<quest_complete"));
             Assert.Equal(Assets.MackerelQuest, Quests.trackedQuest.id);
             Assert.Contains("TrackedQuestName: text \"A bucket for the fisherman\"", RunScript("screen"));
         }
@@ -384,12 +384,12 @@ namespace Quatabex.Tests
         public void Banner_AnnouncesStartsCompletionsAndFailures()
         {
             SkipIntro();
-            Run("<<quest_start SQ_Cannery>>");
+            Run(Shipped("Intro", "<<quest_start"));
             var shown = RunScript("wait 0.5", "screen");
             Assert.Contains("HUD/QuestBanner/Status: text \"New quest\"", shown);
             Assert.Contains("HUD/QuestBanner/Title: text \"The old cannery\"", shown);
             Assert.Contains("[sound] event:/UI/Quest/Started", Output.ToString());
-            Run("<<quest_complete SQ_Cannery>>", "<<quest_cancel SQ_Mackerel>>");
+            Run(Shipped("FisherCannery", "<<quest_complete").Concat(Shipped("FisherMenu", "<<quest_cancel SQ_Mackerel")).ToArray());
             Assert.DoesNotContain("QuestBanner", RunScript("wait 6", "screen"));
             Assert.Contains("HUD/QuestBanner/Status: text \"Quest completed\"", RunScript("wait 2.5", "screen"));
             Assert.Contains("HUD/QuestBanner/Status: text \"Quest failed\"", RunScript("wait 8", "screen"));
@@ -399,8 +399,8 @@ namespace Quatabex.Tests
         public void Planner_ListsTheQuestsWithTheStagesLogAndObjectives_AndTracksTheChosenOne()
         {
             PlayIntro();
-            Run("<<quest_set_stage SQ_Cannery 10>>", "<<quest_set_objective SQ_Cannery 0 Completed>>", "<<quest_set_objective SQ_Cannery 1 InProgress>>",
-                "<<quest_start SQ_Mackerel>>");
+            Run(Shipped("FisherCannery", "<<quest_set_stage SQ_Cannery 10", "<<quest_set_objective SQ_Cannery 0 Completed", "<<quest_set_objective SQ_Cannery 1 InProgress")
+                .Concat(Shipped("FisherMenu", "<<quest_start SQ_Mackerel")).ToArray());
             var shown = RunScript("click PlannerButton", "wait 0.2", "screen");
             Assert.Equal(GameState.Paused, GameStateManager.GameState);
             Assert.Contains("HUD/QuestUI/QuestName: text \"A bucket for the fisherman\"", shown);
@@ -455,7 +455,7 @@ namespace Quatabex.Tests
         public void QuestStage_IsSentAsTelemetry()
         {
             SkipIntro();
-            Run("<<quest_set_stage SQ_Cannery 10>>");
+            Run(Shipped("FisherCannery", "<<quest_set_stage SQ_Cannery 10"));
             Assert.DoesNotContain("questProgress", Output.ToString());
             RunScript("wait 0.6");
             Assert.Contains("\"event\":\"questProgress\"", Output.ToString());
