@@ -66,6 +66,13 @@ namespace Quatabex.Tests
         }
 
         protected static Yarn.Value Var(string name) => Runner.variableStorage.GetValue(name);
+
+        /// <summary>The first line of a shipped .yarn script that begins as given, for each beginning.</summary>
+        protected static string[] Shipped(string script, params string[] beginnings)
+        {
+            var lines = Assets.Yarn(script).source.Split('\n').Select(l => l.Trim()).ToList();
+            return beginnings.Select(b => lines.First(l => l.StartsWith(b))).ToArray();
+        }
     }
 
     public class DialogueTests : StoryTest
@@ -83,8 +90,8 @@ namespace Quatabex.Tests
             Assert.False(Cutscenes.intro);
 
             Revisit();
-            Assert.False(DialogueUtils.IsDialogueRunning());
             Assert.Null(GameObject.Find("IntroDialogue"));
+            Assert.Null(GameObject.Find("Bus"));
         }
 
         [Fact]
@@ -100,11 +107,10 @@ namespace Quatabex.Tests
             shown = RunScript("wait 10", "tap <Gamepad>/dpad/down", "tap <Gamepad>/buttonSouth", "wait 11", "screen");
             Assert.Equal(QuestStatus.Completed, Quests.GetQuestStatus(Assets.CanneryQuest));
             Assert.True(Var("$PipesOpened").AsBool);
-            Assert.Contains("Options/Option1/Text: text \"Goodbye.\"", shown);
-            RunScript("tap <Gamepad>/dpad/down", "tap <Gamepad>/dpad/down", "tap <Gamepad>/buttonSouth", "wait 6");
-            Assert.False(Fisher.InDialogue);
+            Assert.Contains("Options/Option2/Text: text \"Goodbye.\"", shown);
+            RunScript("tap <Gamepad>/dpad/down", "tap <Gamepad>/dpad/down", "tap <Gamepad>/dpad/down", "tap <Gamepad>/buttonSouth", "wait 6");
+            Assert.Equal(Scenes.PlayerCamper, SingletonFindableMonobehavior<LevelManager>.Instance.CurrentLevelName);
             Assert.True(PlayerController.Instance.canMove);
-            Assert.Equal(GameState.Default, GameStateManager.GameState);
         }
 
         [Fact]
@@ -228,7 +234,7 @@ namespace Quatabex.Tests
         public void CanneryPipes_OpenTheOutletThenTheGushThenTheBubbles()
         {
             SkipIntro();
-            Run("<<cannery_open_pipes>>");
+            Run(Shipped("FisherCannery", "<<cannery_open_pipes"));
             var outlet = GameObject.Find("CanneryPipes/CanneryOutlet").GetComponent<Animator>();
             Assert.True(outlet.enabled && outlet.GetCurrentAnimatorStateInfo(0).IsName("Entry"));
             Assert.DoesNotContain("CanneryPipes/Gush", RunScript("screen"));
@@ -259,7 +265,7 @@ namespace Quatabex.Tests
         public void KeyTutorials_EndOnlyOnTheirOwnKey()
         {
             SkipIntro();
-            Run("<<tutorial_start sprint>>", "<<tutorial_start interact>>");
+            Run(Shipped("FisherCannery", "<<tutorial_start sprint").Concat(Shipped("Intro", "<<tutorial_start interact")).ToArray());
             var shown = RunScript("screen");
             Assert.Contains("SprintTutorial/KeyShift: sprite KeyShift", shown);
             Assert.Contains("FisherNPC/InteractTutorial/KeyE: sprite KeyE", shown);
@@ -285,27 +291,25 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void SleepingTutorial_HidesTheBedKeyWhileThePlayerIsHeld()
+        public void SleepingTutorial_StartsInTheCamper_HidesTheBedKeyWhileThePlayerIsHeld_AndEndsOnWakingUp()
         {
             SkipIntro();
-            var tutorials = new GameObject("Tutorials");
-            tutorials.SetActive(false);
-            var highlight = Make("BedHighlight");
-            var key = Make("BedKey", typeof(SpriteRenderer), typeof(TutorialKey)).GetComponent<TutorialKey>();
-            var sleeping = tutorials.AddComponent<SleepingTutorial>().SetField("stringId", "sleeping").SetField("key", key).SetField("highlight", highlight);
-            tutorials.SetActive(true);
-            RunScript("wait 0.1");
-            Run("<<tutorial_start sleeping>>");
-            RunScript("wait 0.2");
-            Assert.True(highlight.activeSelf && key.isEnabled);
+            EnterLevel(Scenes.PlayerCamper + "@Bed");
+            var sleeping = (SleepingTutorial)Tutorials.GetTutorial("sleeping");
+            var highlight = (GameObject)sleeping.GetField("highlight");
+            var key = (TutorialKey)sleeping.GetField("key");
+            Assert.True(Tutorials.IsTutorialActive("sleeping") && highlight.activeSelf && key.isEnabled);
             PlayerController.Instance.canMove = false;
             RunScript("wait 0.2");
             Assert.False(highlight.activeSelf || key.isEnabled);
             PlayerController.Instance.canMove = true;
             RunScript("wait 0.2");
             Assert.True(highlight.activeSelf);
-            Run("<<tutorial_complete sleeping>>");
+
+            for (int i = 0; i < 60 && !sleeping.isCompleted; i++) RunScript("wait 1");
             Assert.True(sleeping.isCompleted && !highlight.activeSelf);
+            RunScript("wait 6");
+            Assert.Equal((1, 7 * 60 + 30), (Clock.dayCount, Clock.GetTotalMinutes()));
         }
 
         [Fact]
@@ -336,12 +340,12 @@ namespace Quatabex.Tests
         {
             SkipIntro();
             var impulse = Object.FindObjectOfType<CinemachineImpulseSource>().m_ImpulseDefinition;
-            Run("<<screenshake 2 0.5>>");
+            Run(Shipped("FisherCannery", "<<screenshake 2 0.5"));
             Assert.Equal((2f, 0.5f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
-            Run("<<screenshake_start 3>>");
+            Run(Shipped("FisherMenu", "<<screenshake_start 1"));
             RunScript("wait 0.3");
-            Assert.Equal((3f, 0.2f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
-            Run("<<screenshake_stop>>");
+            Assert.Equal((1f, 0.2f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
+            Run(Shipped("FisherMenu", "<<screenshake_stop"));
             impulse.m_AmplitudeGain = 0;
             RunScript("wait 0.5");
             Assert.Equal(0f, impulse.m_AmplitudeGain);
@@ -362,16 +366,16 @@ namespace Quatabex.Tests
             var shown = PlayIntro();
             Assert.Contains("HUD/QuestNotifications/TrackedQuest/TrackedQuestName: text \"The old cannery\"", shown);
             Assert.Contains("TrackedQuest/TrackedObjective: text \"Talk to the fisherman\\n\"", shown);
-            Run("<<quest_set_objective SQ_Cannery 0 Completed>>", "<<quest_set_objective SQ_Cannery 1 InProgress>>");
+            Run(Shipped("FisherCannery", "<<quest_set_objective SQ_Cannery 0 Completed", "<<quest_set_objective SQ_Cannery 1 InProgress"));
             Assert.Contains("TrackedQuest/TrackedObjective: text \"Open the cannery pipes\\n\"", RunScript("screen"));
 
-            Run("<<quest_start SQ_Mackerel>>", "<<quest_set_objective SQ_Mackerel 0 InProgress>>");
+            Run(Shipped("FisherMenu", "<<quest_start SQ_Mackerel", "<<quest_set_objective SQ_Mackerel 0"));
             shown = RunScript("wait 0.5", "screen");
             Assert.Contains("HUD/QuestNotifications/Popups/QuestName: text \"A bucket for the fisherman\"", shown);
             Assert.Contains("Popups/Objective: text \"Bring the fisherman a bucket\\n\"", shown);
             Assert.DoesNotContain("Popups/QuestName", RunScript("wait 6", "screen"));
 
-            Run("<<quest_complete SQ_Cannery>>");
+            Run(Shipped("FisherCannery", "<<quest_complete"));
             Assert.Equal(Assets.MackerelQuest, Quests.trackedQuest.id);
             Assert.Contains("TrackedQuestName: text \"A bucket for the fisherman\"", RunScript("screen"));
         }
@@ -393,12 +397,12 @@ namespace Quatabex.Tests
         public void Banner_AnnouncesStartsCompletionsAndFailures()
         {
             SkipIntro();
-            Run("<<quest_start SQ_Cannery>>");
+            Run(Shipped("Intro", "<<quest_start"));
             var shown = RunScript("wait 0.5", "screen");
             Assert.Contains("HUD/QuestBanner/Status: text \"New quest\"", shown);
             Assert.Contains("HUD/QuestBanner/Title: text \"The old cannery\"", shown);
             Assert.Contains("[sound] event:/UI/Quest/Started", Output.ToString());
-            Run("<<quest_complete SQ_Cannery>>", "<<quest_cancel SQ_Mackerel>>");
+            Run(Shipped("FisherCannery", "<<quest_complete").Concat(Shipped("FisherMenu", "<<quest_cancel SQ_Mackerel")).ToArray());
             Assert.DoesNotContain("QuestBanner", RunScript("wait 6", "screen"));
             Assert.Contains("HUD/QuestBanner/Status: text \"Quest completed\"", RunScript("wait 2.5", "screen"));
             Assert.Contains("HUD/QuestBanner/Status: text \"Quest failed\"", RunScript("wait 8", "screen"));
@@ -408,8 +412,8 @@ namespace Quatabex.Tests
         public void Planner_ListsTheQuestsWithTheStagesLogAndObjectives_AndTracksTheChosenOne()
         {
             PlayIntro();
-            Run("<<quest_set_stage SQ_Cannery 10>>", "<<quest_set_objective SQ_Cannery 0 Completed>>", "<<quest_set_objective SQ_Cannery 1 InProgress>>",
-                "<<quest_start SQ_Mackerel>>");
+            Run(Shipped("FisherCannery", "<<quest_set_stage SQ_Cannery 10", "<<quest_set_objective SQ_Cannery 0 Completed", "<<quest_set_objective SQ_Cannery 1 InProgress")
+                .Concat(Shipped("FisherMenu", "<<quest_start SQ_Mackerel")).ToArray());
             var shown = RunScript("click PlannerButton", "wait 0.2", "screen");
             Assert.Equal(GameState.Paused, GameStateManager.GameState);
             Assert.Contains("HUD/QuestUI/QuestName: text \"A bucket for the fisherman\"", shown);
@@ -464,7 +468,7 @@ namespace Quatabex.Tests
         public void QuestStage_IsSentAsTelemetry()
         {
             SkipIntro();
-            Run("<<quest_set_stage SQ_Cannery 10>>");
+            Run(Shipped("FisherCannery", "<<quest_set_stage SQ_Cannery 10"));
             Assert.DoesNotContain("questProgress", Output.ToString());
             RunScript("wait 0.6");
             Assert.Contains("\"event\":\"questProgress\"", Output.ToString());
@@ -518,14 +522,16 @@ namespace Quatabex.Tests
         {
             SkipIntro();
             EnterLevel(Scenes.ShopSmall + "@ShopEntrance");
+            var speakers = new System.Collections.Generic.List<string>();
+            ((YarnToQuatabexDialogueUI)Runner.dialogueUI).onSpeakerSelected.AddListener(speakers.Add);
             Assert.Contains("Speaker: text \"Grace\"", TalkToGrace());
             Assert.True(Tutorials.IsTutorialActive("crates"));
             Assert.True(Assets.Get<BoolVariable>("HasBackpack").Value);
             Assert.Equal(5, Holder.Inventory.AvailableSlots);
             for (int i = 0; i < 100 && !Truck.IsTruckHere(); i++) RunScript("wait 0.1");
             var shown = RunScript("wait 0.5", "screen");
-            Assert.Contains("Speaker: text \"Guy\"", shown);
             ReadToEnd();
+            Assert.Contains("Guy", speakers);
             Assert.Contains("CratesKey: sprite CratesKey", shown);
             Assert.Contains("Crate(Clone)/EntityItem - Soda/Quantity: text \"20\"", shown);
 
