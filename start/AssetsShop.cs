@@ -38,9 +38,9 @@ namespace Quatabex.Start
             _shopItemsIn = items;
 
             Cooled = Make<ItemTag>("Cooled");
-            Apples = Ware("Apples", "Apples", "Orchard Hill", CommercialItemType.Produce, 3);
-            Milk = Ware("Milk", "Milk", "Meadow Farm", CommercialItemType.AnimalProducts, 2, Cooled);
-            Soda = Ware("Soda", "Soda", "Fizz", CommercialItemType.Drinks, 2);
+            Apples = Ware("item_apples", "Apples", "Orchard Hill", CommercialItemType.Produce, 3);
+            Milk = Ware("item_milk", "Milk", "Meadow Farm", CommercialItemType.AnimalProducts, 2, Cooled);
+            Soda = Ware("item_soda", "Soda", "Fizz", CommercialItemType.Drinks, 2);
             Cola = Ware("item_cola", "Cola", "Cola", CommercialItemType.Drinks, 3).SetField("vendor", VendorName.Vendor_Cola);
             EntityItemPrefab = EngineLoop.Asset(Scenes.EntityItem);
             ShelfItem = Placeable("SmallShelf", "Small shelf", ShelfAddress, PlaceableItem.PlaceableItemType.shelf, 40, "Holds ten wares that need no cooling.");
@@ -76,7 +76,7 @@ namespace Quatabex.Start
             var ware = Make<CommercialItem>(id).SetField("stringId", id).SetField("itemName", name).SetField("brand", brand)
                 .SetField("type", type).SetField("customerPurchasePrice", price).SetField("playerPurchasePrice", price - 1)
                 .SetField("itemTags", new List<ItemTag>(tags));
-            ware.sprite = SceneKit.Art(id);
+            ware.sprite = SceneKit.Art(name);
             return ware;
         }
 

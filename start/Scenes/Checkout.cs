@@ -25,7 +25,7 @@ namespace Quatabex.Start
         static void BuildShopManagers(GameObject managers)
         {
             managers.GetComponent<LateOpeningTeleporter>().SetField("shopSettings", Assets.ShopHours);
-            managers.GetComponent<GlobalDataManager>().SetField("startingWaresId", new List<string> { "Apples", "Milk", "Soda", "item_cola" });
+            managers.GetComponent<GlobalDataManager>().SetField("startingWaresId", new List<string> { "item_apples", "item_milk", "item_soda", "item_cola" });
         }
 
         /// <summary>The shop's business in its level: the door sign that opens it, the light over the door while it is

@@ -40,7 +40,6 @@ namespace Quatabex.Start
             AdvertiseRefills(GameObject.Find("SmallShelf"));
             OpenStoreroomDoorway();
             BuildEmployee();
-            Go("CrateRegistry").AddComponent<ShopCrateRegistry>();
             BuildShopTutorials(truck);
         }
 

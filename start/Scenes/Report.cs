@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Quatabex.Core;
+using Quatabex.UI;
 using ScriptableObjectArchitecture;
 using TMPro;
 using UnityEngine;

@@ -2,11 +2,11 @@ using Quatabex.Core;
 using TMPro;
 using UnityEngine;
 
-namespace Quatabex.Start
+namespace Quatabex.UI
 {
     /// <summary>
-    /// The record-mode badge: the cheats toggle GlobalDataManager.inRecordMode (LeftCtrl+F1) but no game script shows
-    /// it, so the start's HUD shows "REC" while it is on.
+    /// The record-mode badge: shows its text ("REC") while the cheats' record mode (GlobalDataManager.inRecordMode,
+    /// LeftCtrl+F1) is on.
     /// </summary>
     public class RecordModeBadge : MonoBehaviour
     {

@@ -1,14 +1,12 @@
-using Quatabex.Core;
 using Quatabex.Utility;
 using TMPro;
 using UnityEngine;
 
-namespace Quatabex.Start
+namespace Quatabex.UI
 {
     /// <summary>
-    /// The message box: the game posts its messages (Messages.PostMessage: a shelf's tag rules, a late shop...) but
-    /// none of its scripts shows them, so the start's HUD shows the last one for its duration (a few seconds when it
-    /// has none).
+    /// The message box: shows the last message posted on the Messages bus (a shelf's tag rules, a late shop...) for
+    /// its duration (a few seconds when it has none), until it is cleared.
     /// </summary>
     public class MessageBoxView : MonoBehaviour
     {
@@ -51,22 +49,6 @@ namespace Quatabex.Start
         private void Update()
         {
             if (box.activeSelf && Time.unscaledTime >= _hideAt) box.SetActive(false);
-        }
-    }
-
-    /// <summary>
-    /// A doorway to another level ("SceneName@EntryName"): the player walking in switches level. The game's scripts
-    /// hold no such component (DoorAnimation only animates, ShopLevelExit only opens and shuts), so the start's scenes
-    /// carry this one in place of the door's scene logic.
-    /// </summary>
-    public class LevelDoor : MonoBehaviour
-    {
-        [SerializeField] private string levelPath;
-
-        private void OnTriggerEnter2D(Collider2D other)
-        {
-            var levels = SingletonFindableMonobehavior<LevelManager>.Instance;
-            if (other.CompareTag("Player") && levels && !levels.IsSwitching) levels.SwitchToLevel(levelPath);
         }
     }
 }
