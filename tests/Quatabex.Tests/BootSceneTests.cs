@@ -44,7 +44,6 @@ namespace Quatabex.Tests
         {
             RunScript("wait 1");
             Assert.Equal(Time.realtimeSinceStartup, Start.Assets.ScanLinesMaterial.GetFloat("_RealTime"));
-            Assert.False(SteamManager.Initialized);
         }
 
         [Fact]

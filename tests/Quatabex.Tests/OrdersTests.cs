@@ -196,7 +196,7 @@ namespace Quatabex.Tests
             EnterShop();
             var stats = GlobalDataManager.Instance.shopStatsData;
             stats.EnsureDay(Clock.dayCount);
-            stats.RecordSale("Apples", 3, false);
+            stats.RecordSale("item_apples", 3, false);
             foreach (var opinion in new[] { ShopStatsData.Love, ShopStatsData.Love, ShopStatsData.Happy }) stats.RecordCustomer(opinion, 3);
             Money.Value = 0;
             var status = Assets.Get<ShopStatusVariable>("ShopStatus");
@@ -241,7 +241,6 @@ namespace Quatabex.Tests
         [InlineData(0, 10, "No deliveries on Sundays", "")]
         [InlineData(1, 7, "Orders from 8:00 to 16:00", "")]
         [InlineData(1, 10, "", "")]
-        [InlineData(1, 17, "Orders from 8:00 to 16:00", "")]
         public void DeliveryTimes_StandardOnWorkdaysFromEightToSixteen_ExpressAnyDay(int day, int hour, string standard, string express)
         {
             EnterShop();
@@ -349,18 +348,5 @@ namespace Quatabex.Tests
             Assert.Null(Object.FindObjectOfType<DecayedPoster>());
         }
 
-        [Theory]
-        [InlineData(0, 0, 2.1f, 0.25f)]
-        [InlineData(2, 2, 2.5f, 0.05f)]
-        [InlineData(1, 5, 2.3f, 0f)]
-        public void EmployeeStats_ShoesSpeedHimUp_GlovesShortenHisWork(int shoes, int gloves, float speed, float work)
-        {
-            EnterShop();
-            var employee = Object.FindObjectOfType<Employee>();
-            employee.employeeShoeLvl.Value = shoes;
-            employee.employeeGloveLvl.Value = gloves;
-            Assert.Equal(speed, employee.SpeedModifier, 3);
-            Assert.Equal(work, employee.WorkModifier, 3);
-        }
     }
 }

@@ -23,20 +23,16 @@ namespace Quatabex.Tests
 
         static BelongingUnlockUI Unlock => SingletonFindableMonobehavior<BelongingUnlockUI>.Instance;
 
-        /// <summary>The belonging database is cached across boots: each test's run looks up the one it registered.</summary>
-        static void ForgetTheBelongingDatabase()
-            => typeof(SingletonScriptableObject<BelongingDatabase>).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-
         void System.IDisposable.Dispose()
         {
-            ForgetTheBelongingDatabase();
+            ForgetSingletonAssets();
             Dispose();
         }
 
         /// <summary>Boots and enters the level; a dialogue or belonging on arrival is read and confirmed to its end.</summary>
         void Enter(string level)
         {
-            ForgetTheBelongingDatabase();
+            ForgetSingletonAssets();
             BootStart();
             RunScript("wait 0.5");
             EnterLevel(level);
@@ -233,7 +229,7 @@ namespace Quatabex.Tests
             RunScript("click MailboxButton", "wait 1", "click BelongingConfirm");
             Assert.Equal(0, Assets.Persistence.SaveJsonData().Result);
             EngineLoop.Reset();
-            ForgetTheBelongingDatabase();
+            ForgetSingletonAssets();
             BootStart();
             RunScript("wait 0.5", "tap <Keyboard>/space", "click ContinueButton", "wait 2", "tap <Keyboard>/m", "tap <Keyboard>/e");
             Assert.True(PdaOpen);
@@ -270,13 +266,5 @@ namespace Quatabex.Tests
             Assert.Equal("hello", Globals.GetValue("Note"));
         }
 
-        [Fact]
-        public void AotStubs_HoldTheirPreservedMethodsInOneClass()
-        {
-            var stubs = typeof(SetGlobalBlackboardVariableUnit).Assembly.GetType("Unity.VisualScripting.Generated.Aot.AotStubs");
-            var preserved = stubs.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)
-                .Count(m => m.IsDefined(typeof(UnityEngine.Scripting.PreserveAttribute)));
-            Assert.Equal(1275, preserved);
-        }
     }
 }

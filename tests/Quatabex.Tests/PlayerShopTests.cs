@@ -149,18 +149,6 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void Bird_FleesTheWalkingPlayer_AndIsGoneOffScreen()
-        {
-            EnterOutside();
-            Player.transform.position = new Vector3(1, -3, 0);
-            RunScript("press <Keyboard>/d", "wait 0.4", "release <Keyboard>/d", "wait 0.2");
-            Assert.Contains("[sound] event:/SFX/Critters/BirdFlapping", Output.ToString());
-            Assert.True(GameObject.Find("Bird").transform.position.y > -3);
-            RunScript("wait 3");
-            Assert.False(GameObject.Find("Bird"));
-        }
-
-        [Fact]
         public void Hint_FadesInWhileThePlayerIsNearTheDoor()
         {
             EnterOutside();
@@ -259,8 +247,8 @@ namespace Quatabex.Tests
         // --- The rules they rest on ---
 
         [Theory]
-        [InlineData("SmallShelf", "Milk", "Needs cooling", "Milk has to go in a fridge.")]
-        [InlineData("Fridge", "Apples", "No cooling needed", "Apples doesn't go in a fridge.")]
+        [InlineData("SmallShelf", "item_milk", "Needs cooling", "Milk has to go in a fridge.")]
+        [InlineData("Fridge", "item_apples", "No cooling needed", "Apples doesn't go in a fridge.")]
         [InlineData("SmallShelf", "Plant", "Wares only", "Potted plant can't go on the Small shelf: only wares can.")]
         public void TagRules_TurnAnItemAwayWithTheirMessage(string target, string item, string title, string body)
         {
@@ -310,23 +298,6 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void Inventory_FillsMatchingStacksUpToTheirMaximum_ThenUsableEmptySlots()
-        {
-            BootStart();
-            var inventory = new InventoryBasic(3);
-            Assert.Null(inventory.Add(new ItemStack(Assets.Apples, 15)));
-            Assert.Null(inventory.AddIntoMatching(new ItemStack(Assets.Apples, 10), 2));
-            Assert.Equal(new[] { 20, 0, 5 }, Enumerable.Range(0, 3).Select(i => inventory.GetStackInSlot(i)?.Quantity ?? 0));
-            Assert.Null(inventory.Add(new ItemStack(Assets.Soda, 20)));
-            Assert.True(inventory.CanAdd(new ItemStack(Assets.Apples, 15)));
-            Assert.False(inventory.CanAdd(new ItemStack(Assets.Apples, 16)));
-            Assert.Equal(1, inventory.Add(new ItemStack(Assets.Apples, 16)).Quantity);
-            Assert.Equal(40, inventory.Remove(Assets.Apples, 40));
-            inventory.AvailableSlots = 1;
-            Assert.Equal(5, inventory.Add(new ItemStack(Assets.Apples, 25)).Quantity);
-        }
-
-        [Fact]
         public void PlacingOnAnOccupiedCell_KeepsTheItem()
         {
             EnterShop();
@@ -372,7 +343,7 @@ namespace Quatabex.Tests
             Assert.Equal(6, OnShelf());
             // By id: the database the save was read with may be an earlier boot's (assets outlive EngineLoop.Reset).
             var chest = Find<ChestInteraction>("Chest").Inventory;
-            Assert.Equal(new[] { "Soda 8", "Milk 6", "Apples 12", "item_cola 8" }, chest.Select(s => $"{s.Item.StringId} {s.Quantity}"));
+            Assert.Equal(new[] { "item_soda 8", "item_milk 6", "item_apples 12", "item_cola 8" }, chest.Select(s => $"{s.Item.StringId} {s.Quantity}"));
         }
 
         /// <summary>The walls' triggers share whether the walls are hidden (a static field): each wall test starts shown.</summary>

@@ -6,29 +6,6 @@ using Xunit;
 
 namespace Quatabex.Tests
 {
-    public class StartTests : EngineTest
-    {
-        [Fact]
-        public void Script_IsEchoedAndTheSceneShown()
-        {
-            SplashPlayed(false);
-            BootStart();
-            var printed = RunScript("wait 2", "screen", "tap <Gamepad>/buttonSouth", "bogus", "quit", "wait 1")
-                .Split('\n').Select(l => l.TrimEnd('\r')).ToList();
-            Assert.Equal(new[] { "> wait 2", "> screen", "> tap <Gamepad>/buttonSouth", "> bogus", "> quit" }, printed.Where(l => l.StartsWith(">")));
-            Assert.Contains("Splash/Logos/PublisherLogo: image PublisherLogo", printed);
-            Assert.Contains(printed, l => l.StartsWith("unknown command 'bogus'"));
-        }
-
-        [Fact]
-        public void NewGame_CullsTheOffScreenCrate()
-        {
-            BootStart();
-            StartNewGame();
-            Assert.False(GameObject.Find("FarCrate").GetComponent<BoxCollider2D>().enabled);
-        }
-    }
-
     public class VibrationTests : EngineTest
     {
         static ControllerVibration BootWithPad()

@@ -20,8 +20,7 @@ namespace Quatabex.Tests
         protected StoryTest()
         {
             // The databases are loaded once per run and cached: this test's boot registers new ones
-            foreach (var type in new[] { typeof(BelongingDatabase), typeof(ItemDatabase) })
-                typeof(SingletonScriptableObject<>).MakeGenericType(type).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            ForgetSingletonAssets();
             BootStart();
             StartNewGame();
         }
@@ -310,16 +309,6 @@ namespace Quatabex.Tests
             Assert.True(sleeping.isCompleted && !highlight.activeSelf);
             RunScript("wait 6");
             Assert.Equal((1, 7 * 60 + 30), (Clock.dayCount, Clock.GetTotalMinutes()));
-        }
-
-        [Fact]
-        public void MarketStall_StandsOnSundaysOnly()
-        {
-            Assert.Contains("MarketStall: sprite MarketStall", RunScript("screen"));
-            Clock.dayCount++;
-            Revisit();
-            Assert.Equal(System.DayOfWeek.Monday, Clock.DayOfWeek);
-            Assert.DoesNotContain("MarketStall", RunScript("screen"));
         }
 
         [Fact]

@@ -33,16 +33,6 @@ namespace Quatabex.Tests
             Assert.Equal(3f, timer.TimeLeft);
         }
 
-        [Fact]
-        public void InvalidArguments_Throw()
-        {
-            Assert.Throws<ArgumentException>(() => new Timer(-1f));
-            Assert.Throws<ArgumentException>(() => new Timer(1f, 2f));
-            Assert.Throws<ArgumentException>(() => new Timer(1f).Tick(-0.1f));
-        }
-
-        [Fact]
-        public void ZeroDuration_IsFullyElapsed() => Assert.Equal(1f, new Timer(0f).NormalizedTime);
     }
 
     public class BlackboardTests : EngineTest

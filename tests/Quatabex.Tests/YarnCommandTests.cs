@@ -65,8 +65,8 @@ namespace Quatabex.Tests
                 .Concat(WithParameters.Select(c => ($"<<{c}>>", "Invalid number of parameters")))
                 .Concat(new[]
                 {
-                    ("<<screenshake 1 long>>", "Cannot parse sustainTime"), ("<<crate_spawn Apples 2 on Pier>>", "expected to be the literal value \"in\""),
-                    ("<<shopping_list Fisher swap Apples 1>>", "Invalid subcommand"), ("<<placeable_spawn Placeables/Plant at Pier>>", "literal \"in\""),
+                    ("<<screenshake 1 long>>", "Cannot parse sustainTime"), ("<<crate_spawn item_apples 2 on Pier>>", "expected to be the literal value \"in\""),
+                    ("<<shopping_list Fisher swap item_apples 1>>", "Invalid subcommand"), ("<<placeable_spawn Placeables/Plant at Pier>>", "literal \"in\""),
                     ("<<set $x to quest_get_stage()>>", "expects 1 parameters, got 0"),
                 })
                 .Concat(ShippedBadLines());
@@ -92,14 +92,14 @@ namespace Quatabex.Tests
                 ("FisherCannery", "<<screenshake hard", "Cannot parse amplitude"), ("FisherMenu", "<<screenshake_start rough", "Cannot parse amplitude"),
                 ("FisherSmallTalk", "<<textspeed_mul herring", "either a float number"), ("FisherSmallTalk", "<<face_at Gull", npc),
                 ("FisherSmallTalk", "<<emote_start Gull", npc), ("FisherSmallTalk", "<<emote_stop Gull", npc), ("FisherSmallTalk", "<<blackboard_run Gull", npc),
-                ("GraceMenu", "<<crate_spawn Soda 10 in Attic", "Could not find named area called: Attic"),
+                ("GraceMenu", "<<crate_spawn item_soda 10 in Attic", "Could not find named area called: Attic"),
                 ("GraceMenu", "<<wares_available lend", "Invalid usage"), ("GraceMenu", "<<music_switch polka", "Unknown music track: polka"),
                 ("FisherMenu", "<<trade_set_level", "No vendor with such name: Fisher"), ("FisherMenu", "<<cutscene_start Departure", "Invalid cutscene name"),
                 ("FisherMenu", "<<cutscene_set_point 7", "has no camera point 7"), ("FisherMenu", "<<cutscene_npc_move Fisher ToTheMoon", "No path named \"ToTheMoon\""),
                 ("FisherMenu", "<<item_select Pearls", "item is null in item_select"), ("FisherMenu", "<<item_deliver Fisher Player Pearls", "Invalid delivery"),
                 ("FisherMenu", "<<belonging_give Compass", "No belonging to open"), ("FisherMenu", "<<quest_start SQ_Herring", unknownQuest),
                 ("FisherMenu", "<<quest_cancel SQ_Herring", unknownQuest), ("FisherMenu", "<<quest_set_objective SQ_Mackerel 3", "has no objective 3"),
-                ("FisherMenu", "<<if item_can_give(\"Fisher\", \"Milk\", 1, \"all\") == 1 and", "can be either \"all\" or \"partially\""),
+                ("FisherMenu", "<<if item_can_give(\"Fisher\", \"item_milk\", 1, \"all\") == 1 and", "can be either \"all\" or \"partially\""),
                 ("Camper", "<<time_set 25", "Invalid parameter hours: 25"), ("Camper", "<<time_simulate 21 0 0", "Invalid parameter duration: 0"),
             }.Select(bad => (Shipped(bad.Item1, bad.Item2)[0] switch
             {
@@ -177,18 +177,18 @@ namespace Quatabex.Tests
             Assert.False(emote.activeSelf);
             Assert.Equal(2, Global.Blackboard.GetValue("FisherFavours"));
 
-            Run(Shipped("FisherMenu", "<<item_give Fisher Soda 2", "<<item_remove Fisher Soda 1")
-                .Concat(new[] { "<<set $Count to item_get_count(\"Fisher\", \"Soda\")>>", "<<set $Fits to item_can_give(\"Fisher\", \"Milk\", 1, \"all\")>>",
-                    "<<set $Floods to item_can_give(\"Fisher\", \"Milk\", 500, \"all\")>>" }).ToArray());
+            Run(Shipped("FisherMenu", "<<item_give Fisher item_soda 2", "<<item_remove Fisher item_soda 1")
+                .Concat(new[] { "<<set $Count to item_get_count(\"Fisher\", \"item_soda\")>>", "<<set $Fits to item_can_give(\"Fisher\", \"item_milk\", 1, \"all\")>>",
+                    "<<set $Floods to item_can_give(\"Fisher\", \"item_milk\", 500, \"all\")>>" }).ToArray());
             Assert.Equal(1, Fisher.InventoryHolder.Inventory.GetItemCount(Assets.Soda));
             Assert.Equal((1f, 1f, 0f), (Var("$Count").AsNumber, Var("$Fits").AsNumber, Var("$Floods").AsNumber));
 
-            Run(Shipped("FisherMenu", "<<shopping_list Fisher add Soda 2", "<<shopping_list Fisher add Soda 2", "<<shopping_list Fisher sub Milk 1")
-                .Append("<<set $Soda to shopping_list_count(\"Fisher\", \"Soda\")>>").ToArray());
+            Run(Shipped("FisherMenu", "<<shopping_list Fisher add item_soda 2", "<<shopping_list Fisher add item_soda 2", "<<shopping_list Fisher sub item_milk 1")
+                .Append("<<set $Soda to shopping_list_count(\"Fisher\", \"item_soda\")>>").ToArray());
             var list = Fisher.GetComponent<Customer>().ShoppingList;
             Assert.Equal((4, 0), (list.GetWantedQuantity(Assets.Soda), list.GetWantedQuantity(Assets.Milk)));
             Assert.Equal(4f, Var("$Soda").AsNumber);
-            Run("<<shopping_list Fisher set Soda 1>>");
+            Run("<<shopping_list Fisher set item_soda 1>>");
             Assert.Equal(1, list.GetWantedQuantity(Assets.Soda));
         }
 
@@ -198,9 +198,9 @@ namespace Quatabex.Tests
             var holder = PlayerController.Instance.InventoryHolder;
             holder.Inventory.Add(new ItemStack(Assets.ShelfItem, 1));
             holder.Inventory.Add(new ItemStack(Assets.Milk, 3));
-            Run(Shipped("FisherMenu", "<<item_select Milk").Concat(new[] { "<<set $Id to item_highlighted_id()>>", "<<set $Type to item_highlighted_type()>>" })
+            Run(Shipped("FisherMenu", "<<item_select item_milk").Concat(new[] { "<<set $Id to item_highlighted_id()>>", "<<set $Type to item_highlighted_type()>>" })
                 .Concat(Shipped("FisherMenu", "<<item_highlighted_remove")).ToArray());
-            Assert.Equal(("Milk", "CommercialItem"), (Var("$Id").AsString, Var("$Type").AsString));
+            Assert.Equal(("item_milk", "CommercialItem"), (Var("$Id").AsString, Var("$Type").AsString));
             Assert.Equal(2, holder.GetSelectedItemStack().Quantity);
             Run("<<item_highlighted_remove 2>>", "<<set $Id to item_highlighted_id()>>", "<<item_select SmallShelf>>",
                 "<<set $Type to item_highlighted_type()>>");
@@ -228,13 +228,13 @@ namespace Quatabex.Tests
         [Fact]
         public void WorldCommands_UnlockWaresSetBottlesDirtWallsExitsTradesAndDeliveries()
         {
-            Global.AvailableItemsId.Remove("Milk");
+            Global.AvailableItemsId.Remove("item_milk");
             Run(Shipped("GraceMenu", "<<wares_available add").Concat(Shipped("FisherMenu", "<<bottles_set_spawn")).ToArray());
-            Assert.Contains("Milk", Global.AvailableItemsId);
+            Assert.Contains("item_milk", Global.AvailableItemsId);
             Assert.True(Assets.Milk.AvailableOnShoppingLists);
             Assert.Equal((1, Clock.dayCount), (Global.bottleSpawnLvlVar.Value, Global.dayBottlesUnlockedVar.Value));
-            Run("<<wares_available remove Milk>>");
-            Assert.DoesNotContain("Milk", Global.AvailableItemsId);
+            Run("<<wares_available remove item_milk>>");
+            Assert.DoesNotContain("item_milk", Global.AvailableItemsId);
 
             var dirt = Manager<DirtSpawnSystem>(("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn")));
             var walls = Manager<WallablePreviewSystem>(("wallableAreasInScene", Assets.Get<WallableAreaCollection>("WallableAreasInScene")));
@@ -252,12 +252,12 @@ namespace Quatabex.Tests
             truck.LevelExits.Add(exit);
             var deliveries = Manager<DeliveryManager>();
             Run(Shipped("GraceMenu", "<<dirt_allow_spawn", "<<wallableareas_show true").Concat(Shipped("GraceDelivery", "<<exit_lock"))
-                .Concat(Shipped("FisherMenu", "<<item_deliver Fisher Player Milk")).ToArray());
+                .Concat(Shipped("FisherMenu", "<<item_deliver Fisher Player item_milk")).ToArray());
             Assert.True(dirt.DirtSpawningAllowed);
             Assert.True(walls.isShowing);
             Assert.True(exit.doorLocked && !exit.gameObject.activeSelf);
             var delivery = deliveries.PendingDeliveries.Last();
-            Assert.Equal(("Fisher", "Milk", 4), (delivery.senderName, delivery.itemId, delivery.quantity));
+            Assert.Equal(("Fisher", "item_milk", 4), (delivery.senderName, delivery.itemId, delivery.quantity));
 
             Global.TradeDealsData["Fisher"] = new GlobalDataManager.TradeDealData();
             Global.TradePerks["Bait"] = new TradePerk { perkId = "Bait", vendorName = "Fisher", level = 2 };
@@ -355,7 +355,7 @@ namespace Quatabex.Tests
             EnterLevel(Scenes.ShopSmall + "@ShopEntrance");
             int placed = 0;
             Assets.Get<PlaceableGameEvent>("PlaceablePlaced").AddListener(_ => placed++);
-            Run(Shipped("GraceMenu", "<<crate_spawn Soda 10 in TruckDeliveryArea").Append("<<crate_spawn empty default in TruckDeliveryArea>>")
+            Run(Shipped("GraceMenu", "<<crate_spawn item_soda 10 in TruckDeliveryArea").Append("<<crate_spawn empty default in TruckDeliveryArea>>")
                 .Concat(Shipped("GraceMenu", "<<placeable_spawn")).ToArray());
             Assert.Equal(3, placed);
             Assert.Contains(Object.FindObjectsOfType<CratePlaceable>(), c => c.GetComponent<Shelf>()?.EntityItem?.ItemStack?.Quantity == 10);
