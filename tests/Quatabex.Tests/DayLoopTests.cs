@@ -132,6 +132,8 @@ namespace Quatabex.Tests
                 Assert.Equal(1f, Time.timeScale);
                 Assert.Contains("Bed: sprite Bed", shown);
                 Assert.True(File.Exists(System.IO.Path.Combine(SaveFolder, "SaveGame.json")));
+                // The camper's script waits for the dialogue still running
+                Assert.DoesNotContain("Exception", Output.ToString());
             }
             finally { Messages.MessagePosted -= onMessage; }
         }

@@ -26,7 +26,7 @@ namespace Quatabex.Core
         private void Update()
         {
             // Waiting for the game to enter passive state.
-            if (_requestDialogueStart && GameStateManager.GameState == GameState.Passive)
+            if (_requestDialogueStart && GameStateManager.GameState == GameState.Passive && !DialogueUtils.IsDialogueRunning())
             {
                 _requestDialogueStart = false;
                 DialogueUtils.StartDialogue(program, startNode, NPC.GetNPCByName(npcName), dialogueType).onDialogueComplete.AddListener(() =>
