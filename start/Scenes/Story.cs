@@ -132,7 +132,7 @@ namespace Quatabex.Start
             var panel = UiImage("TradeDealPanel", trade.transform, "Panel").transform;
             trade.AddComponent<TradeDealUI>().SetField("panel", panel.gameObject).SetField("vendorNameTMP", UiText("Vendor", panel, ""))
                 .SetField("levelTMP", UiText("Level", panel, "")).SetField("perksTMP", UiText("Perks", panel, ""))
-                .SetField("upgradeCostTMP", UiText("UpgradeCost", panel, "")).SetField("playerMoney", Assets.Get<IntVariable>("PlayerMoney"));
+                .SetField("upgradeCostTMP", UiText("UpgradeCost", panel, ""));
         }
 
         /// <summary>The planner's quest log (a menu screen the PlannerButton opens): the quest list, the selected quest's

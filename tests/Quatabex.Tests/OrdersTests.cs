@@ -249,7 +249,7 @@ namespace Quatabex.Tests
             Clock.SetTime(hour, 0);
             AtThePC("click OrderingApp");
             var toggles = ((Core.ToggleGroup)Object.FindObjectOfType<OrderingUI>().GetField("_shippingTimeToggle")).buttons;
-            Assert.Equal((standard, express), (toggles[0].DisabledReason, toggles[1].DisabledReason));
+            Assert.Equal(new[] { standard, express }, toggles.Select(t => ((TMPro.TMP_Text)t.GetField("disabledReasonTmp")).text));
             Assert.Equal(standard == "" ? OrderManager.ShippingTime.Standard : OrderManager.ShippingTime.Express, OrderManager.Instance.shippingTime);
         }
 

@@ -203,9 +203,7 @@ namespace Quatabex.Tests
         {
             RunScript("wait 6");
             Assert.True(Cutscenes.CutsceneIsPlaying());
-            Assert.Equal(2, Cutscenes.currentCutscene.CameraMode);
             Assert.True(Cutscenes.wideCam.enabled && !Cutscenes.normalCam.enabled);
-            Assert.Equal(Cutscene.CameraTargetMode.NPC, Cutscenes.currentCutscene.TargetMode);
             Assert.Equal((Vector2)Fisher.transform.position, (Vector2)Cutscenes.targetObj.position);
             Assert.Contains("HUD/CutsceneUI/CutsceneBars: image CutsceneBars", RunScript("screen"));
 

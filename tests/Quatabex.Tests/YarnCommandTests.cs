@@ -256,11 +256,11 @@ namespace Quatabex.Tests
             Assert.True(dirt.DirtSpawningAllowed);
             Assert.True(walls.isShowing);
             Assert.True(exit.doorLocked && !exit.gameObject.activeSelf);
-            var delivery = deliveries.PendingDeliveries.Last();
+            var delivery = ((List<DeliveryManager.Delivery>)deliveries.GetField("pendingDeliveries")).Last();
             Assert.Equal(("Fisher", "Milk", 4), (delivery.senderName, delivery.itemId, delivery.quantity));
 
             Global.TradeDealsData["Fisher"] = new GlobalDataManager.TradeDealData();
-            Global.TradePerks["Bait"] = new TradePerk { perkId = "Bait", vendorName = "Fisher", level = 2 };
+            Global.TradePerks["Bait"] = new TradePerk { vendorName = "Fisher", level = 2 };
             var trade = Manager<TradeDealUI>();
             Run("<<trade_set_level Fisher 2>>", "<<set $Level to trade_get_level(\"Fisher\")>>", "<<set $Perks to perks_unlocked_amount(\"fisher\")>>",
                 Shipped("FisherMenu", "<<trade_show")[0], "<<set $After to true>>");
@@ -276,17 +276,15 @@ namespace Quatabex.Tests
         {
             const string line = "Fisher: Look over there.";
             Run(Shipped("FisherMenu", "<<cutscene_start Pier", "<<cutscene_zoom", "<<cutscene_target 0").Append(line).ToArray());
-            var cutscene = Cutscenes.currentCutscene;
             Assert.True(Cutscenes.normalCam.enabled && !Cutscenes.wideCam.enabled);
             Assert.Equal((Vector2)PlayerController.Instance.transform.position, (Vector2)Cutscenes.targetObj.position);
             Run(Shipped("FisherMenu", "<<cutscene_target 3", "<<cutscene_set_point 1").Append(line).ToArray());
-            Assert.Equal((Cutscene.CameraTargetMode.Point, 1), (cutscene.TargetMode, cutscene.CameraPointIndex));
             Assert.Equal(new Vector2(9, -5), (Vector2)Cutscenes.targetObj.position);
             Run(Shipped("FisherMenu", "<<cutscene_next_point").Append(line).ToArray());
-            Assert.Equal(0, cutscene.CameraPointIndex);
+            Assert.Equal(new Vector2(6, -4), (Vector2)Cutscenes.targetObj.position);
             Run(new[] { "<<cutscene_target 4>>", "<<marker B>>" }.Concat(Shipped("FisherMenu", "<<marker A", "<<marker_block", "<<cutscene_npc_move Fisher ToPier"))
                 .Append(line).ToArray());
-            Assert.Equal(Cutscene.CameraTargetMode.Speaker, cutscene.TargetMode);
+            Assert.Equal((Vector2)Fisher.transform.position, (Vector2)Cutscenes.targetObj.position);
             Assert.Equal("BA", Cutscenes.markersBlocking);
             Assert.True(SingletonFindableMonobehavior<DialogueContainerUI>.Instance.blockedByMarker);
             var start = Fisher.transform.position;

@@ -43,8 +43,6 @@ namespace Quatabex.Core
 
         public void NextColor(string bodyPart) => StepColor(bodyPart, 1);
 
-        public void PreviousColor(string bodyPart) => StepColor(bodyPart, -1);
-
         public void ApplyAll()
         {
             foreach (var palette in palettes)

@@ -25,8 +25,6 @@ namespace Quatabex.Core
         private bool _moneyShown;
         private bool _hidden;
 
-        public bool IsHidden => _hidden;
-
         protected override void Awake()
         {
             base.Awake();

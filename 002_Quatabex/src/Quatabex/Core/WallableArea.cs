@@ -30,7 +30,6 @@ namespace Quatabex.Core
         private readonly List<Wallable> _wallables = new List<Wallable>();
         private readonly List<Tween> _fadeTweens = new List<Tween>();
 
-        public IReadOnlyList<Wallable> Wallables => _wallables;
         public bool WallablesHidden { get; private set; }
         public bool VisualsShown { get; private set; }
 

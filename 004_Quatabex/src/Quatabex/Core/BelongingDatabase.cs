@@ -11,8 +11,6 @@ namespace Quatabex.Core
     {
         [SerializeField] private List<Belonging> belongings = new();
 
-        public IReadOnlyList<Belonging> Belongings => belongings;
-
         /// <summary>The belonging with that StringId; null (and an error) when there is none.</summary>
         public Belonging GetBelonging(string stringId)
         {

@@ -25,8 +25,6 @@ namespace Quatabex.Core
 
         private Coroutine _hideCoroutine;
 
-        public bool IsShowing => popup && popup.activeSelf;
-
         private void Start()
         {
             if (popup && _hideCoroutine == null)

@@ -26,8 +26,6 @@ namespace Quatabex.Core
         private int _page;
         private Item _highlightedItem;
 
-        public Item HighlightedItem => _highlightedItem;
-        public int Page => _page;
         private int PageSize => Mathf.Max(1, entryTexts.Count);
         private int PageCount => Mathf.Max(1, Mathf.CeilToInt(_wares.Count / (float)PageSize));
 

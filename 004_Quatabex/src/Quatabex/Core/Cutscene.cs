@@ -47,9 +47,6 @@ namespace Quatabex.Core
         private int _cameraPointIndex;
 
         public bool IsRunning => _isRunning;
-        public CameraTargetMode TargetMode => _targetMode;
-        public int CameraMode => _cameraMode;
-        public int CameraPointIndex => _cameraPointIndex;
 
         private void Awake()
         {

@@ -35,8 +35,6 @@ namespace Quatabex.Core
 
         [SerializeField] private List<Delivery> pendingDeliveries = new List<Delivery>();
 
-        public IReadOnlyList<Delivery> PendingDeliveries => pendingDeliveries;
-
         public void SendDelivery(string senderName, string receiverName, Item item, int quantity)
         {
             if (item == null || quantity <= 0 || string.IsNullOrEmpty(receiverName))

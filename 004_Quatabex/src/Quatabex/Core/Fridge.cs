@@ -37,7 +37,6 @@ namespace Quatabex.Core
         private string _lastEntityItemId = "";
 
         public LocalizedString FridgeRef => fridgeRef;
-        public string LastEntityItemId => _lastEntityItemId;
 
         /// <summary>
         /// The wares in the fridge, null when it is empty. An emptied stack is cleared automatically.

@@ -79,8 +79,6 @@ namespace Quatabex.Core
                 SetStackInSlot(i, null);
         }
 
-        public int IndexOf(ItemStack itemStack) => IndexOf(itemStack, -1);
-
         public bool CanAdd(ItemStack itemStack, bool partially = false)
         {
             if (itemStack == null || itemStack.IsEmpty)

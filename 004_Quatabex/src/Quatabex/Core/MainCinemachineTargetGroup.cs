@@ -23,8 +23,6 @@ namespace Quatabex.Core
 
         private readonly List<Target> _targets = new List<Target>();
 
-        public IReadOnlyList<Target> Targets => _targets;
-
         private void Start()
         {
             if (addPlayerOnStart)

@@ -29,8 +29,6 @@ namespace Quatabex.Core
         private float _nextRepeatTime;
         private bool _ownsGlyphs;
 
-        public NavigationElement MousedOverElement => _mousedOver && _mousedOver.gameObject.activeInHierarchy ? _mousedOver : null;
-
         protected override void Awake()
         {
             base.Awake();

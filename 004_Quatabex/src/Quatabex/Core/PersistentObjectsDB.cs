@@ -55,21 +55,10 @@ namespace Quatabex.Core
                 _data[guid] = data;
         }
 
-        public static void RemovePersistentData(Guid guid)
-        {
-            _data.Remove(guid);
-        }
-
         public static void AddDynamicObjectToLevel(Guid guid, string level)
         {
             CommitPendingRemovals(false);
             GetLevel(level).DynamicObjects.Add(guid);
-        }
-
-        public static void RemoveDynamicObjectFromLevel(Guid guid, string level)
-        {
-            if (_levels.TryGetValue(Key(level), out LevelData levelData))
-                levelData.DynamicObjects.Remove(guid);
         }
 
         /// <summary>Whether the Guid is a dynamic object of some level.</summary>

@@ -45,7 +45,6 @@ namespace Quatabex.Core
         private int _selectedIndex;
 
         public bool IsOpen { get; private set; }
-        public int SelectedIndex => _selectedIndex;
 
         private void Awake()
         {
@@ -118,7 +117,6 @@ namespace Quatabex.Core
         }
 
         public void SelectNext() => Select(_selectedIndex + 1);
-        public void SelectPrevious() => Select(_selectedIndex - 1);
 
         public static bool IsPosterUnlocked(Item posterItem)
         {

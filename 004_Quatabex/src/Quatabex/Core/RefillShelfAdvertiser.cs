@@ -22,7 +22,6 @@ namespace Quatabex.Core
         /// <summary>Advertisers of the loaded scenes.</summary>
         public static IReadOnlyList<RefillShelfAdvertiser> All => ActiveAdvertisers;
 
-        public string ItemId => _itemId;
         public Shelf Shelf => shelf ? shelf : (shelf = GetComponentInParent<Shelf>());
 
         private void OnEnable()

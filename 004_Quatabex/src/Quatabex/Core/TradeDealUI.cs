@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text;
-using ScriptableObjectArchitecture;
 using Quatabex.Utility;
 using TMPro;
 using UnityEngine;
@@ -9,7 +8,7 @@ namespace Quatabex.Core
 {
     /// <summary>
     /// The trade deal screen a vendor shows in dialogue: the current deal level, the vendor's perks and the price
-    /// of the next level, which the player can buy.
+    /// of the next level.
     /// </summary>
     public class TradeDealUI : SingletonFindableMonobehavior<TradeDealUI>
     {
@@ -19,7 +18,6 @@ namespace Quatabex.Core
         [SerializeField] private TMP_Text levelTMP;
         [SerializeField] private TMP_Text perksTMP;
         [SerializeField] private TMP_Text upgradeCostTMP;
-        [SerializeField] private IntVariable playerMoney;
 
         [Header("Settings")]
         [Tooltip("Price of reaching level i + 1 from level i.")]
@@ -29,7 +27,6 @@ namespace Quatabex.Core
         private string _vendorName;
 
         public bool IsOpen { get; private set; }
-        public string VendorName => _vendorName;
 
         protected override void Awake()
         {
@@ -88,26 +85,6 @@ namespace Quatabex.Core
         {
             int level = TradeDealsUtils.GetTradeLevel(_vendorName);
             return level >= 0 && level < levelUpgradeCosts.Count ? levelUpgradeCosts[level] : -1;
-        }
-
-        /// <summary>
-        /// Buys the next deal level when the player can afford it.
-        /// </summary>
-        public bool UpgradeDeal()
-        {
-            if (!IsOpen)
-            {
-                return false;
-            }
-            int cost = GetUpgradeCost();
-            if (cost < 0 || playerMoney == null || playerMoney.Value < cost)
-            {
-                return false;
-            }
-            playerMoney.Value -= cost;
-            TradeDealsUtils.UnlockTradeDeal(_vendorName, TradeDealsUtils.GetTradeLevel(_vendorName) + 1);
-            Refresh();
-            return true;
         }
 
         private void Refresh()

@@ -8,7 +8,6 @@ namespace Quatabex.Core
     [Serializable]
     public class TradePerk
     {
-        public string perkId;
         public string vendorName;
         public int level = 1;
         public string description;

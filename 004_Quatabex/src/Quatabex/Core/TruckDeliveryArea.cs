@@ -18,8 +18,6 @@ namespace Quatabex.Core
         /// <summary>Placeables currently standing in the truck (crates spawned here and not yet picked up).</summary>
         public int placablesInArea;
 
-        public Vector2Int SizeInCells => sizeInCells;
-
         /// <summary>
         /// The centres of the area's cells, row by row from the lower-left one.
         /// </summary>
@@ -49,20 +47,6 @@ namespace Quatabex.Core
                     yield return converter.GridCenterToWorld(originCell + new Vector2Int(x, y), true);
                 }
             }
-        }
-
-        public bool Contains(Vector2 worldPosition)
-        {
-            var world = SingletonFindableMonobehavior<World>.Instance;
-            var converter = world ? world.CoordinateConverter : null;
-            Vector2 cellSize = converter != null ? converter.CellSize : fallbackCellSize;
-            Vector2 origin = transform.position;
-            if (converter != null)
-            {
-                origin = converter.GridToWorld(converter.WorldToGrid(origin, true), Vector2.zero, true);
-            }
-            Vector2 local = worldPosition - origin;
-            return local.x >= 0 && local.y >= 0 && local.x < sizeInCells.x * cellSize.x && local.y < sizeInCells.y * cellSize.y;
         }
     }
 }

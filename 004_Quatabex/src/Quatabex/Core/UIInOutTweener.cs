@@ -25,8 +25,6 @@ namespace Quatabex.Core
         private Vector2 _shownPosition;
         private bool _animatingOut;
 
-        public bool IsAnimatingOut => _animatingOut;
-
         private void Awake()
         {
             if (!target) target = transform as RectTransform;

@@ -22,7 +22,6 @@ namespace Quatabex.Core
         private readonly Dictionary<UIMenuScreen, Action> _onCloseActions = new Dictionary<UIMenuScreen, Action>();
 
         public bool IsThereAnOpenMenu => _openScreens.Count > 0;
-        public UIMenuScreen TopScreen => _openScreens.Count > 0 ? _openScreens[_openScreens.Count - 1] : null;
 
         protected override void Awake()
         {

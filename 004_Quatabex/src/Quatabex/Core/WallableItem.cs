@@ -21,8 +21,6 @@ namespace Quatabex.Core
         [SerializeField] private EventReference placedSoundER;
         [SerializeField] private EventReference failSoundER;
 
-        public string WallablePrefabAddress => wallablePrefabAddress;
-
         /// <summary>Hangs one wallable where the pointer is, if that is on a wallable area, and takes it from the stack.</summary>
         public override void OnUse(ItemStack itemStack, Vector2 worldPosition)
         {

@@ -11,8 +11,6 @@ namespace Quatabex.Debugging
 
         private string _fileName = string.Empty;
 
-        public string CurrentText => lineNumberTmp ? lineNumberTmp.text : string.Empty;
-
         public void SetFile(string fileName)
         {
             _fileName = fileName ?? string.Empty;

@@ -7,8 +7,8 @@ using UnityEngine;
 namespace Quatabex.UI
 {
     /// <summary>
-    /// The cleaning button of the HUD, shown once dirt can appear: it switches the interaction system into and out
-    /// of cleaning mode and shows how much dirt was cleaned today.
+    /// The cleaning button of the HUD, shown once dirt can appear: it shows whether the interaction system is in
+    /// cleaning mode and how much dirt was cleaned today.
     /// </summary>
     public class CleaningUI : SingletonFindableMonobehavior<CleaningUI>
     {
@@ -47,21 +47,6 @@ namespace Quatabex.UI
             {
                 cleanedTodayTMP.text = dirtCleanedToday.Value.ToString();
             }
-        }
-
-        /// <summary>
-        /// Enters cleaning mode, or leaves it when already cleaning.
-        /// </summary>
-        public void ToggleCleaningMode()
-        {
-            var interaction = SingletonFindableMonobehavior<InteractionSystem>.Instance;
-            if (!interaction || _hidden)
-            {
-                return;
-            }
-            interaction.SwitchInteractionMode(IsCleaning
-                ? InteractionSystem.SpecialInteractMode.None
-                : InteractionSystem.SpecialInteractMode.Cleaning);
         }
 
         /// <summary>

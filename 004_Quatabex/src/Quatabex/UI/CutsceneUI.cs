@@ -19,8 +19,6 @@ namespace Quatabex.UI
 
         private bool _cheatHidden;
 
-        public bool IsShown => cutsceneRoot && cutsceneRoot.activeSelf && (!canvasGroup || canvasGroup.alpha > 0f);
-
         /// <summary>Shows the frame if a cutscene is playing and the UIs are not hidden.</summary>
         public void Show()
         {

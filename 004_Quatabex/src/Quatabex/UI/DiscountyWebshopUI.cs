@@ -43,7 +43,6 @@ namespace Quatabex.UI
         [SerializeField] private EventReference failSoundER;
 
         public bool isOpen { get; private set; }
-        public IReadOnlyList<WebshopOffer> Offers => offers;
         public int Points => discountyPoints != null ? discountyPoints.Value : 0;
 
         public void Open()

@@ -44,8 +44,6 @@ namespace Quatabex.UI
         private bool _hidden;
         private Tween _fade;
 
-        public bool IsHidden => _hidden;
-
         protected override void Awake()
         {
             base.Awake();

@@ -53,12 +53,6 @@ namespace Quatabex.UI
             Refresh();
         }
 
-        public void ToggleSprintMode()
-        {
-            PlayerController.isSprintToggle = !PlayerController.isSprintToggle;
-            Refresh();
-        }
-
         private List<Locale> GetOfferedLocales()
         {
             var locales = new List<Locale>();

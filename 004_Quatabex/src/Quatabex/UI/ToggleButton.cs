@@ -15,10 +15,6 @@ namespace Quatabex.UI
         [SerializeField] private TextMeshProUGUI disabledReasonTmp;
 
         private bool _isOn;
-        private string _disabledReason = string.Empty;
-
-        public bool IsOn => _isOn;
-        public string DisabledReason => _disabledReason;
 
         public void SetOn(bool isOn)
         {
@@ -38,16 +34,14 @@ namespace Quatabex.UI
         public void Disable(string reason)
         {
             Disable();
-            _disabledReason = reason ?? string.Empty;
             if (!disabledReasonTmp) return;
-            disabledReasonTmp.text = _disabledReason;
+            disabledReasonTmp.text = reason ?? string.Empty;
             disabledReasonTmp.gameObject.SetActive(!string.IsNullOrEmpty(reason));
         }
 
         public new void Enable()
         {
             base.Enable();
-            _disabledReason = string.Empty;
             if (disabledReasonTmp)
             {
                 disabledReasonTmp.text = string.Empty;

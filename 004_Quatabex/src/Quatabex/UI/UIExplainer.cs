@@ -24,7 +24,6 @@ namespace Quatabex.UI
         private float _acceptContinueTime;
 
         public bool IsExplaining => _currentStep >= 0;
-        public int CurrentStep => _currentStep;
 
         private void Awake()
         {
