@@ -37,6 +37,14 @@ namespace Quatabex.Start
             return t;
         }
 
+        /// <summary>A cursor with its own texture, one per name.</summary>
+        public static CursorAsset Cursor(string name)
+        {
+            var cursor = Get<CursorAsset>(name);
+            if (cursor.texture2D == null) cursor.texture2D = new Texture2D(32, 32) { name = name };
+            return cursor;
+        }
+
         public static T Make<T>(string name) where T : ScriptableObject
         {
             var so = ScriptableObject.CreateInstance<T>();
@@ -47,8 +55,7 @@ namespace Quatabex.Start
         public static void Register()
         {
             Named.Clear();
-            IdleCursor = Make<CursorAsset>("CursorIdle");
-            IdleCursor.texture2D = new Texture2D(32, 32) { name = "CursorIdle" };
+            IdleCursor = Cursor("CursorIdle");
             ScanLinesMaterial = new Material(Shader.Find("Quatabex/UIScanLines")) { name = "ScanLines" };
             LocalizationSettings.AddLocale(Locale.CreateLocale("en"));
             LocalizationSettings.AddLocale(Locale.CreateLocale("de"));

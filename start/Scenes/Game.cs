@@ -56,9 +56,9 @@ namespace Quatabex.Start
             managers.AddComponent<LateOpeningTeleporter>().SetField("shopStatusVariable", Assets.Get<ShopStatusVariable>("ShopStatus"))
                 .SetField("lateWarningRef", Text("LateWarning")).SetField("lateWarningBodyRef", Text("LateWarningBody"));
             managers.AddComponent<InteractionSystem>().SetField("currentLevelNameVar", Assets.CurrentLevelName)
-                .SetField("defaultCursorIdle", Assets.IdleCursor).SetField("defaultCursorOnFocus", Assets.IdleCursor)
-                .SetField("defaultCursorOnFocusGrey", Assets.IdleCursor).SetField("spongeCursorIdle", Assets.IdleCursor)
-                .SetField("spongeCursorOnFocus", Assets.IdleCursor).SetField("invisibleCursor", Assets.IdleCursor)
+                .SetField("defaultCursorIdle", Assets.IdleCursor).SetField("defaultCursorOnFocus", Assets.Cursor("CursorOnFocus"))
+                .SetField("defaultCursorOnFocusGrey", Assets.Cursor("CursorOnFocusGrey")).SetField("spongeCursorIdle", Assets.Cursor("CursorSponge"))
+                .SetField("spongeCursorOnFocus", Assets.Cursor("CursorSpongeOnFocus")).SetField("invisibleCursor", Assets.Cursor("CursorInvisible"))
                 .SetField("itemStackSelectedGameEvent", Assets.Get<ItemStackGameEvent>("ItemStackSelected"))
                 .SetField("itemStackDeselectedGameEvent", Assets.Get<ItemStackGameEvent>("ItemStackDeselected"))
                 .SetField("itemStackBeforeUseGameEvent", Assets.Get<ItemStackUsedEventArgsGameEvent>("ItemStackBeforeUse"))
@@ -156,13 +156,19 @@ namespace Quatabex.Start
                 .SetField("hasInventoryVar", Assets.Get<BoolVariable>("HasInventory"));
 
             var glyphs = Ui("InteractionGlyphs", hud);
-            var interact = Ui("Interact", glyphs.transform);
-            var interact1 = Ui("Interact1", glyphs.transform);
+            GameObject Prompt(string name)
+            {
+                var prompt = Ui(name, glyphs.transform);
+                UiGlyph(name + "Key", prompt.transform);
+                return prompt;
+            }
+            var interact = Prompt("Interact");
+            var interact1 = Prompt("Interact1");
             glyphs.AddComponent<InteractionGlyphs>().SetField("canvasGroup", glyphs.AddComponent<CanvasGroup>())
                 .SetField("interactTMP", UiText("InteractText", interact.transform, "")).SetField("interact1TMP", UiText("Interact1Text", interact1.transform, ""))
-                .SetField("navigateGO", Ui("Navigate", glyphs.transform)).SetField("interactGO", interact)
-                .SetField("interact1GO", interact1).SetField("holdGO", Ui("Hold", glyphs.transform))
-                .SetField("backGO", Ui("Back", glyphs.transform));
+                .SetField("navigateGO", Prompt("Navigate")).SetField("interactGO", interact)
+                .SetField("interact1GO", interact1).SetField("holdGO", Prompt("Hold"))
+                .SetField("backGO", Prompt("Back"));
 
             var cleaning = Ui("Cleaning", hud);
             var cleaningPanel = Ui("CleaningPanel", cleaning.transform);

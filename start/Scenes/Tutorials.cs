@@ -65,6 +65,11 @@ namespace Quatabex.Start
             return glyph.AddComponent<GamepadGlyph>().SetField("keyboardIcon", Art(name)).SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"));
         }
 
+        /// <summary>A key glyph on the HUD, shown with the prompt it belongs to.</summary>
+        static GamepadGlyph UiGlyph(string name, Transform parent)
+            => UiImage(name, parent).gameObject.AddComponent<GamepadGlyph>().SetField("keyboardIcon", Art(name))
+                .SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"));
+
         /// <summary>Grace, who runs the shop's back room: talked to with Interact.</summary>
         static NPC BuildGrace(float x, float y)
         {

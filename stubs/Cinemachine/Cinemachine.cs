@@ -1,5 +1,6 @@
 // Stand-in for Cinemachine 2.x (not available here): virtual cameras that follow their target, and a brain that puts
-// the live one (highest Priority among enabled, the latest enabled on a tie) on its Camera each LateUpdate.
+// the live one (highest Priority among enabled, the latest enabled on a tie) on its Camera each LateUpdate, shaken
+// by the impulse sources.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -79,15 +80,19 @@ namespace Cinemachine
         public CustomBlend[] m_CustomBlends;
     }
 
-    // Put on the main camera: updates the virtual cameras, moves itself onto the live one, then raises
-    // CinemachineCore.CameraUpdatedEvent.
+    // Put on the main camera: updates the virtual cameras, moves itself onto the live one (shaken while an impulse
+    // lasts), then raises CinemachineCore.CameraUpdatedEvent.
     public class CinemachineBrain : MonoBehaviour
     {
         [Serializable]
         public class BrainEvent : UnityEvent<CinemachineBrain> { }
 
+        internal float _amplitude, _shakeUntil;
+        Vector3 _shake;
+
         void LateUpdate()
         {
+            transform.position -= _shake;
             foreach (var v in CinemachineVirtualCamera.Enabled.ToArray())
                 if (v != null && v.isActiveAndEnabled) v.UpdateCameraState();
             var live = CinemachineVirtualCamera.Live();
@@ -98,6 +103,8 @@ namespace Cinemachine
                 var cam = GetComponent<Camera>();
                 if (cam != null) cam.orthographicSize = live.m_Lens.OrthographicSize;
             }
+            _shake = Time.time < _shakeUntil ? new Vector3(Time.frameCount % 2 == 0 ? _amplitude : -_amplitude, 0, 0) : Vector3.zero;
+            transform.position += _shake;
             CinemachineCore.CameraUpdatedEvent.Invoke(this);
         }
     }
@@ -120,10 +127,18 @@ namespace Cinemachine
         public float m_SustainTime;
     }
 
-    // Shakes are not shown here: generating one has no effect.
+    // Generating an impulse prints `[camera] shake AMPLITUDE for SECONDS s`; the brain shakes the main camera by the
+    // amplitude, to and fro each frame, for the sustain time.
     public class CinemachineImpulseSource : MonoBehaviour
     {
         public CinemachineImpulseDefinition m_ImpulseDefinition = new();
-        public void GenerateImpulse() { }
+
+        public void GenerateImpulse()
+        {
+            float amplitude = m_ImpulseDefinition.m_AmplitudeGain, seconds = m_ImpulseDefinition.m_TimeEnvelope.m_SustainTime;
+            Console.WriteLine($"[camera] shake {amplitude:0.##} for {seconds:0.##} s");
+            var brain = FindObjectOfType<CinemachineBrain>();
+            if (brain != null) (brain._amplitude, brain._shakeUntil) = (amplitude, Time.time + seconds);
+        }
     }
 }

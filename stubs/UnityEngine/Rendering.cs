@@ -1,6 +1,6 @@
 // Stand-in for Unity's rendering classes (Unity engine is not available here): they hold values only, nothing is
-// drawn. IShownOnScreen lets the start's `screen` command list what would be visible. Component values are
-// serialized fields, so Instantiate copies them.
+// drawn (a changed cursor prints `[cursor] NAME`). IShownOnScreen lets the start's `screen` command list what would
+// be visible. Component values are serialized fields, so Instantiate copies them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -80,7 +80,7 @@ namespace UnityEngine
         {
             return Material.FloatValues(_block.Values) + Material.FloatValues(material?.Values);
         }
-        [field: SerializeField] public Material material { get; set; }
+        [field: SerializeField] public Material material { get; set; } = new Material(Shader.Find("Sprites/Default")) { name = "Sprites-Default" };
         public Material sharedMaterial { get => material; set => material = value; }
         public Material[] materials { get => material == null ? new Material[0] : new[] { material }; set => material = value.FirstOrDefault(); }
         public Material[] sharedMaterials { get => materials; set => materials = value; }
@@ -235,8 +235,10 @@ namespace UnityEngine
         public static bool visible { get; set; } = true;
         public static CursorLockMode lockState { get; set; }
 
+        /// <summary>Prints `[cursor] NAME` when the cursor changes.</summary>
         public static void SetCursor(Texture2D texture, Vector2 hotspot, CursorMode cursorMode)
         {
+            if (texture != current) Console.WriteLine($"[cursor] {(texture == null ? "default" : texture.name)}");
             current = texture;
             Cursor.hotspot = hotspot;
         }
