@@ -133,6 +133,7 @@ namespace Quatabex.Tests
             RunScript("tap <Keyboard>/e", "wait 0.2");
             Assert.Equal(new Vector3(4.5f, -2.5f, 0), GameObject.Find("Plant(Clone)").transform.position);
             Assert.Equal(0, Inventory.GetItemCount(Assets.PlantItem));
+            Assert.Contains("[PlaceablePlaced] Plant(Clone)", Output.ToString());
         }
 
         [Fact]
@@ -179,6 +180,7 @@ namespace Quatabex.Tests
             Player.transform.position = new Vector3(5.5f, 4.2f, 0);
             var near = RunScript("press <Keyboard>/a", "wait 0.1", "screen");
             Assert.True(Find<Animator>("MirrorBody").GetBool("IsWalking"));
+            Assert.Equal((-1f, 0.9f), (Find<Animator>("MirrorBody").GetFloat("MoveX"), Find<Animator>("MirrorBody").GetFloat("MoveY")));
             Assert.Contains("Mirror/MirrorImage/MirrorBody: sprite MirrorBody alpha 0.8", near);
             Assert.True(GameObject.Find("MirrorImage").transform.position.y > 5.2f);
             Player.transform.position = new Vector3(0, -4, 0);

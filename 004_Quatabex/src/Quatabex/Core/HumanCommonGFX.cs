@@ -8,11 +8,9 @@ namespace Quatabex.Core
     /// </summary>
     public class HumanCommonGFX : MonoBehaviour
     {
-        private static readonly int AnimPropFacingX = Animator.StringToHash("FacingX");
-        private static readonly int AnimPropFacingY = Animator.StringToHash("FacingY");
-        private static readonly int AnimPropSpeedX = Animator.StringToHash("SpeedX");
-        private static readonly int AnimPropSpeedY = Animator.StringToHash("SpeedY");
-        private static readonly int AnimPropSpeed = Animator.StringToHash("Speed");
+        private static readonly int AnimPropMoveX = Animator.StringToHash("MoveX");
+        private static readonly int AnimPropMoveY = Animator.StringToHash("MoveY");
+        private static readonly int AnimPropSpeed = Animator.StringToHash("SpeedAnimationMultiplier");
         private static readonly int AnimPropIsWalking = Animator.StringToHash("IsWalking");
         private static readonly int AnimPropIsRunning = Animator.StringToHash("IsRunning");
 
@@ -99,10 +97,8 @@ namespace Quatabex.Core
         {
             if (animator)
             {
-                animator.SetFloat(AnimPropFacingX, _facingDirection.x);
-                animator.SetFloat(AnimPropFacingY, _facingDirection.y);
-                animator.SetFloat(AnimPropSpeedX, _speed.x);
-                animator.SetFloat(AnimPropSpeedY, _speed.y);
+                animator.SetFloat(AnimPropMoveX, _facingDirection.x);
+                animator.SetFloat(AnimPropMoveY, _facingDirection.y);
                 animator.SetFloat(AnimPropSpeed, _speed.magnitude);
                 animator.SetBool(AnimPropIsWalking, _isWalking);
                 animator.SetBool(AnimPropIsRunning, _isRunning);
