@@ -104,16 +104,26 @@ namespace Quatabex.Start
                 if (handler is not Behaviour b || b.isActiveAndEnabled) handler.OnPointerClick(data);
         }
 
-        /// <summary>The renderer stand-in: each active object that shows text or a sprite, with its path.</summary>
+        /// <summary>The renderer stand-in: each active object that shows text or a sprite, with its path; a UI element
+        /// moved outside its canvas is not seen.</summary>
         public static void PrintScreen(TextWriter output)
         {
-            foreach (var t in UnityEngine.Object.FindObjectsOfType<Transform>())
+            foreach (var t in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => !OutsideItsCanvas(t)))
                 foreach (var shown in t.GetComponents<IShownOnScreen>())
                 {
                     if (shown is Behaviour { enabled: false }) continue;
                     var text = shown.Shown();
                     if (text != null) output.WriteLine($"{PathOf(t)}: {text}");
                 }
+        }
+
+        /// <summary>Whether a UI element's centre lies outside its screen canvas (centred on the canvas, screen-sized).</summary>
+        static bool OutsideItsCanvas(Transform t)
+        {
+            var canvas = t.GetComponentInParent<Canvas>();
+            if (canvas == null || canvas.renderMode == RenderMode.WorldSpace) return false;
+            var p = canvas.transform.InverseTransformPoint(t.position);
+            return Mathf.Abs(p.x) > Screen.width / 2f || Mathf.Abs(p.y) > Screen.height / 2f;
         }
 
         static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;

@@ -7,6 +7,7 @@ using Quatabex.Utility;
 using ScriptableObjectArchitecture;
 using TMPro;
 using UnityEngine;
+using UnityEngine.Localization.Settings;
 using UnityEngine.UI;
 using static Quatabex.Start.SceneKit;
 
@@ -32,6 +33,8 @@ namespace Quatabex.Start
             var screen = pda.AddComponent<UIMenuScreen>().SetField("menuName", PdaMenu);
             var header = Ui("Header", pda.transform);
             UiText("PdaDayLabel", header.transform, "Day");
+            // Shown the first time the PDA opens: once the PDA closes, it stays hidden.
+            UiText("TabsHint", header.transform, "Q / E: switch tabs").gameObject.AddComponent<ActiveOnDisable>().SetField("settinOnDisable", false);
             var close = UiClickButton("ClosePDAButton", header.transform,
                 () => SingletonFindableMonobehavior<UIMenuManager>.Instance.CloseAllScreens());
             close.normalSprite = Art("Close");
@@ -79,6 +82,16 @@ namespace Quatabex.Start
 
             BuildMapPage(pages[2].transform);
             BuildCustomerDatabase(pages[4].transform, globalData.specialNpcs);
+            // The settings tab: the game's settings screen (the language) and the way back to the main menu.
+            var settingsPage = pages[5].transform;
+            var settings = pages[5].AddComponent<SettingsUI>().SetField("languageCodes", new List<string> { "en", "de" })
+                .SetField("languageTMP", UiText("Language", settingsPage, LocalizationSettings.SelectedLocale.ToString()));
+            UiButton("LanguageButton", settingsPage, settings.NextLanguage);
+            UiButton("MainMenuButton", settingsPage, () =>
+            {
+                SingletonFindableMonobehavior<UIMenuManager>.Instance.CloseAllScreens();
+                SingletonFindableMonobehavior<LevelManager>.Instance.ReturnToMainMenu();
+            });
 
             var journal = pda.AddComponent<JournalUI>();
             journal.clockTMP = UiText("PdaClock", header.transform, "");
@@ -176,7 +189,7 @@ namespace Quatabex.Start
         }
 
         /// <summary>Cheats (with cheats enabled, LeftCtrl+F1 toggles record mode, LeftCtrl+F2 hides the UI), the debug
-        /// panel (free camera, money), the free camera rig and the URP debug updater switch.</summary>
+        /// panel (free camera, money, a modal window), the free camera rig and the URP debug updater switch.</summary>
         static void BuildDebugTools(Transform hud, GlobalDataManager globalData)
         {
             globalData.cheatsEnabled = true;
@@ -210,6 +223,8 @@ namespace Quatabex.Start
             var panel = Ui("DebugPanel", hud);
             UiButton("FreeCameraButton", panel.transform, () => isFree.Value = !isFree.Value);
             UiButton("AddMoneyButton", panel.transform, () => Assets.Get<IntVariable>("PlayerMoney").Value += 100);
+            UiButton("ModalButton", panel.transform, () => SingletonFindableMonobehavior<ModalWindow>.Instance
+                .Show("Debug", null, "A modal window of the game's UI.", ModalWindowLayout.Vertical, null, confirmButtonText: "Close"));
         }
 
         /// <summary>The end-of-day telemetry, sent through the story's analytics manager when sleep starts.</summary>

@@ -78,6 +78,25 @@ namespace Quatabex.Start
             });
         }
 
+        /// <summary>The shop's graphs of the game's events that carry an object: a placeable placed, a customer leaving
+        /// the shop, a poster hung. Each listens while its machine is enabled and logs the object it gets.</summary>
+        static void BuildShopEventGraphs()
+        {
+            EventLogGraph(new PlaceableGameEventUnit(), Assets.Get<PlaceableGameEvent>("PlaceablePlaced"));
+            EventLogGraph(new CustomerGameEventUnit(), Assets.Get<CustomerGameEvent>("CustomerLeftShop"));
+            EventLogGraph(new GameObjectGameEventUnit(), Assets.Get<GameObjectGameEvent>("WallablePlaced"));
+        }
+
+        static void EventLogGraph<TArgs, TEvent>(BaseGameEventUnit<TArgs, TEvent> unit, TEvent gameEvent)
+            where TArgs : Object where TEvent : GameEventBase<TArgs>
+        {
+            var graph = Go(gameEvent.name + "Graph").AddComponent<ScriptMachine>().graph;
+            graph.Add(unit).EventIn.SetDefaultValue(gameEvent);
+            graph.Add(new OnEnable()).trigger.ConnectToValid(unit.RegisterIn);
+            graph.Add(new OnDisable()).trigger.ConnectToValid(unit.UnregisterIn);
+            unit.OnInvokedOut.ConnectToAction(flow => Debug.Log($"[{gameEvent.name}] {flow.GetValue<TArgs>(unit.ArgsOut).name}"));
+        }
+
         /// <summary>The camper's wall and floor skins and the customizer that buys and applies them.</summary>
         static void BuildCamperSkins()
         {

@@ -68,6 +68,8 @@ namespace Quatabex.Start
             var zone = Go("MouseHintZone", null, 0, 1.5f);
             zone.AddComponent<ControllerTrigger>().SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"))
                 .SetField("keyboardTrigger", Trigger(zone, new Vector2(4f, 1f)));
+            zone.AddComponent<NpcStoreSellScript>().itemToSell = Assets.ShelfItem;
+            BuildShopEventGraphs();
             BuildShopBusiness();
             BuildShopOrders();
         }

@@ -62,7 +62,8 @@ namespace Quatabex.Start
 
             BuildQuestBanner(hud);
             BuildPlanner(hud);
-            var guys = Ui("GuysBox", hud);
+            var guys = UiImage("GuysBox", hud).gameObject;
+            guys.transform.localPosition = new Vector3(0, 400, 0);
             guys.AddComponent<GuysBoxUI>().SetField("rectTransform", guys.GetComponent<RectTransform>())
                 .SetField("textTMP", UiText("GuysText", guys.transform, "")).SetField("animator", guys.AddComponent<Animator>())
                 .SetField("fmodAlertER", EventReference.Find("event:/UI/GuysAlert"));
@@ -124,7 +125,7 @@ namespace Quatabex.Start
                 .SetField("questSystem", Assets.Quests).SetField("questStatusUpdatedGameEvent", Assets.Get<QuestSettingGameEvent>("QuestStatusUpdated"));
         }
 
-        /// <summary>The planner's quest log (a menu screen the PlannerButton opens): the quest list, the selected quest's
+        /// <summary>The planner's quest log (in the PDA's planner tab): the quest list, the selected quest's
         /// log entry, stage and objectives, and the explainer shown while the tutorial quest is young.</summary>
         static void BuildPlanner(Transform hud)
         {
@@ -138,7 +139,6 @@ namespace Quatabex.Start
             scrollRect.content = (RectTransform)Ui("Content", scroll.transform).transform;
             var stageSetter = log.AddComponent<QuestStageSetter>().SetField("questSystem", Assets.Quests).SetField("questId", "M1_MQTutorial1").SetField("stage", 30);
             log.AddComponent<AutoCanvasRebuilder>();
-            var screen = log.AddComponent<UIMenuScreen>().SetField("menuName", "Planner");
             log.GetComponent<QuestUI>().SetField("questPanel", log.GetComponent<RectTransform>())
                 .SetField("mainQuestListPanel", Panel("MainQuests")).SetField("sideQuestListPanel", Panel("SideQuests"))
                 .SetField("completedQuestsListPanel", Panel("CompletedQuests"))
@@ -152,12 +152,8 @@ namespace Quatabex.Start
                 .SetField("questsListEntryPrefab", EngineLoop.Asset(QuestEntryPrefab)).SetField("objectiveEntryPrefab", EngineLoop.Asset(ObjectiveEntryPrefab))
                 .SetField("questSystem", Assets.Quests).SetField("persistenceSystem", Assets.Persistence)
                 .SetField("questObjectiveNotificationUI", hud.Find("QuestNotifications").GetComponent<QuestObjectiveNotificationUI>());
-            ((List<UIMenuScreen>)GameObject.Find("Managers").GetComponent<UIMenuManager>().GetField("screens")).Add(screen);
-            UiButton("PlannerButton", hud, () =>
-            {
-                if (GameStateManager.GameState == GameState.Default && UIMenuManager.Instance.OpenMenu("Planner", () => GameStateManager.SetGameState(GameState.Default)))
-                    GameStateManager.SetGameState(GameState.Paused);
-            });
+            log.transform.SetParent(hud.Find("PDA/Pages/PlannerTab"), false);
+            log.SetActive(true);
         }
 
         static GameObject QuestEntryPrefab()
@@ -167,9 +163,11 @@ namespace Quatabex.Start
             button.normalSprite = Art("Button");
             button.highlightedSprite = Art("ButtonSelected");
             var tracked = Ui("TrackedFrame", entry.transform);
+            var badge = UiImage("Tracked", tracked.transform);
+            badge.gameObject.SetActive(false);
             entry.AddComponent<QuestListEntryUI>().SetField("descriptionTmp", UiText("Name", entry.transform, ""))
                 .SetField("newIndicator", UiImage("New", entry.transform).rectTransform)
-                .SetField("trackedIndicator", UiImage("Tracked", tracked.transform).rectTransform)
+                .SetField("trackedIndicator", badge.rectTransform)
                 .SetField("questSystem", Assets.Quests).button = button;
             entry.AddComponent<QuestEntryClick>();
             return entry;

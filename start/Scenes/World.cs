@@ -32,9 +32,6 @@ namespace Quatabex.Start
 
             var website = canvas.gameObject.AddComponent<OpenURL>().SetField("url", "https://example.com/quatabex");
             UiButton("WebsiteButton", canvas, website.OpenWebpage);
-
-            var popup = UiImage("AchievementPopup", canvas);
-            popup.gameObject.AddComponent<ActiveOnDisable>().SetField("settinOnDisable", false);
         }
 
         /// <summary>World objects of the boot scene: lights, tunnel, sea, sign, critter.</summary>

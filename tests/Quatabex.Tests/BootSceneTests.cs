@@ -48,16 +48,6 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void Popup_ClosesWithItsMenu()
-        {
-            var menu = GameObject.Find("ConsoleTestMenu");
-            var popup = GameObject.Find("AchievementPopup");
-            menu.SetActive(false);
-            menu.SetActive(true);
-            Assert.False(popup.activeSelf);
-        }
-
-        [Fact]
         public void CursorAndWebsite()
         {
             Assert.Equal("CursorIdle", UnityEngine.Cursor.current.name);

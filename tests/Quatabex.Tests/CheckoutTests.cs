@@ -411,6 +411,7 @@ namespace Quatabex.Tests
             customer.currentPatience = 0;
             RunScript("wait 8");
             Assert.True(forced && noPatience);
+            Assert.Matches(@"\[CustomerLeftShop\] \w+", Output.ToString());
             Assert.False(customer);
             Assert.DoesNotContain(Object.FindObjectsOfType<EntityItemGfx>(), g => g.name == "BeltItem(Clone)");
             Assert.Equal(0, Money.Value);

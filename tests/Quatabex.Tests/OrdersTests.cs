@@ -161,6 +161,7 @@ namespace Quatabex.Tests
 
             var hung = Stand(1.5f, 1.2f, "up") + RunScript("tap <Keyboard>/e", "wait 0.3", "screen");
             Assert.Contains("DiscountyPoster(Clone): sprite DiscountyPoster", hung);
+            Assert.Contains("[WallablePlaced] DiscountyPoster(Clone)", Output.ToString());
             Assert.Null(Player.InventoryHolder.GetSelectedItemStack());
             Assert.Equal(0.95f, PosterManager.Instance.CustomerSpawnModifier(), 3);
         }

@@ -63,6 +63,7 @@ namespace Quatabex.Tests
             EnterCamperWithThePda();
             var shown = RunScript("tap <Keyboard>/tab", "screen");
             Assert.Contains("HUD/PDA/Pages/PlannerTab/PlannerTitle: text \"Planner\"", shown);
+            Assert.Contains("HUD/PDA/Header/TabsHint", shown);
             Assert.Equal(GameState.Paused, GameStateManager.GameState);
             RunScript("tap <Keyboard>/i");
             Assert.Equal(1, Tabs.CurTabIndex);
@@ -75,10 +76,21 @@ namespace Quatabex.Tests
             Assert.Equal(GameState.Default, GameStateManager.GameState);
             shown = RunScript("tap <Keyboard>/escape", "screen");
             Assert.Contains("HUD/PDA/Pages/SettingsTab/SettingsTitle: text \"Settings\"", shown);
+            Assert.DoesNotContain("TabsHint", shown);
             RunScript("click ClosePDAButton", "tap <Keyboard>/m", "click MapShortcut");
             Assert.Equal(2, Tabs.CurTabIndex);
             RunScript("tap <Keyboard>/m");
             Assert.False(PdaOpen);
+        }
+
+        [Fact]
+        public void SettingsTab_ChangesTheLanguageAndLeadsBackToTheMainMenu()
+        {
+            EnterCamperWithThePda();
+            Assert.Contains("HUD/PDA/Pages/SettingsTab/Language: text \"German (de)\"", RunScript("tap <Keyboard>/escape", "click LanguageButton", "screen"));
+            RunScript("click MainMenuButton", "wait 4");
+            Assert.False(PdaOpen);
+            Assert.Equal("MainMenu", SingletonFindableMonobehavior<LevelManager>.Instance.CurrentLevelName);
         }
 
         [Fact]

@@ -338,6 +338,10 @@ namespace Quatabex.Tests
             var impulse = Object.FindObjectOfType<CinemachineImpulseSource>().m_ImpulseDefinition;
             Run("<<screenshake 2 0.5>>");
             Assert.Equal((2f, 0.5f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
+            Assert.Contains("[camera] shake 2 for 0.5 s", Output.ToString());
+            var shaken = Camera.main.transform.position.x;
+            RunScript("wait 0.6");
+            Assert.Equal(2f, Mathf.Abs(shaken - Camera.main.transform.position.x), 2);
             Run("<<screenshake_start 3>>");
             RunScript("wait 0.3");
             Assert.Equal((3f, 0.2f), (impulse.m_AmplitudeGain, impulse.m_TimeEnvelope.m_SustainTime));
@@ -397,24 +401,25 @@ namespace Quatabex.Tests
             PlayIntro();
             Run("<<quest_set_stage SQ_Cannery 10>>", "<<quest_set_objective SQ_Cannery 0 Completed>>", "<<quest_set_objective SQ_Cannery 1 InProgress>>",
                 "<<quest_start SQ_Mackerel>>");
-            var shown = RunScript("click PlannerButton", "wait 0.2", "screen");
+            var shown = RunScript("tap <Keyboard>/tab", "wait 0.2", "screen");
             Assert.Equal(GameState.Paused, GameStateManager.GameState);
-            Assert.Contains("HUD/QuestUI/QuestName: text \"A bucket for the fisherman\"", shown);
-            Assert.Contains("HUD/QuestUI/SideQuests/QuestEntry(Clone)/Name: text \"The old cannery\"", shown);
+            Assert.Contains("HUD/PDA/Pages/PlannerTab/QuestUI/QuestName: text \"A bucket for the fisherman\"", shown);
+            Assert.Contains("PlannerTab/QuestUI/SideQuests/QuestEntry(Clone)/Name: text \"The old cannery\"", shown);
+            Assert.Single(shown.Split('\n'), l => l.Contains("TrackedFrame/Tracked: image"));
 
             var entries = Object.FindObjectsOfType<QuestListEntryUI>();
             var cannery = entries.First(e => e.GetComponentInChildren<TMPro.TMP_Text>().text == "The old cannery");
             RunScript("click EntryButton", "wait 0.1");
             Assert.Equal(Assets.MackerelQuest, Quests.trackedQuest.id);
             shown = ClickEntry(cannery) + RunScript("screen");
-            Assert.Contains("HUD/QuestUI/QuestLog: text \"The cannery pipes are stuck. The valve is by the pier.\"", shown);
-            Assert.Contains("HUD/QuestUI/QuestStage: text \"Stage: 10\"", shown);
+            Assert.Contains("PlannerTab/QuestUI/QuestLog: text \"The cannery pipes are stuck. The valve is by the pier.\"", shown);
+            Assert.Contains("PlannerTab/QuestUI/QuestStage: text \"Stage: 10\"", shown);
             Assert.Contains("ObjectiveEntry(Clone)/Description: text \"Open the cannery pipes\"", shown);
             ClickEntry(cannery);
             Assert.Equal(Assets.CanneryQuest, Quests.trackedQuest.id);
 
             RunScript("tap <Keyboard>/escape", "wait 0.2");
-            Assert.DoesNotContain("HUD/QuestUI", RunScript("screen"));
+            Assert.DoesNotContain("QuestUI", RunScript("screen"));
             Assert.Equal(GameState.Default, GameStateManager.GameState);
         }
 
@@ -465,11 +470,12 @@ namespace Quatabex.Tests
         {
             var box = (RectTransform)GameObject.Find("HUD/GuysBox").transform;
             var hidden = box.anchoredPosition;
+            Assert.DoesNotContain("GuysBox", RunScript("screen"));
             Guys.PostGuy("", 3);
-            RunScript("wait 1");
+            Assert.Contains("HUD/GuysBox: image GuysBox", RunScript("wait 1", "screen"));
             Assert.Contains("[sound] event:/UI/GuysAlert", Output.ToString());
             Assert.Equal(hidden.y - 300, box.anchoredPosition.y, 2);
-            RunScript("wait 4");
+            Assert.DoesNotContain("GuysBox", RunScript("wait 4", "screen"));
             Assert.True(box.anchoredPosition.y > hidden.y);
         }
     }
