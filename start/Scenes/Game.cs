@@ -30,6 +30,7 @@ namespace Quatabex.Start
             var blackboard = managers.AddComponent<BinderBlackboard>();
             managers.AddComponent<GlobalDataManager>().SetField("persistenceSystem", persistence).SetField("blackboard", blackboard)
                 .SetField("saveFileName", "SaveGame.json").SetField("startingWaresId", new List<string>())
+                .SetField("tradePerks", new List<TradePerk> { new TradePerk { vendorName = "Fisher", description = "The catch of the day at cost" } })
                 .SetField("numWaresInTheGameVar", Assets.Get<IntVariable>("NumWaresInTheGame"))
                 .SetField("bottleSpawnLvlVar", Assets.Get<IntVariable>("BottleSpawnLevel"))
                 .SetField("dayBottlesUnlockedVar", Assets.Get<IntVariable>("DayBottlesUnlocked"))

@@ -212,13 +212,21 @@ namespace Quatabex.Start
             var intro = Go("Intro");
             intro.SetActive(false);
             var bus = SpriteObject("Bus", intro.transform, -6, -3);
+            var introEnded = Assets.Get<GameEvent>("IntroEnded");
             Go("IntroBus", intro.transform).AddComponent<BusIntroDropoff>().SetField("bus", bus.transform)
-                .SetField("driveOffTarget", Go("BusStopExit", intro.transform, -30, -3).transform);
+                .SetField("driveOffTarget", Go("BusStopExit", intro.transform, -30, -3).transform).SetField("introEndedEvent", introEnded);
             var introDialogue = Go("IntroDialogue", intro.transform);
             introDialogue.SetActive(false);
+            // The bus ride's scenery, seen from the bus until it stops: the intro's dialogue switches it
+            var ride = Go("BusRide", intro.transform, -6, -1);
+            ride.SetActive(false);
+            var rideTerminal = SpriteObject("RideTerminal", ride.transform).gameObject;
+            ride.AddComponent<BackgroundScroller>().SetField("regularScenery", SpriteObject("RideCoast", ride.transform).gameObject)
+                .SetField("transitionScenery", SpriteObject("RideCliffs", ride.transform).gameObject).SetField("terminalScenery", rideTerminal);
             introDialogue.AddComponent<DialogueTrigger>().SetField("openOnEnable", true).SetField("program", Assets.Intro)
                 .SetField("npcName", "Player").SetField("dialogueType", DialogueType.NotBlocking);
-            intro.AddComponent<IntroGate>().SetField("introDialogue", introDialogue);
+            intro.AddComponent<IntroGate>().SetField("introDialogue", introDialogue).SetField("busRide", ride)
+                .SetField("rideTerminal", rideTerminal).SetField("introEnded", introEnded);
             Go("IntroTrigger").AddComponent<TutorialTrigger>().SetField("firstTutorialPanel", intro);
 
             var pipes = Go("CanneryPipes", null, 6, -3);

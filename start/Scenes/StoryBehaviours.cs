@@ -37,13 +37,32 @@ namespace Quatabex.Start
     }
 
     /// <summary>
-    /// The intro's scene part: the game's intro ran over the bus ride, with the cutscene manager in intro mode until
-    /// the intro_end command. The start has no bus ride: when the TutorialTrigger shows this object (once a save), it
-    /// turns intro mode on and shows the intro's dialogue trigger; the demo starts past the intro and gets neither.
+    /// The intro's scene part: the game's intro runs over the bus ride, with the cutscene manager in intro mode until
+    /// the intro_end command. When the TutorialTrigger shows this object (once a save), it turns intro mode on and
+    /// shows the intro's dialogue trigger with the bus ride's scenery, which stays until the intro ends; the demo starts
+    /// past the intro and gets neither.
     /// </summary>
     public class IntroGate : MonoBehaviour
     {
         [SerializeField] private GameObject introDialogue;
+        [SerializeField] private GameObject busRide;
+        [SerializeField] private GameObject rideTerminal;
+        [SerializeField] private GameEvent introEnded;
+
+        private void Awake() => introEnded.AddListener(EndRide);
+
+        private void OnDestroy() => introEnded.RemoveListener(EndRide);
+
+        private void Update()
+        {
+            // At the terminal the ride is over: its scroller goes, as a scroller in the scene keeps the pause menu shut
+            if (rideTerminal && rideTerminal.activeSelf && busRide.TryGetComponent(out BackgroundScroller scroller)) Destroy(scroller);
+        }
+
+        private void EndRide()
+        {
+            if (busRide) Destroy(busRide);
+        }
 
         private void OnEnable()
         {
@@ -51,6 +70,7 @@ namespace Quatabex.Start
             var cutscenes = SingletonFindableMonobehavior<CutsceneManager>.Instance;
             if ((globals && globals.isDemo) || !cutscenes) return;
             cutscenes.intro = true;
+            busRide.SetActive(true);
             introDialogue.SetActive(true);
         }
     }

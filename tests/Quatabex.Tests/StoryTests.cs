@@ -82,11 +82,13 @@ namespace Quatabex.Tests
             var shown = PlayIntro();
             Assert.Contains("HUD/Dialogue/DialogueContainer/DialogueBox/Speaker: text \"Fisher\"", shown);
             Assert.Contains("HUD/BelongingUnlock/BelongingPanel/Name: text \"Wallet\"", shown);
+            Assert.Contains("Intro/BusRide/RideTerminal: sprite RideTerminal", shown);
             Assert.True(Assets.Get<BoolVariable>("HasWallet").Value);
             Assert.True(Assets.Get<BoolVariable>("HasPDA").Value);
             Assert.Equal(QuestStatus.InProgress, Quests.GetQuestStatus(Assets.CanneryQuest));
             Assert.False(DialogueUtils.IsDialogueRunning());
             Assert.False(Cutscenes.intro);
+            Assert.Null(GameObject.Find("BusRide"));
 
             Revisit();
             Assert.Null(GameObject.Find("IntroDialogue"));

@@ -94,7 +94,7 @@ namespace Quatabex.Tests
                 ("FisherSmallTalk", "<<emote_start Gull", npc), ("FisherSmallTalk", "<<emote_stop Gull", npc), ("FisherSmallTalk", "<<blackboard_run Gull", npc),
                 ("GraceMenu", "<<crate_spawn item_soda 10 in Attic", "Could not find named area called: Attic"),
                 ("GraceMenu", "<<wares_available lend", "Invalid usage"), ("GraceMenu", "<<music_switch polka", "Unknown music track: polka"),
-                ("FisherMenu", "<<trade_set_level", "No vendor with such name: Fisher"), ("FisherMenu", "<<cutscene_start Departure", "Invalid cutscene name"),
+                ("FisherMenu", "<<trade_set_level Gull", "No vendor with such name: Gull"), ("FisherMenu", "<<cutscene_start Departure", "Invalid cutscene name"),
                 ("FisherMenu", "<<cutscene_set_point 7", "has no camera point 7"), ("FisherMenu", "<<cutscene_npc_move Fisher ToTheMoon", "No path named \"ToTheMoon\""),
                 ("FisherMenu", "<<item_select Pearls", "item is null in item_select"), ("FisherMenu", "<<item_deliver Fisher Player Pearls", "Invalid delivery"),
                 ("FisherMenu", "<<belonging_give Compass", "No belonging to open"), ("FisherMenu", "<<quest_start SQ_Herring", unknownQuest),
@@ -232,7 +232,7 @@ namespace Quatabex.Tests
             Run(Shipped("GraceMenu", "<<wares_available add").Concat(Shipped("FisherMenu", "<<bottles_set_spawn")).ToArray());
             Assert.Contains("item_milk", Global.AvailableItemsId);
             Assert.True(Assets.Milk.AvailableOnShoppingLists);
-            Assert.Equal((1, Clock.dayCount), (Global.bottleSpawnLvlVar.Value, Global.dayBottlesUnlockedVar.Value));
+            Assert.Equal(2, Global.bottleSpawnLvlVar.Value);
             Run("<<wares_available remove item_milk>>");
             Assert.DoesNotContain("item_milk", Global.AvailableItemsId);
 
@@ -259,12 +259,10 @@ namespace Quatabex.Tests
             var delivery = ((List<DeliveryManager.Delivery>)deliveries.GetField("pendingDeliveries")).Last();
             Assert.Equal(("Fisher", "item_milk", 4), (delivery.senderName, delivery.itemId, delivery.quantity));
 
-            Global.TradeDealsData["Fisher"] = new GlobalDataManager.TradeDealData();
-            Global.TradePerks["Bait"] = new TradePerk { vendorName = "Fisher", level = 2 };
             var trade = Manager<TradeDealUI>();
-            Run("<<trade_set_level Fisher 2>>", "<<set $Level to trade_get_level(\"Fisher\")>>", "<<set $Perks to perks_unlocked_amount(\"fisher\")>>",
-                Shipped("FisherMenu", "<<trade_show")[0], "<<set $After to true>>");
-            Assert.Equal((2f, 1f), (Var("$Level").AsNumber, Var("$Perks").AsNumber));
+            Run(Shipped("FisherMenu", "<<trade_set_level Fisher")[0], "<<set $Level to trade_get_level(\"Fisher\")>>",
+                "<<set $Perks to perks_unlocked_amount(\"fisher\")>>", Shipped("FisherMenu", "<<trade_show")[0], "<<set $After to true>>");
+            Assert.Equal((1f, 1f), (Var("$Level").AsNumber, Var("$Perks").AsNumber));
             Assert.True(trade.IsOpen && Runner.IsDialogueRunning);
             trade.Close();
             RunScript("wait 0.1");

@@ -30,6 +30,8 @@ namespace Quatabex.Core
         [SerializeField] private List<string> startingWaresId = new List<string>();
         [Tooltip("Used when no variable holds the number of wares.")]
         [SerializeField] private int numWaresInTheGame = 40;
+        [Tooltip("The vendors' trade perks. A new game has a deal at level 0 with each of their vendors.")]
+        [SerializeField] private List<TradePerk> tradePerks = new List<TradePerk>();
         [Tooltip("The NPCs listed in the PDA's customer database.")]
         public List<NPCSettings> specialNpcs = new List<NPCSettings>();
 
@@ -234,6 +236,7 @@ namespace Quatabex.Core
             _newItemsId = data.newItemsId ?? new List<string>();
             PostersUnlocked = data.postersUnlocked ?? new Dictionary<string, bool>();
             TradeDealsData = data.tradeDeals ?? new Dictionary<string, TradeDealData>();
+            foreach (var deal in TradeDealsData) TradeDealsUtils.UnlockTradeDeal(deal.Key, deal.Value.TradeLevel);
             foreach (string belongingId in data.belongingsId ?? new List<string>())
             {
                 Belonging belonging = SingletonScriptableObject<BelongingDatabase>.Instance.GetBelonging(belongingId);
@@ -263,6 +266,13 @@ namespace Quatabex.Core
             _newItemsId = new List<string>();
             PostersUnlocked = new Dictionary<string, bool>();
             TradeDealsData = new Dictionary<string, TradeDealData>();
+            TradePerks = new Dictionary<string, TradePerk>();
+            foreach (TradePerk perk in tradePerks)
+            {
+                perk.unlocked = false;
+                TradePerks[perk.description] = perk;
+                TradeDealsData[perk.vendorName] = new TradeDealData();
+            }
             belongings.Clear();
             ChesterData = null;
             shopStatsData = new ShopStatsData();
