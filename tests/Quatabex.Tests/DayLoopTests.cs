@@ -162,6 +162,7 @@ namespace Quatabex.Tests
             Clock.dayCount = 4;
             Clock.SetTime(18, 30);
             (Money.Value, Points.Value) = (100, 20);
+            TradeDealsUtils.UnlockTradeDeal("Fisher", 1);
             GameObject.Find("Signpost").transform.position = new Vector3(5, 6, 0);
             Assert.Equal(0, Assets.Persistence.SaveJsonData().Result);
 
@@ -173,6 +174,7 @@ namespace Quatabex.Tests
             Assert.InRange(Clock.GetTotalMinutes(), 18 * 60 + 30 - 2, 18 * 60 + 30 + 2);
             Assert.Equal(new Vector3(5, 6, 0), GameObject.Find("Signpost").transform.position);
             Assert.Equal((100, 20), (Money.Value, Points.Value));
+            Assert.True(GlobalDataManager.Instance.TradePerks["The catch of the day at cost"].unlocked);
             Assert.Contains("HUD/ClockAndMoney/DayOfWeek: text \"Thursday\"", shown);
         }
 
