@@ -56,7 +56,9 @@ namespace Quatabex.Start
         private void Update()
         {
             // At the terminal the ride is over: its scroller goes, as a scroller in the scene keeps the pause menu shut
-            if (rideTerminal && rideTerminal.activeSelf && busRide.TryGetComponent(out BackgroundScroller scroller)) Destroy(scroller);
+            if (!rideTerminal || !rideTerminal.activeInHierarchy) return;
+            Destroy(busRide.GetComponent<BackgroundScroller>());
+            enabled = false;
         }
 
         private void EndRide()
