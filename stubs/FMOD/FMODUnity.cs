@@ -70,12 +70,8 @@ namespace FMODUnity
             return new FMOD.GUID(new System.Guid(MD5.HashData(Encoding.UTF8.GetBytes(path))));
         }
 
-        public static EventReference PathToEventReference(string path)
-        {
-            var reference = EventReference.Find(path);
-            Lookup(reference);
-            return reference;
-        }
+        /// <summary>A reference to the path; an event not in the banks shows only when it is played.</summary>
+        public static EventReference PathToEventReference(string path) => EventReference.Find(path);
 
         /// <summary>The event's path and length, or EventNotFoundException.</summary>
         static (string path, float length) Lookup(EventReference reference)

@@ -89,7 +89,7 @@ namespace Quatabex.Tests
             var unknownQuest = "Unknown quest: SQ_Herring";
             return new[]
             {
-                ("FisherCannery", "<<screenshake hard", "Cannot parse amplitude"), ("FisherMenu", "<<screenshake_start rough", "Cannot parse amplitude"),
+                ("FisherCannery", "<<screenshake hard", "Cannot parse amplitude"), ("FisherCannery", "<<sound_play Gulls", "Could not find FMOD event named \"Gulls\""), ("FisherMenu", "<<screenshake_start rough", "Cannot parse amplitude"),
                 ("FisherSmallTalk", "<<textspeed_mul herring", "either a float number"), ("FisherSmallTalk", "<<face_at Gull", npc),
                 ("FisherSmallTalk", "<<emote_start Gull", npc), ("FisherSmallTalk", "<<emote_stop Gull", npc), ("FisherSmallTalk", "<<blackboard_run Gull", npc),
                 ("GraceMenu", "<<crate_spawn item_soda 10 in Attic", "Could not find named area called: Attic"),
