@@ -96,9 +96,10 @@ namespace Quatabex.Tests
                 ("GraceMenu", "<<wares_available lend", "Invalid usage"), ("GraceMenu", "<<music_switch polka", "Unknown music track: polka"),
                 ("FisherMenu", "<<trade_set_level Gull", "No vendor with such name: Gull"), ("FisherMenu", "<<cutscene_start Departure", "Invalid cutscene name"),
                 ("FisherMenu", "<<cutscene_set_point 7", "has no camera point 7"), ("FisherMenu", "<<cutscene_npc_move Fisher ToTheMoon", "No path named \"ToTheMoon\""),
-                ("FisherMenu", "<<item_select Pearls", "item is null in item_select"), ("FisherMenu", "<<item_deliver Fisher Player Pearls", "Invalid delivery"),
+                ("FisherMenu", "<<item_select Pearls", "item is null in item_select"), ("FisherMenu", "<<item_remove Fisher Pearls", "No item with string id \"Pearls\""), ("FisherMenu", "<<item_deliver Fisher Player Pearls", "Invalid delivery"),
                 ("FisherMenu", "<<belonging_give Compass", "No belonging to open"), ("FisherMenu", "<<quest_start SQ_Herring", unknownQuest),
-                ("FisherMenu", "<<quest_cancel SQ_Herring", unknownQuest), ("FisherMenu", "<<quest_set_objective SQ_Mackerel 3", "has no objective 3"),
+                ("FisherMenu", "<<quest_cancel SQ_Herring", unknownQuest),
+                ("FisherCannery", "<<quest_set_stage SQ_Herring", unknownQuest), ("FisherCannery", "<<quest_complete SQ_Herring", unknownQuest), ("FisherMenu", "<<quest_set_objective SQ_Mackerel 3", "has no objective 3"),
                 ("FisherMenu", "<<if item_can_give(\"Fisher\", \"item_milk\", 1, \"all\") == 1 and", "can be either \"all\" or \"partially\""),
                 ("Camper", "<<time_set 25", "Invalid parameter hours: 25"), ("Camper", "<<time_simulate 21 0 0", "Invalid parameter duration: 0"),
             }.Select(bad => (Shipped(bad.Item1, bad.Item2)[0] switch
