@@ -42,12 +42,11 @@ namespace Quatabex.Start
             Milk = Ware("item_milk", "Milk", "Meadow Farm", CommercialItemType.AnimalProducts, 2, Cooled);
             Soda = Ware("item_soda", "Soda", "Fizz", CommercialItemType.Drinks, 2);
             Cola = Ware("item_cola", "Cola", "Cola", CommercialItemType.Drinks, 3).SetField("vendor", VendorName.Vendor_Cola);
-            var fish = Ware("item_fish", "Fish", "Harbour", CommercialItemType.Seafood, 4, Cooled);
             EntityItemPrefab = EngineLoop.Asset(Scenes.EntityItem);
             ShelfItem = Placeable("SmallShelf", "Small shelf", ShelfAddress, PlaceableItem.PlaceableItemType.shelf, 40, "Holds ten wares that need no cooling.");
             CrateItem = Placeable("placeable_crate", "Crate", PlaceableUtils.CratePrefabAddress, PlaceableItem.PlaceableItemType.shelf, 5, "Holds twenty wares.");
             PlantItem = Placeable("Plant", "Potted plant", PlantAddress, PlaceableItem.PlaceableItemType.decoration, 10, "A leafy friend for a corner of the shop.");
-            ((List<Item>)items.GetField("items")).AddRange(new Item[] { Apples, Milk, Soda, Cola, fish, ShelfItem, CrateItem, PlantItem });
+            ((List<Item>)items.GetField("items")).AddRange(new Item[] { Apples, Milk, Soda, Cola, ShelfItem, CrateItem, PlantItem });
             Addressables.Register(ShelfAddress, EngineLoop.Asset(() => Scenes.ShelfObject("SmallShelf", null, 0, 0)));
             Addressables.Register(PlaceableUtils.CratePrefabAddress, EngineLoop.Asset(() => Scenes.CrateObject("Crate", null, 0, 0)));
             Addressables.Register(PlantAddress, EngineLoop.Asset(() => Scenes.PlantObject("Plant", null, 0, 0)));

@@ -231,7 +231,7 @@ namespace Quatabex.Tests
             Find<Fridge>("Fridge").ItemStack = new ItemStack(Assets.Milk, 2);
             PlaceableUtils.SpawnCrates(Assets.Milk, 20, Find<TruckDeliveryArea>("TruckDeliveryArea"), Assets.Cooled,
                 Assets.Get<PlaceableGameEvent>("PlaceablePlaced"), Assets.Persistence);
-            RunScript("wait 50");
+            RunScript("wait 30");
             // Five wares a trip, until the fridge is more than half full.
             Assert.Equal(12, Find<Fridge>("Fridge").ItemStack.Quantity);
         }

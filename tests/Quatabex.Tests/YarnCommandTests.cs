@@ -229,13 +229,13 @@ namespace Quatabex.Tests
         [Fact]
         public void WorldCommands_UnlockWaresSetBottlesDirtWallsExitsTradesAndDeliveries()
         {
-            Assert.DoesNotContain("item_fish", Global.AvailableItemsId);
+            Global.AvailableItemsId.Remove("item_milk");
             Run(Shipped("GraceMenu", "<<wares_available add").Concat(Shipped("FisherMenu", "<<bottles_set_spawn")).ToArray());
-            Assert.Contains("item_fish", Global.AvailableItemsId);
-            Assert.Contains("item_fish", Global.NewItemsId);
+            Assert.Contains("item_milk", Global.AvailableItemsId);
+            Assert.True(Assets.Milk.AvailableOnShoppingLists);
             Assert.Equal(2, Global.bottleSpawnLvlVar.Value);
-            Run("<<wares_available remove item_fish>>");
-            Assert.DoesNotContain("item_fish", Global.AvailableItemsId);
+            Run("<<wares_available remove item_milk>>");
+            Assert.DoesNotContain("item_milk", Global.AvailableItemsId);
 
             var dirt = Manager<DirtSpawnSystem>(("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn")));
             var walls = Manager<WallablePreviewSystem>(("wallableAreasInScene", Assets.Get<WallableAreaCollection>("WallableAreasInScene")));
