@@ -1,14 +1,10 @@
-using System.Collections.Generic;
 using Quatabex.Core;
 using Quatabex.UI;
-using Quatabex.Utility;
 using ScriptableObjectArchitecture;
-using TMPro;
 using UnityEngine;
 
 namespace Quatabex.Start
 {
-
     /// <summary>
     /// The plus and minus buttons of a cart line call its own CartItemUI, as the prefab's persistent click listeners
     /// would in Unity (a copy made by Instantiate keeps listeners added in code on the prefab's component).
