@@ -75,7 +75,8 @@ namespace Quatabex.Start
                     EngineLoop.Frame();
                     return true;
                 case "click":
-                    Click(arg, output);
+                    void ClickInFrame() { EngineLoop.BeforeUpdate -= ClickInFrame; Click(arg, output); }
+                    EngineLoop.BeforeUpdate += ClickInFrame;
                     EngineLoop.Frame();
                     return true;
                 case "screen":

@@ -163,9 +163,7 @@ public partial class @PlayerInputActions : IInputActionCollection2, IDisposable
                     {""name"": """", ""id"": ""e93265d7-21cd-5a66-a633-bfdc7e7e9fac"", ""path"": ""<Keyboard>/tab"", ""groups"": ""Keyboard&Mouse"", ""action"": ""Planner""},
                     {""name"": """", ""id"": ""2f14312a-ded3-5672-9330-69d563f4ebda"", ""path"": ""<Gamepad>/select"", ""groups"": ""Gamepad"", ""action"": ""Planner""},
                     {""name"": """", ""id"": ""bb4dd89b-264a-50d7-8af2-874761a8a44a"", ""path"": ""<Keyboard>/m"", ""groups"": ""Keyboard&Mouse"", ""action"": ""Map""},
-                    {""name"": """", ""id"": ""9f0bb17c-5ba4-5ef3-8a6d-b2328d936e4d"", ""path"": ""<Gamepad>/dpad/up"", ""groups"": ""Gamepad"", ""action"": ""Map""},
-                    {""name"": """", ""id"": ""097d389c-4fa9-53f2-9504-527d35db1af3"", ""path"": ""<Keyboard>/i"", ""groups"": ""Keyboard&Mouse"", ""action"": ""Inventory""},
-                    {""name"": """", ""id"": ""7002221f-63d5-5eaf-aa88-59b157fa516d"", ""path"": ""<Gamepad>/dpad/down"", ""groups"": ""Gamepad"", ""action"": ""Inventory""}
+                    {""name"": """", ""id"": ""097d389c-4fa9-53f2-9504-527d35db1af3"", ""path"": ""<Keyboard>/i"", ""groups"": ""Keyboard&Mouse"", ""action"": ""Inventory""}
                 ]
             },
             {

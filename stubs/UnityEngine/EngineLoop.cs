@@ -25,6 +25,8 @@ namespace UnityEngine
         public static event Action FixedStep;
         /// <summary>Runs after Update and the coroutines, before LateUpdate (tween stand-ins advance here).</summary>
         public static event Action AfterUpdate;
+        /// <summary>Runs after the frame's Start calls, before Update (the event system handles pointer clicks here).</summary>
+        public static event Action BeforeUpdate;
 
         public static bool MakingAsset { get; private set; }
 
@@ -245,6 +247,7 @@ namespace UnityEngine
                 Time.InFixedStep = false;
                 Coroutine.ResumeAll(Coroutine.Phase.FixedUpdate);
             }
+            BeforeUpdate?.Invoke();
             foreach (var mb in Running().Where(b => b.started)) Call(mb, "Update");
             Coroutine.ResumeAll(Coroutine.Phase.Update);
             foreach (var d in Delays.Where(d => d.due <= (d.scaled ? Time.time : Time.unscaledTime)).ToArray())

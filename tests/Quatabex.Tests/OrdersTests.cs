@@ -76,6 +76,15 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void OrderingApp_ClickedOnTheLineAfterTheKey_OpensAfterTheDesktopStarted()
+        {
+            EnterShop();
+            var opened = Stand(4f, 3.6f, "up") + RunScript("tap <Keyboard>/e", "click OrderingApp", "screen");
+            Assert.DoesNotContain("Exception", Output + opened);
+            Assert.Contains("Ware0", opened);
+        }
+
+        [Fact]
         public void Truck_LeavesOnceEmptied_OrWhenItsTimeIsUp()
         {
             EnterShop();

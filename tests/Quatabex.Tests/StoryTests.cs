@@ -429,6 +429,16 @@ namespace Quatabex.Tests
             Assert.Equal(GameState.Default, GameStateManager.GameState);
         }
 
+        [Fact]
+        public void Planner_ThePadsDownSelectsTheNextQuest_AndLeavesThePlannerOpen()
+        {
+            PlayIntro();
+            Run(Shipped("FisherMenu", "<<quest_start SQ_Mackerel"));
+            var shown = RunScript("tap <Gamepad>/select", "wait 0.2", "tap <Gamepad>/dpad/down", "wait 0.2", "screen");
+            Assert.Equal(0, SingletonFindableMonobehavior<OpenGameMenuScript>.Instance.pdaTabGroup.CurTabIndex);
+            Assert.Contains("PlannerTab/QuestUI/QuestName: text \"The old cannery\"", shown);
+        }
+
         string ClickEntry(QuestListEntryUI entry)
         {
             entry.button.OnPointerClick(null);
