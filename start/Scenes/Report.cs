@@ -78,13 +78,18 @@ namespace Quatabex.Start
             }
             var stats = Section("OtherStats");
             var marketing = Section("Marketing");
+            PosterMarketingUI PosterCount(string name, GameObject section, WallableItem item)
+            {
+                var entry = Ui(name + "Count", section.transform).AddComponent<PosterMarketingUI>()
+                    .SetField("posterItemStringId", item.StringId).SetField("notUnlockedSprite", Art("PosterLocked"))
+                    .SetField("transColor", new Color(1, 1, 1, 0.3f));
+                return entry.SetField("image", UiImage(name + "Icon", entry.transform, name))
+                    .SetField("countTMP", UiText(name + "Number", entry.transform, ""));
+            }
             var posters = Ui("DiscountyPosters", marketing);
-            var poster = Ui("DiscountyPosterCount", posters.transform).AddComponent<PosterMarketingUI>()
-                .SetField("posterItemStringId", Assets.Poster.StringId).SetField("notUnlockedSprite", Art("PosterLocked"))
-                .SetField("transColor", new Color(1, 1, 1, 0.3f));
-            poster.SetField("image", UiImage("DiscountyPosterIcon", poster.transform, "DiscountyPoster"))
-                .SetField("countTMP", UiText("DiscountyPosterNumber", poster.transform, ""));
+            var poster = PosterCount("DiscountyPoster", posters, Assets.Poster);
             var vendors = Ui("VendorPosters", marketing);
+            var colaPoster = PosterCount("ColaPoster", vendors, Assets.ColaPoster);
 
             var playerMoney = Assets.Get<IntVariable>("PlayerMoney");
             var shopReport = report.AddComponent<ShopReport>().SetField("YesterdaysReportTitle", UiText("YesterdaysReport", report.transform, "Yesterday's report").gameObject)
@@ -110,7 +115,7 @@ namespace Quatabex.Start
                 .SetField("valueDiscountyPosterTMP", UiText("PosterEffect", posters.transform, "")).SetField("discountyPosters", new List<PosterMarketingUI> { poster })
                 .SetField("NumWaresInTheGame", Assets.Get<IntVariable>("NumWaresInTheGame")).SetField("vendorPostersGO", vendors)
                 .SetField("noVendorPostersGO", UiText("NoVendorPosters", marketing, "No vendor posters").gameObject)
-                .SetField("vendorPosters", new List<PosterMarketingUI>()).SetField("valueWaresUnlockedTMP", UiText("WaresUnlocked", marketing, ""))
+                .SetField("vendorPosters", new List<PosterMarketingUI> { colaPoster }).SetField("valueWaresUnlockedTMP", UiText("WaresUnlocked", marketing, ""))
                 .SetField("valueWaresUnlockedEffectTMP", UiText("WaresUnlockedEffect", marketing, "")).SetField("tonOfLayouts", new List<RectTransform>())
                 .SetField("startAnimationSound", Assets.Sound("UI/ReportStart")).SetField("newEntrySound", Assets.Sound("UI/ReportEntry"));
             UiButton("CloseReportButton", report.transform, shopReport.CloseReport);

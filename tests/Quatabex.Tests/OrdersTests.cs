@@ -227,6 +227,23 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void ShopReport_CountsTheHungVendorPoster()
+        {
+            EnterShop();
+            GlobalDataManager.Instance.PostersUnlocked[Assets.ColaPoster.StringId] = true;
+            Player.transform.position = new Vector3(1.5f, 1.2f, 0);
+            Assets.ColaPoster.OnUse(new ItemStack(Assets.ColaPoster, 1), new Vector2(1.5f, 2.6f));
+            RunScript("wait 0.1");
+            var status = Assets.Get<ShopStatusVariable>("ShopStatus");
+            status.Value = ShopStatus.IsClosing;
+            status.Value = ShopStatus.Closed;
+
+            var report = RunScript("wait 14", "screen");
+            Assert.Contains("VendorPosters/ColaPosterCount/ColaPosterNumber: text \"x1\"", report);
+            Assert.DoesNotContain("NoVendorPosters", report);
+        }
+
+        [Fact]
         public void Employee_FetchesWaresFromACrate_ForALowShelf_AndForTheFridge()
         {
             EnterShop();
@@ -306,6 +323,18 @@ namespace Quatabex.Tests
             Assert.Same(weekly, ChallengeAt(2));
             Clock.dayCount += 6;
             Assert.True(weekly.HasDateExpired());
+        }
+
+        [Fact]
+        public void OrderChallenges_NameOnlyWaresTheOrderingAppSells()
+        {
+            EnterShop();
+            for (int i = 0; i < 30; i++)
+            {
+                ChallengeManager.Instance.RerollChallenge(2);
+                RunScript("wait 0.1");
+                Assert.All(Object.FindObjectsOfType<BatchOrderedChallengeListener>(), l => Assert.NotSame(Assets.Cola, l.specificItem));
+            }
         }
 
         [Fact]

@@ -7,7 +7,7 @@ namespace Quatabex.Gameplay
 {
     /// <summary>
     /// Counts, for its challenge, the crates of one ware ordered for delivery: each new order handed to the
-    /// truck is counted once.
+    /// truck is counted once. The ware is one the ordering app sells (of no vendor).
     /// </summary>
     public class BatchOrderedChallengeListener : ChallengeListener
     {
@@ -24,7 +24,7 @@ namespace Quatabex.Gameplay
         {
             var wares = SingletonFindableMonobehavior<GlobalDataManager>.Instance.AvailableItemsId
                 .Select(id => SingletonScriptableObject<ItemDatabase>.Instance.GetItem(id))
-                .OfType<CommercialItem>()
+                .OfType<CommercialItem>().Where(item => item.Vendor == VendorName.none)
                 .ToArray();
             specificItem = wares.Length == 0 ? null : wares[Random.Range(0, wares.Length)];
         }
