@@ -259,7 +259,8 @@ namespace Quatabex.Start
             dialogue.AddComponent<QuatabexToYarnSpinnerCustomCommands>().SetField("dialogueRunner", runner)
                 .SetField("playerMoney", Assets.Get<IntVariable>("PlayerMoney")).SetField("questSystem", Assets.Quests)
                 .SetField("persistenceSystem", Assets.Persistence).SetField("placeablePlacedEvent", Assets.Get<PlaceableGameEvent>("PlaceablePlaced"))
-                .SetField("friendshipChangedGameEvent", Assets.Get<FriendshipChangedGameEvent>("FriendshipChanged"));
+                .SetField("friendshipChangedGameEvent", Assets.Get<FriendshipChangedGameEvent>("FriendshipChanged"))
+                .SetField("cooledItemTag", Assets.Cooled);
         }
 
         /// <summary>The game menu (PDA button), the pause menu with its settings, and the modal window.</summary>

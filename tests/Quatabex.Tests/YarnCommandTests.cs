@@ -352,9 +352,10 @@ namespace Quatabex.Tests
             EnterLevel(Scenes.ShopSmall + "@ShopEntrance");
             int placed = 0;
             Assets.Get<PlaceableGameEvent>("PlaceablePlaced").AddListener(_ => placed++);
-            Run(Shipped("GraceMenu", "<<crate_spawn item_soda 10 in TruckDeliveryArea").Append("<<crate_spawn empty default in TruckDeliveryArea>>")
+            Run(Shipped("GraceMenu", "<<crate_spawn item_soda 10 in TruckDeliveryArea", "<<crate_spawn item_milk").Append("<<crate_spawn empty default in TruckDeliveryArea>>")
                 .Concat(Shipped("GraceMenu", "<<placeable_spawn")).ToArray());
-            Assert.Equal(3, placed);
+            Assert.Equal(4, placed);
+            Assert.Equal("CoolerBox(Clone)", Object.FindObjectsOfType<CratePlaceable>().Single(c => c.Contents?.Item == Assets.Milk).name);
             Assert.Contains(Object.FindObjectsOfType<CratePlaceable>(), c => c.GetComponent<Shelf>()?.EntityItem?.ItemStack?.Quantity == 10);
         }
     }
