@@ -282,7 +282,7 @@ namespace Quatabex.Start
             var pauseUi = menus.AddComponent<PauseUI>().SetField("hasPDA", Assets.Get<BoolVariable>("HasPDA")).SetField("pauseUIGO", pause)
                 .SetField("settingsUI", settings);
             UiButton("SettingsButton", pause.transform, settings.Open);
-            UiButton("MainMenuButton", pause.transform, () => { pause.SetActive(false); SingletonFindableMonobehavior<LevelManager>.Instance.ReturnToMainMenu(); });
+            UiButton("MainMenuButton", pause.transform, () => { pauseUi.CloseUI(); SingletonFindableMonobehavior<LevelManager>.Instance.ReturnToMainMenu(); });
             pause.SetActive(false);
 
             var modal = Ui("ModalWindow", hud);
@@ -293,6 +293,8 @@ namespace Quatabex.Start
             var vertical = Ui("Vertical", box.transform);
             var dark = UiImage("DarkBackground", modal.transform, "Dark").gameObject;
             var title = UiText("Title", box.transform, "");
+            var (confirm, cancel, alternative) = (ModalButton("ModalConfirm", w => w.Confirm()), ModalButton("ModalCancel", w => w.Decline()),
+                ModalButton("ModalAlternative", w => w.Alternative()));
             var verticalText = UiText("VerticalText", vertical.transform, "");
             var fixer = box.AddComponent<ModalWindowLayoutFixer>();
             (fixer.headerField, fixer.contentField, fixer.layoutElement, fixer.characterWrapLimit) = (title, verticalText, box.AddComponent<LayoutElement>(), 40);
@@ -303,10 +305,10 @@ namespace Quatabex.Start
                 .SetField("horizontalLayoutArea", horizontal.transform).SetField("horizontalText", UiText("HorizontalText", horizontal.transform, ""))
                 .SetField("horizontalImage", UiImage("HorizontalImage", horizontal.transform, "Blank"))
                 .SetField("inputField", Ui("InputField", box.transform).AddComponent<TMP_InputField>())
-                .SetField("confirmButtonTMP", UiText("ConfirmLabel", box.transform, "OK")).SetField("cancelButtonTMP", UiText("CancelLabel", box.transform, "Cancel"))
-                .SetField("alternativeButtonTMP", UiText("AltLabel", box.transform, ""))
-                .SetField("confirmClickButton", ModalButton("ModalConfirm", w => w.Confirm())).SetField("cancelClickButton", ModalButton("ModalCancel", w => w.Decline()))
-                .SetField("alternativeClickButton", ModalButton("ModalAlternative", w => w.Alternative())).SetField("glyphArea", Ui("ModalGlyphs", box.transform));
+                .SetField("confirmButtonTMP", UiText("ConfirmLabel", confirm.transform, "OK")).SetField("cancelButtonTMP", UiText("CancelLabel", cancel.transform, "Cancel"))
+                .SetField("alternativeButtonTMP", UiText("AltLabel", alternative.transform, ""))
+                .SetField("confirmClickButton", confirm).SetField("cancelClickButton", cancel)
+                .SetField("alternativeClickButton", alternative).SetField("glyphArea", Ui("ModalGlyphs", box.transform));
             box.SetActive(false);
             dark.SetActive(false);
 

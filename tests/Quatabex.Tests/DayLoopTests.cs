@@ -256,6 +256,16 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void PauseMenu_LeftForTheMainMenu_OpensOnTheFirstEscapeOfTheNextGame()
+        {
+            BootStart();
+            StartNewGame();
+            RunScript("tap <Keyboard>/escape", "click MainMenuButton", "wait 4");
+            StartNewGame();
+            Assert.Contains("HUD/PauseMenu/PauseTitle: text \"Paused\"", RunScript("tap <Keyboard>/escape", "screen"));
+        }
+
+        [Fact]
         public void ModalWindow_PausesAndConfirms()
         {
             BootStart();
@@ -264,6 +274,7 @@ namespace Quatabex.Tests
             SingletonFindableMonobehavior<ModalWindow>.Instance.Show("Order", null, "Buy 5 crates?", ModalWindowLayout.Vertical, () => confirmed = true);
             var shown = RunScript("screen");
             Assert.Contains("HUD/ModalWindow/ModalBox/Vertical/VerticalText: text \"Buy 5 crates?\"", shown);
+            Assert.DoesNotContain("CancelLabel", shown);
             Assert.True(Clock.IsPaused);
             Assert.Equal(GameState.Paused, GameStateManager.GameState);
             RunScript("click ModalConfirm");

@@ -125,6 +125,7 @@ namespace Quatabex.Tests
             Assert.Contains("CustomersTab/VeraInfo/Occupation: text \"Postwoman\"", shown);
             shown = RunScript("tap <Keyboard>/downArrow", "tap <Gamepad>/buttonSouth", "screen");
             Assert.Contains("CustomersTab/GretaInfo/Personality: text \"Grumpy\"", shown);
+            Assert.True(shown.Contains("HUD/InteractionGlyphs/Navigate/NavigateKey") && shown.Contains("HUD/InteractionGlyphs/Back/BackKey"));
             Assert.DoesNotContain("VeraInfo", shown);
         }
 
@@ -220,7 +221,7 @@ namespace Quatabex.Tests
         {
             Enter(Scenes.OutsideShop + "@Demo");
             Assert.True(GameObject.Find("Mailbox/MailboxFlag"));
-            var shown = RunScript("click MailboxButton", "screen");
+            var shown = RunScript("click MailboxButton", "wait 0.1", "screen");
             Assert.Contains("[Mailbox] Vera brought the MarketingApp for Player on day 0.", Output.ToString());
             Assert.Contains("HUD/BelongingUnlock/BelongingPanel/Name: text \"MarketingApp\"", shown);
             Assert.Contains("Vera/VeraNPC/VeraEmote: sprite VeraEmote", shown);

@@ -181,8 +181,17 @@ namespace Quatabex.Core
 
             var glyphs = SingletonFindableMonobehavior<InteractionGlyphs>.Instance;
             if (!glyphs) return;
-            if (owns) glyphs.ActiveSource = InteractionGlyphs.GlyphSource.NavigationManager;
-            else if (glyphs.ActiveSource == InteractionGlyphs.GlyphSource.NavigationManager) glyphs.ActiveSource = InteractionGlyphs.GlyphSource.None;
+            if (owns)
+            {
+                glyphs.ActiveSource = InteractionGlyphs.GlyphSource.NavigationManager;
+                glyphs.ShowNavigate();
+                glyphs.ShowBack();
+            }
+            else if (glyphs.ActiveSource == InteractionGlyphs.GlyphSource.NavigationManager)
+            {
+                glyphs.ActiveSource = InteractionGlyphs.GlyphSource.None;
+                glyphs.Hide();
+            }
         }
     }
 }

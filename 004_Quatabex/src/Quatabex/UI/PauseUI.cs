@@ -76,7 +76,7 @@ namespace Quatabex.UI
             }
         }
 
-        private void CloseUI()
+        public void CloseUI()
         {
             if (SingletonFindableMonobehavior<CutsceneManager>.Instance.CutsceneIsPlaying() &&
                 settingsUI.isOpen)
