@@ -18,8 +18,8 @@ namespace Quatabex.Start
         public const string DecayedPosterAddress = "Wallables/DecayedPoster";
 
         public static readonly List<string> DailyChallenges = new() { "Challenges/sell_x_item(minor)", "Challenges/sell_x_type(minor)", "Challenges/order_x_crates(minor)",
-            "Challenges/avoid_x_item(minor)", "Challenges/checkout_x_happy_customers(minor)" };
-        public static readonly List<string> WeeklyChallenges = new() { "Challenges/order_x_crates(major)", "Challenges/order_x_crates(bulk)" };
+            "Challenges/avoid_x_item(minor)", "Challenges/checkout_x_happy_customers(minor)", "Challenges/clean_x_dirt(minor)" };
+        public static readonly List<string> WeeklyChallenges = new() { "Challenges/order_x_crates(major)", "Challenges/order_x_crates(bulk)", "Challenges/clean_x_dirt(major)" };
 
         public static WallableItem Poster { get; private set; }
         public static WallableItem ColaPoster { get; private set; }
@@ -55,6 +55,12 @@ namespace Quatabex.Start
                 go => go.AddComponent<BatchOrderedChallengeListener>(), go => go.AddComponent<BatchOrderedChallengePersistentObject>());
             ChallengePrefab("order_x_crates(bulk)", "Order *amount* crates of *what* this week", 30, 7, 3, Core.Challenge.ChallengeDurationType.Weekly,
                 go => go.AddComponent<BatchOrderedChallengeListener>(), go => go.AddComponent<BatchOrderedChallengePersistentObject>());
+            ChallengePrefab("clean_x_dirt(minor)", "Clean *amount* dirt spots today", 10, 1, 2, Core.Challenge.ChallengeDurationType.Daily,
+                go => go.AddComponent<CleanXDirtChallengeListener>().SetField("dirtCleanedToday", Get<IntVariable>("DirtCleanedToday")),
+                go => go.AddComponent<ChallengePersistentObject>());
+            ChallengePrefab("clean_x_dirt(major)", "Clean *amount* dirt spots this week", 20, 7, 6, Core.Challenge.ChallengeDurationType.Weekly,
+                go => go.AddComponent<CleanXDirtChallengeListener>().SetField("dirtCleanedToday", Get<IntVariable>("DirtCleanedToday")),
+                go => go.AddComponent<ChallengePersistentObject>());
 
             Poster = PosterItem(items, "DiscountyPoster", "Discounty poster", go => go.AddComponent<SpawnRateEffector>().SetField("modifier", 0.05f));
             ColaPoster = PosterItem(items, "ColaPoster", "Cola poster",

@@ -177,8 +177,12 @@ namespace Quatabex.Start
             var cleaning = Ui("Cleaning", hud);
             var cleaningPanel = UiImage("CleaningPanel", cleaning.transform).gameObject;
             cleaningPanel.SetActive(false);
-            cleaning.AddComponent<CleaningUI>().SetField("panel", cleaningPanel).SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
-                .SetField("dirtCleanedToday", Assets.Get<IntVariable>("DirtCleanedToday"));
+            var cleaningActive = UiImage("CleaningActive", cleaningPanel.transform).gameObject;
+            cleaningActive.SetActive(false);
+            var cleaningUi = cleaning.AddComponent<CleaningUI>().SetField("panel", cleaningPanel).SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
+                .SetField("dirtCleanedToday", Assets.Get<IntVariable>("DirtCleanedToday")).SetField("activeIndicator", cleaningActive)
+                .SetField("cleanedTodayTMP", UiText("CleanedToday", cleaningPanel.transform, "0"));
+            UiButton("CleaningButton", cleaningPanel.transform, cleaningUi.ToggleCleaning);
 
             var questLog = Ui("QuestUI", hud);
             questLog.SetActive(false);

@@ -33,14 +33,24 @@ namespace Quatabex.Start
                 .SetField("weeklyChallenges", new List<string>(Assets.WeeklyChallenges)).SetField("challengeUI", challenges)
                 .SetField("discountyPoints", Assets.Get<IntVariable>("DiscountyPoints")).SetField("persistenceSystem", Assets.Persistence)
                 .SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"));
-            Go("DirtSpawnSystem").AddComponent<DirtSpawnSystem>().SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
-                .SetField("dirtCleanedToday", Assets.Get<IntVariable>("DirtCleanedToday")).SetField("shopStatusVar", Assets.Get<ShopStatusVariable>("ShopStatus"));
+            Go("DirtSpawnSystem", null, -1f, -1.5f).AddComponent<DirtSpawnSystem>().SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
+                .SetField("dirtCleanedToday", Assets.Get<IntVariable>("DirtCleanedToday")).SetField("shopStatusVar", Assets.Get<ShopStatusVariable>("ShopStatus"))
+                .SetField("dirtPrefab", EngineLoop.Asset(DirtObject)).SetField("spawnAreaSize", Vector2.one).SetField("cleanedSoundER", Assets.Sound("Shop/DirtCleaned"));
             BuildPrinter(pcCanvas);
             BuildPosterWall();
             AdvertiseRefills(GameObject.Find("SmallShelf"));
             OpenStoreroomDoorway();
             BuildEmployee();
             BuildShopTutorials(truck);
+        }
+
+        /// <summary>A dirt spot: a placeholder on the dirt layer, pointed at with the sponge in cleaning mode.</summary>
+        static GameObject DirtObject()
+        {
+            var go = Interactive("Dirt", null, 0, 0, Vector2.one, out var gfx);
+            go.layer = StaticVariables.Layers.Dirt;
+            go.AddComponent<DirtSpot>().SetField("focusGfx", gfx).SetField("cursorOverride", Assets.Cursor("CursorSpongeOnFocus"));
+            return go;
         }
 
         // --- The truck ---

@@ -164,6 +164,7 @@ namespace Quatabex.Start
             PlaceableOn<ShelfPlaceable>(go, "SmallShelf", Assets.ShelfItem, new Vector2Int(2, 1))
                 .SetField("pickedUpSoundER", Assets.Sound("Shop/PlaceablePickedUp")).SetField("failSoundER", Assets.Sound("UI/Fail"));
             go.AddComponent<ShelfInteraction>().SetField("shelf", shelf).SetField("focusGfx", gfx).SetField("interactionText", ShopText("Shelf"));
+            go.AddComponent<BoostContainer>();
             Persistent<ShelfPersistentObject>(go);
             return go;
         }

@@ -34,6 +34,8 @@ namespace Quatabex.UI
 
         private void Update()
         {
+            // The day's end hides the button until the next day has begun.
+            _hidden &= SingletonFindableMonobehavior<DailyLoopHandler>.Instance.IsTransitioning;
             bool show = !_hidden && (allowDirtSpawn == null || allowDirtSpawn.Value);
             if (panel && panel.activeSelf != show)
             {
@@ -47,6 +49,15 @@ namespace Quatabex.UI
             {
                 cleanedTodayTMP.text = dirtCleanedToday.Value.ToString();
             }
+        }
+
+        /// <summary>
+        /// The button: switches the interaction system into cleaning mode and back.
+        /// </summary>
+        public void ToggleCleaning()
+        {
+            SingletonFindableMonobehavior<InteractionSystem>.Instance.SwitchInteractionMode(IsCleaning
+                ? InteractionSystem.SpecialInteractMode.None : InteractionSystem.SpecialInteractMode.Cleaning);
         }
 
         /// <summary>
