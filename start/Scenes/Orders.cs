@@ -33,9 +33,9 @@ namespace Quatabex.Start
                 .SetField("weeklyChallenges", new List<string>(Assets.WeeklyChallenges)).SetField("challengeUI", challenges)
                 .SetField("discountyPoints", Assets.Get<IntVariable>("DiscountyPoints")).SetField("persistenceSystem", Assets.Persistence)
                 .SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"));
-            Go("DirtSpawnSystem", null, -1f, -1.5f).AddComponent<DirtSpawnSystem>().SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
+            Go("DirtSpawnSystem", null, -1.5f, -1.2f).AddComponent<DirtSpawnSystem>().SetField("allowDirtSpawn", Assets.Get<BoolVariable>("AllowDirtSpawn"))
                 .SetField("dirtCleanedToday", Assets.Get<IntVariable>("DirtCleanedToday")).SetField("shopStatusVar", Assets.Get<ShopStatusVariable>("ShopStatus"))
-                .SetField("dirtPrefab", EngineLoop.Asset(DirtObject)).SetField("spawnAreaSize", Vector2.one).SetField("cleanedSoundER", Assets.Sound("Shop/DirtCleaned"));
+                .SetField("dirtPrefab", EngineLoop.Asset(DirtObject)).SetField("spawnAreaSize", new Vector2(0.5f, 0.5f)).SetField("cleanedSoundER", Assets.Sound("Shop/DirtCleaned"));
             BuildPrinter(pcCanvas);
             BuildPosterWall();
             AdvertiseRefills(GameObject.Find("SmallShelf"));

@@ -172,6 +172,41 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void Dirt_AppearsInTheOpenShopOnceAllowed_InteractInCleaningModeCleansIt_CountedTodayAndByItsChallenge()
+        {
+            EnterShop();
+            var challenge = Assets.Persistence.InstantiateAsync("Challenges/clean_x_dirt(minor)", Vector3.zero, Quaternion.identity,
+                go => go.GetComponent<Challenge>().Innit(5, false)).WaitForCompletion().GetComponent<Challenge>();
+            var shelf = GameObject.Find("SmallShelf").GetComponent<Shelf>();
+            int attraction = shelf.CalculateAttraction();
+            DirtSpawnSystem.Instance.AllowDirtSpawning();
+            Clock.dayCount = 1;
+            Clock.SetTime(9, 0);
+            Assert.True(Shop.Instance.RequestStatusChange(ShopStatus.Open));
+            RunScript("wait 0.1");
+            Clock.SetTime(10, 31); // the first spot comes 30 to 90 minutes after the opening
+            Assert.Contains("DirtSpawnSystem/Dirt(Clone): sprite Dirt", RunScript("wait 0.1", "screen"));
+            Assert.Equal(attraction - 1, shelf.CalculateAttraction());
+
+            var cleaned = Stand(-0.6f, -1.2f, "left") + RunScript("click CleaningButton", "tap <Keyboard>/e", "wait 0.2", "screen");
+            Assert.Contains("[cursor] CursorSponge", Output.ToString());
+            Assert.DoesNotContain("Dirt(Clone)", cleaned);
+            Assert.Contains("HUD/Cleaning/CleaningPanel/CleanedToday: text \"1\"", cleaned);
+            Assert.Equal((attraction, 1), (shelf.CalculateAttraction(), challenge.counter));
+        }
+
+        [Fact]
+        public void Interact_OutsideCleaningMode_LeavesTheDirt()
+        {
+            EnterShop();
+            var dirt = DirtSpawnSystem.Instance.SpawnDirt(new Vector2(-1.5f, -1.2f));
+            Stand(-0.6f, -1.2f, "left");
+            RunScript("tap <Keyboard>/e", "wait 0.2");
+            Assert.True(dirt);
+            Assert.Equal(0, Assets.Get<IntVariable>("DirtCleanedToday").Value);
+        }
+
+        [Fact]
         public void Poster_UnlockedWithPoints_PrintedAndHung_ShortensTheCustomersSpawnDelay()
         {
             EnterShop();
