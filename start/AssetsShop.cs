@@ -100,7 +100,7 @@ namespace Quatabex.Start
                 ["CoolingNeeded"] = "Needs cooling", ["CoolingNeededBody"] = "{0} has to go in a fridge.",
                 ["NoCoolingNeeded"] = "No cooling needed", ["NoCoolingNeededBody"] = "{0} doesn't go in a fridge.",
                 ["Interact"] = "Interact", ["PickUpItem"] = "Take", ["PickUp"] = "Pick up", ["PlaceItem"] = "Stock", ["Place"] = "Place",
-                ["Fridge"] = "Fridge", ["Shelf"] = "Shelf", ["Chest"] = "Chest", ["CollectBottle"] = "Collect bottle",
+                ["Fridge"] = "Fridge", ["Shelf"] = "Shelf", ["Chest"] = "Chest", ["CollectBottle"] = "Collect bottle", ["Sleep"] = "Sleep",
             });
             if (!texts) return;
             foreach (var key in new[] { "ItemsOnly", "ItemsOnlyBody", "CoolingNeeded", "CoolingNeededBody", "NoCoolingNeeded", "NoCoolingNeededBody", "Interact" })

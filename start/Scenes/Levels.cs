@@ -63,10 +63,12 @@ namespace Quatabex.Start
             BuildOutsideShopTown();
         }
 
-        /// <summary>The player's camper, where the day starts: the bed is the wake-up entry; the sleeping tutorial.</summary>
+        /// <summary>The player's camper, where the day starts: the bed is the wake-up entry, and using it ends the day;
+        /// the sleeping tutorial.</summary>
         static void BuildPlayerCamper()
         {
-            var bed = SpriteObject("Bed", null, 2, 1);
+            var bed = Interactive("Bed", null, 2, 1, new Vector2(1.2f, 2.4f), out var bedGfx);
+            bed.AddComponent<BedInteraction>().SetField("focusGfx", bedGfx).SetField("interactionText", ShopText("Sleep"));
             SpriteObject("CamperFloor", null, 0, 0);
             Go("CamperDoor", null, -2, -1);
             BuildCamperSkins();

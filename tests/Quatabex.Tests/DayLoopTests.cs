@@ -155,6 +155,24 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void Bed_EndsTheDayBeforeNine()
+        {
+            BootStart();
+            StartNewGame();
+            DialogueUtils.StopDialogue();
+            Clock.SetTime(20, 30);
+            EnterLevel("PlayerCamper@Bed");
+            DialogueUtils.StopDialogue();
+            Stand(2, 1, "up");
+            RunScript("tap <Gamepad>/buttonSouth", "wait 1");
+            Assert.False(SingletonFindableMonobehavior<DailyLoopHandler>.Instance.TransitionToNextDay());
+            RunScript("wait 10");
+            Assert.Equal((1, 7), (Clock.dayCount, Clock.GetClockHours()));
+            Assert.Equal("PlayerCamper", Levels.CurrentLevelName);
+            Assert.True(File.Exists(System.IO.Path.Combine(SaveFolder, "SaveGame.json")));
+        }
+
+        [Fact]
         public void SaveThenLoad_RestoresTheDayTheTimeAndTheObjects()
         {
             BootStart();
