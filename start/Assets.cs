@@ -130,6 +130,7 @@ namespace Quatabex.Start
                 ["Monday"] = "Monday", ["Tuesday"] = "Tuesday", ["Wednesday"] = "Wednesday", ["Thursday"] = "Thursday",
                 ["Friday"] = "Friday", ["Saturday"] = "Saturday", ["Sunday"] = "Sunday",
                 ["GettingSleepy"] = "Getting sleepy", ["GettingSleepyBody"] = "Better head to bed soon.",
+                ["SprintHold"] = "Hold to sprint", ["SprintToggle"] = "Toggle sprint", ["On"] = "On", ["Off"] = "Off",
                 ["LateWarning"] = "Running late", ["LateWarningBody"] = "The shop should be open by now.",
                 ["DeliveryArrived"] = "A parcel arrived", ["DeliveryArrivedBody"] = "{0} sent you {1} {2}.",
             });

@@ -123,7 +123,9 @@ namespace Quatabex.Start
             var aiPath = player.AddComponent<Pathfinding.AIPath>();
             aiPath.canMove = false;
             player.AddComponent<Pathfinding.Seeker>();
-            var sprint = Go("SprintDust", player.transform).AddComponent<ParticleSystem>();
+            var dust = SpriteObject("SprintDust", player.transform);
+            var sprint = dust.gameObject.AddComponent<ParticleSystem>();
+            dust.gameObject.AddComponent<ParticleView>().SetField("particles", sprint).SetField("view", dust);
             player.AddComponent<PlayerController>().SetField("humanCommonGfx", gfx).SetField("aiPath", aiPath)
                 .SetField("binderBlackboard", player.AddComponent<BinderBlackboard>()).SetField("sprintParticleSystem", sprint)
                 .SetField("sprintModifierVar", Assets.Get<FloatVariable>("SprintModifier"));
@@ -274,6 +276,7 @@ namespace Quatabex.Start
                 .SetField("languageTMP", UiText("Language", settingsPanel.transform, "English"))
                 .SetField("languageCodes", new List<string> { "en", "de" });
             UiButton("LanguageButton", settingsPanel.transform, settings.NextLanguage);
+            SettingsOptions(settings, settingsPanel.transform);
             settingsPanel.AddComponent<CloseOnExitPress>().SetField("objectToBeClosed", settingsPanel)
                 .SetField("closeAction", UnityEngine.InputSystem.InputActionReference.Create(new PlayerInputActions().UI.Exit));
             settingsPanel.SetActive(false);
@@ -315,6 +318,18 @@ namespace Quatabex.Start
                 .SetField("nameText", UiText("Name", panel.transform, "")).SetField("descriptionText", UiText("Description", panel.transform, ""))
                 .SetField("confirmButton", UiButton("BelongingConfirm", panel.transform, null));
             panel.SetActive(false);
+        }
+
+        /// <summary>A settings screen's buttons beside the language: sprint held or toggled, screen shake, slow tooltips.</summary>
+        static void SettingsOptions(SettingsUI settings, Transform screen)
+        {
+            settings.SetField("sprintModeTMP", UiText("SprintMode", screen, "")).SetField("screenShakeTMP", UiText("ScreenShake", screen, ""))
+                .SetField("slowItemPanelTMP", UiText("SlowItemPanel", screen, "")).SetField("slowItemPanel", Assets.Get<BoolVariable>("SlowItemPanel"))
+                .SetField("sprintHoldRef", ShopText("SprintHold")).SetField("sprintToggleRef", ShopText("SprintToggle"))
+                .SetField("onRef", ShopText("On")).SetField("offRef", ShopText("Off"));
+            UiButton("SprintModeButton", screen, settings.ToggleSprintMode);
+            UiButton("ScreenShakeButton", screen, settings.ToggleScreenShake);
+            UiButton("SlowItemPanelButton", screen, settings.ToggleSlowItemPanel);
         }
     }
 }

@@ -82,11 +82,12 @@ namespace Quatabex.Start
 
             BuildMapPage(pages[2].transform);
             BuildCustomerDatabase(pages[4].transform, globalData.specialNpcs);
-            // The settings tab: the game's settings screen (the language) and the way back to the main menu.
+            // The settings tab: the game's settings screen (the language and the options) and the way back to the main menu.
             var settingsPage = pages[5].transform;
             var settings = pages[5].AddComponent<SettingsUI>().SetField("languageCodes", new List<string> { "en", "de" })
                 .SetField("languageTMP", UiText("Language", settingsPage, LocalizationSettings.SelectedLocale.ToString()));
             UiButton("LanguageButton", settingsPage, settings.NextLanguage);
+            SettingsOptions(settings, settingsPage);
             UiButton("MainMenuButton", settingsPage, () =>
             {
                 SingletonFindableMonobehavior<UIMenuManager>.Instance.CloseAllScreens();

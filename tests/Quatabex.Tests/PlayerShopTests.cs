@@ -63,6 +63,23 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void Settings_ToggleTheSprintAndTurnTheShakeOff()
+        {
+            EnterShop();
+            try
+            {
+                var shown = RunScript("tap <Keyboard>/escape", "click SettingsButton", "click SprintModeButton", "click ScreenShakeButton", "screen");
+                Assert.Contains("HUD/SettingsPanel/SprintMode: text \"Toggle sprint\"", shown);
+                Assert.Contains("HUD/SettingsPanel/ScreenShake: text \"Off\"", shown);
+                RunScript("tap <Keyboard>/escape", "tap <Keyboard>/leftShift");
+                Assert.Contains("Player/SprintDust", RunScript("press <Keyboard>/d", "wait 0.5", "screen", "release <Keyboard>/d"));
+                SingletonFindableMonobehavior<ScreenShakeUtility>.Instance.Shake(5);
+                Assert.DoesNotContain("[camera] shake", Output.ToString());
+            }
+            finally { (PlayerController.isSprintToggle, ScreenShakeUtility.useSceenShake) = (false, true); }
+        }
+
+        [Fact]
         public void Doorways_TakeThePlayerIntoTheShopAndOutAgain()
         {
             EnterOutside();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Quatabex.Core;
+using ScriptableObjectArchitecture;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Localization;
@@ -8,7 +9,8 @@ using UnityEngine.Localization.Settings;
 namespace Quatabex.UI
 {
     /// <summary>
-    /// The settings panel: the language of the game and whether sprinting is held or toggled.
+    /// The settings panel: the language of the game, whether sprinting is held or toggled, screen shake on or off and
+    /// slow item tooltips (DescriptionPanel) on or off.
     /// </summary>
     public class SettingsUI : MonoBehaviour
     {
@@ -16,12 +18,17 @@ namespace Quatabex.UI
         [SerializeField] private GameObject settingsPanel;
         [SerializeField] private TextMeshProUGUI languageTMP;
         [SerializeField] private TextMeshProUGUI sprintModeTMP;
+        [SerializeField] private TextMeshProUGUI screenShakeTMP;
+        [SerializeField] private TextMeshProUGUI slowItemPanelTMP;
+        [SerializeField] private BoolVariable slowItemPanel;
 
         [Header("Settings")]
         [Tooltip("Locale codes offered, in order. Empty: every available locale.")]
         [SerializeField] private List<string> languageCodes = new List<string>();
         [SerializeField] private LocalizedString sprintHoldRef;
         [SerializeField] private LocalizedString sprintToggleRef;
+        [SerializeField] private LocalizedString onRef;
+        [SerializeField] private LocalizedString offRef;
 
         [Header("Runtime Only")]
         public bool isOpen;
@@ -32,6 +39,8 @@ namespace Quatabex.UI
             if (settingsPanel) settingsPanel.SetActive(true);
             Refresh();
         }
+
+        private void OnEnable() => Refresh();
 
         public void Close()
         {
@@ -50,6 +59,24 @@ namespace Quatabex.UI
 
             int index = locales.IndexOf(LocalizationSettings.SelectedLocale);
             LocalizationSettings.SelectedLocale = locales[(index + 1) % locales.Count];
+            Refresh();
+        }
+
+        public void ToggleSprintMode()
+        {
+            PlayerController.isSprintToggle = !PlayerController.isSprintToggle;
+            Refresh();
+        }
+
+        public void ToggleScreenShake()
+        {
+            ScreenShakeUtility.useSceenShake = !ScreenShakeUtility.useSceenShake;
+            Refresh();
+        }
+
+        public void ToggleSlowItemPanel()
+        {
+            slowItemPanel.Value = !slowItemPanel.Value;
             Refresh();
         }
 
@@ -87,6 +114,16 @@ namespace Quatabex.UI
                 sprintModeTMP.text = PlayerController.isSprintToggle
                     ? sprintToggleRef.GetLocalizedString()
                     : sprintHoldRef.GetLocalizedString();
+            }
+
+            if (screenShakeTMP)
+            {
+                screenShakeTMP.text = (ScreenShakeUtility.useSceenShake ? onRef : offRef).GetLocalizedString();
+            }
+
+            if (slowItemPanelTMP)
+            {
+                slowItemPanelTMP.text = (slowItemPanel.Value ? onRef : offRef).GetLocalizedString();
             }
         }
     }
