@@ -18,8 +18,7 @@ namespace Quatabex.Start
         {
             BuildAnnouncements();
             BuildRoad();
-            BuildNeighbour();
-            Go("Camper", null, -7, -2);
+            BuildNeighbour(Go("Camper", null, -7, -2).transform);
             Doorway("CamperDoorway", -7, -2.9f, new Vector2(1f, 0.4f), PlayerCamper + "@CamperDoor");
         }
 
@@ -68,14 +67,16 @@ namespace Quatabex.Start
             despawner.AddComponent<Quatabex.Utility.CullableObject2D>();
         }
 
-        /// <summary>Elmer, by his schedule: every morning from 7:00 he comes in from the west, sits on the bench, and at
-        /// 10:00 walks off east; he is gone from 10:30.</summary>
-        static void BuildNeighbour()
+        /// <summary>Elmer, by his schedule: every morning from 7:00 he comes in from the west and sits on the bench; at
+        /// 10:00 he turns to the camper, waits, says goodbye (Elmer.yarn), waves and walks off east; he is gone from 10:30.
+        /// The 10:00 path starts at the bench, the point the schedule runner places him from when the level loads.</summary>
+        static void BuildNeighbour(Transform camper)
         {
             var bench = SpriteObject("Bench", null, -4, -0.6f).transform;
             var entry = Go("ElmerArrives", null, -10, -1).transform;
             var exit = Go("ElmerLeaves", null, 10, -1).transform;
             var schedule = Go("ElmerSchedule").AddComponent<Schedule>();
+            var wave = new EventSegment { method = new UnityEngine.Events.UnityEvent() };
             schedule.paths = new List<Path>
             {
                 new()
@@ -90,7 +91,11 @@ namespace Quatabex.Start
                 new()
                 {
                     startH = 10, hasExit = true,
-                    segments = new List<Segment> { new MoveToSegment(exit), new LeaveSceneSegment { h = 10, m = 30 } },
+                    segments = new List<Segment>
+                    {
+                        new MoveToSegment(bench), new FaceAtSegment { transformTarget = camper }, new WaitSegment { duration = 2 },
+                        new TalkSegment { yarnProgram = Assets.Yarn("Elmer") }, wave, new MoveToSegment(exit), new LeaveSceneSegment { h = 10, m = 30 },
+                    },
                 },
             };
             Go("ScheduleStorage").AddComponent<ScheduleStorage>().SetField("elmerSchedules", new List<Schedule> { schedule });
@@ -98,8 +103,12 @@ namespace Quatabex.Start
             var root = Go("Elmer", null, -10, -1);
             var body = SpriteObject("ElmerSprite", root.transform).gameObject;
             var gfx = body.AddComponent<HumanCommonGFX>().SetField("animator", body.AddComponent<Animator>()).SetField("spriteRenderer", body.GetComponent<SpriteRenderer>());
+            var emote = SpriteObject("Emote", body.transform, 0, 1.2f).gameObject;
+            emote.SetActive(false);
             var npc = root.AddComponent<NPC>().SetField("npcSettings", Assets.Elmer).SetField("humanCommonGfx", gfx).SetField("parentGO", body)
-                .SetField("npcsInSceneCollection", Assets.Get<NPCCollection>("NPCsInScene"));
+                .SetField("npcsInSceneCollection", Assets.Get<NPCCollection>("NPCsInScene"))
+                .SetField("emote", new NPCEmote().SetField("emoteRoot", emote).SetField("animator", emote.AddComponent<Animator>()));
+            wave.method.AddListener(() => npc.Emote.StartAnimation("Wave"));
             var aiPath = root.AddComponent<AIPath>();
             var seeker = root.AddComponent<Seeker>();
             root.AddComponent<HumanController>().SetField("pathFollower", aiPath).SetField("gfx", gfx).SetField("seeker", seeker);

@@ -110,7 +110,7 @@ namespace UnityEngine
         {
             if (!enabled || sprite == null || color.a <= 0) return null;
             var mask = maskInteraction == SpriteMaskInteraction.None ? "" : $" {maskInteraction}";
-            return $"sprite {sprite.name}{(color.a < 1 ? $" alpha {color.a:0.##}" : "")}{mask}{ShaderValues()}";
+            return $"sprite {sprite.name}{(color.a < 1 ? $" alpha {color.a:0.##}" : "")}{mask}{ShaderValues()}{(flipX ? " flipX" : "")}";
         }
     }
 

@@ -286,13 +286,31 @@ namespace Quatabex.Tests
             RunScript("wait 6");
             Assert.Equal(new Vector2(-4, -0.6f), (Vector2)elmer.position, new Vector2Comparer(0.4f));
             Clock.SetTime(10, 0);
-            RunScript("wait 10");
+            RunScript("wait 13");
             Assert.DoesNotContain("ElmerSprite", RunScript("screen"));
 
             Clock.SetTime(20, 0);
             EnterLevel(Scenes.PlayerCamper + "@Bed");
             EnterLevel(Scenes.OutsideShop + "@Camper");
             Assert.DoesNotContain("ElmerSprite", RunScript("screen"));
+        }
+
+        [Fact]
+        public void AtTen_ElmerFacesTheCamperWaitsSaysGoodbyeAndWaves()
+        {
+            Monday(9, 50);
+            EnterLevel(Scenes.PlayerCamper + "@Bed");
+            EnterLevel(Scenes.OutsideShop + "@Camper");
+            DialogueUtils.StopDialogue();
+            var elmer = Find<NPC>("Elmer");
+            Clock.SetTime(10, 0);
+            var waiting = RunScript("wait 1", "screen");
+            Assert.True(elmer.HumanCommonGfx.FacingDirection.x < 0);
+            Assert.DoesNotContain("Speaker: text \"Elmer\"", waiting);
+            var waving = RunScript("wait 1.5", "screen");
+            Assert.Contains("DialogueBox/Speaker: text \"Elmer\"", waving);
+            Assert.Contains("Elmer/ElmerSprite/Emote: sprite Emote", waving);
+            Assert.True(elmer.HumanCommonGfx.FacingDirection.x > 0);
         }
 
         // --- The rules they rest on ---
