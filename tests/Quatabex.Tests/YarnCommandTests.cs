@@ -131,7 +131,12 @@ namespace Quatabex.Tests
             Run(Shipped("FisherSmallTalk", "<<clock_resume").Concat(Shipped("Camper", "<<time_simulate")).ToArray());
             Assert.False(Clock.IsPaused);
             RunScript("wait 2.1");
-            Assert.InRange(Clock.GetTotalMinutes(), 20 * 60 + 59, 21 * 60);
+            Assert.InRange(Clock.GetTotalMinutes(), 20 * 60 + 30, 20 * 60 + 31);
+            Run(Shipped("Camper", "<<time_simulate"));
+            RunScript("wait 1");
+            Clock.SetTime(7, 0);
+            RunScript("wait 1.1");
+            Assert.InRange(Clock.GetTotalMinutes(), 7 * 60, 7 * 60 + 1);
         }
 
         [Fact]

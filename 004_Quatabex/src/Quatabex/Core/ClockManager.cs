@@ -262,7 +262,8 @@ namespace Quatabex.Core
 				if (_breakSimulateTime)
 				{
 					_breakSimulateTime = false;
-					break;
+					_isSimulatingTime = false;
+					yield break;
 				}
 				timer += Time.deltaTime;
 				rawClockTime = Num.Map(timer, inInterval, outInterval);
