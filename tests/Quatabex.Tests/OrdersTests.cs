@@ -361,7 +361,7 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void OrderChallenges_NameOnlyWaresTheOrderingAppSells()
+        public void OrderChallenges_NameOnlyWaresTheOrderingAppSells_AndLeaveTheTutorialsDeliveryUncounted()
         {
             EnterShop();
             for (int i = 0; i < 30; i++)
@@ -370,6 +370,11 @@ namespace Quatabex.Tests
                 RunScript("wait 0.1");
                 Assert.All(Object.FindObjectsOfType<BatchOrderedChallengeListener>(), l => Assert.NotSame(Assets.Cola, l.specificItem));
             }
+            var weekly = ChallengeAt(2);
+            weekly.GetComponent<BatchOrderedChallengeListener>().specificItem = Assets.Apples;
+            Truck.TutorialCrates();
+            RunScript("wait 1");
+            Assert.Equal(0, weekly.counter);
         }
 
         [Fact]

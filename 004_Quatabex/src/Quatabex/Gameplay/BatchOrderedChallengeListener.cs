@@ -7,7 +7,7 @@ namespace Quatabex.Gameplay
 {
     /// <summary>
     /// Counts, for its challenge, the crates of one ware ordered for delivery: each new order handed to the
-    /// truck is counted once. The ware is one the ordering app sells (of no vendor).
+    /// truck is counted once; the tutorial's deliveries are not orders. The ware is one the ordering app sells (of no vendor).
     /// </summary>
     public class BatchOrderedChallengeListener : ChallengeListener
     {
@@ -42,7 +42,7 @@ namespace Quatabex.Gameplay
             if (!truck || !_challenge || specificItem == null) return;
 
             var order = truck.GetOrder();
-            if (order == null || order == _lastCountedOrder) return;
+            if (order == null || order == _lastCountedOrder || order == truck.tutorialCratesOrder || order == truck.tutorialShelvesOrder) return;
             _lastCountedOrder = order;
 
             int crates = order.Batches.Where(b => b.Item == specificItem).Sum(b => b.Quantity / OrderManager.crateSize);
