@@ -257,6 +257,7 @@ namespace UnityEngine
             }
             AfterUpdate?.Invoke();
             foreach (var mb in Running().Where(b => b.started)) Call(mb, "LateUpdate");
+            Application.BeforeRender();
             Coroutine.ResumeAll(Coroutine.Phase.EndOfFrame);
             while (DestroyQueue.Count > 0)
             {

@@ -108,6 +108,9 @@ namespace UnityEngine
         /// <summary>Set by Quit; the start stops its loop when it sees it.</summary>
         public static bool QuitRequested { get; internal set; }
         public static event Action quitting;
+        /// <summary>Raised each frame after LateUpdate, where the engine would render.</summary>
+        public static event Action onBeforeRender;
+        internal static void BeforeRender() => onBeforeRender?.Invoke();
 
         public static void Quit()
         {

@@ -10,7 +10,20 @@ namespace Quatabex
 
         void OnDisable()
         {
+            if (settinOnDisable && !gameObject.activeSelf)
+            {
+                Application.onBeforeRender -= Reactivate;
+                Application.onBeforeRender += Reactivate;
+                return;
+            }
             gameObject.SetActive(settinOnDisable);
+        }
+
+        private void Reactivate()
+        {
+            Application.onBeforeRender -= Reactivate;
+            if (this != null)
+                gameObject.SetActive(settinOnDisable);
         }
     }
 
