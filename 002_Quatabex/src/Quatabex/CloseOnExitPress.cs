@@ -40,6 +40,11 @@ namespace Quatabex
             closeAction.action.Disable();
         }
 
+        private void OnDestroy()
+        {
+            _playerInputActions?.Dispose();
+        }
+
         private void OnCloseUI(InputAction.CallbackContext context)
         {
             objectToBeClosed.SetActive(false);
