@@ -95,7 +95,7 @@ namespace Quatabex.Core
                     }
                     break;
                 case hideDirection.Down:
-                    if (player.position.y < transform.position.y)
+                    if (!hidden && player.position.y < transform.position.y)
                     {
                         Hide();
                     }
@@ -105,7 +105,7 @@ namespace Quatabex.Core
                     }
                     break;
                 case hideDirection.Right:
-                    if (player.position.x > transform.position.x)
+                    if (!hidden && player.position.x > transform.position.x)
                     {
                         Hide();
                     }
@@ -115,7 +115,7 @@ namespace Quatabex.Core
                     }
                     break;
                 case hideDirection.Left:
-                    if (player.position.x < transform.position.x)
+                    if (!hidden && player.position.x < transform.position.x)
                     {
                         Hide();
                     }
