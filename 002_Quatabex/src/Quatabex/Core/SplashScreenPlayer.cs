@@ -126,6 +126,7 @@ namespace Quatabex.Core
             {
                 yield return canvasFadeImage.DOFade(0f, canvasFadeDuration).SetEase(Ease.InOutQuad).WaitForCompletion();
             }
+            anyInput.action.performed -= PressedAnyKey;
             MainMenuCanvas.SetActive(true);
             introManager.pressAnyScreenActive = true;
                 introManager.FadeInUI(false);
@@ -135,6 +136,12 @@ namespace Quatabex.Core
         private void PressedAnyKey(InputAction.CallbackContext context)
         {
             Skip();
+        }
+
+        private void OnDestroy()
+        {
+            if (anyInput != null && anyInput.action != null)
+                anyInput.action.performed -= PressedAnyKey;
         }
     }
 }
