@@ -81,7 +81,8 @@ namespace Quatabex
 
         private IEnumerator FlickerAtStart()
         {
-            for (int i = 0; i < Random.Range(0, 4); i++)
+            int flickerCount = Random.Range(0, 4);
+            for (int i = 0; i < flickerCount; i++)
             {
                 lightSource.color = transparentColor;
                 yield return new WaitForSeconds(Random.Range(flickerMinTime, flickerMaxTime) / 4);
