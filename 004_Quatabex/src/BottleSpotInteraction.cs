@@ -26,7 +26,8 @@ public class BottleSpotInteraction : CommonInteractable
     // While interactable is selected, color sprite on nearby state change
     public override void OnFocusStay(ItemStack selectedItemStack, Vector2 worldPosition)
     {
-        gfx.UpdateColor(true, InteractionSystem.IsPlayerNearby(worldPosition));
+        if (gfx)
+            gfx.UpdateColor(true, InteractionSystem.IsPlayerNearby(worldPosition));
     }
 
     public override InteractionResult OnInteracted(ItemStack selectedItemStack, Vector2 worldPosition)
