@@ -82,13 +82,15 @@ namespace Quatabex.AI
                         IGridXZ<AreaType> areaTypeGrid = World.Instance.AreaTypeGrid;
                         // also set the employee position on a grid coordinate
                         Vector2Int coordinatesTarget = World.Instance.CoordinateConverter.WorldToGrid(optionInstance.Agent.GetPosition(), false);
+                        // the grid cell of the chosen accessible spot next to this crate
+                        Vector2Int crateSpot = World.Instance.CoordinateConverter.WorldToGrid(crate.transform.position, false) + _openSpaces[shortestDistanceIndex];
 
                         // a star search by the grid from employee position to accessible crate spot
                         Bhik95.Graph.GraphOperations.AStarSearch(
                             World.Instance.RegionSystem.GridGraph,
                             coordinatesTarget,
                             pos =>
-                            optionInstance.Agent.GetGrid<float>(StaticVariables.Grids.Visited)[pos] < 0.5f
+                            pos == crateSpot
                             && !customerAgent.excludedAreaTypes.Contains(areaTypeGrid[pos]),
                             edge => 1f,
                             destination => 0f,
@@ -249,12 +251,12 @@ namespace Quatabex.AI
                     // now that we know that we can reach the crate and we have enough items and shelf has room, we add the items to the shelf
                     .Do("Add To Shelf", () =>
                     {
-                        employee.InventoryHolder.Inventory.Remove(itemStack.Item, 1);
-
                         if (_shelf.AddToShelf(itemStack, 1, out _, false) is not InteractionResult.Success)
                         {
                             return TaskStatus.Failure;
                         }
+
+                        employee.InventoryHolder.Inventory.Remove(itemStack.Item, 1);
 
                         return TaskStatus.Success;
                     })
