@@ -15,6 +15,11 @@ namespace Quatabex.Core
 			_inputActions.Enable();
 		}
 
+		void OnEnable()
+		{
+			_inputActions.Enable();
+		}
+
 		void OnDisable()
 		{
 			_inputActions.Disable();
