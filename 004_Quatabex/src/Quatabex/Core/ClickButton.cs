@@ -277,9 +277,9 @@ namespace Quatabex.Core
                 return;
             }
 
-            if (buttonType == ButtonType.Sprites && cursorIsOverBtn == false)
+            if (buttonType == ButtonType.Sprites)
             {
-                if (NavigationManager.Instance.IsCurrentElement(this))
+                if (cursorIsOverBtn || NavigationManager.Instance.IsCurrentElement(this))
                 {
                     background.sprite = highlightedSprite;
                 }
@@ -306,16 +306,13 @@ namespace Quatabex.Core
             }
             else if (buttonType == ButtonType.Color)
             {
-                if (cursorIsOverBtn == false)
+                if (cursorIsOverBtn || NavigationManager.Instance.IsCurrentElement(this))
                 {
-                    if (NavigationManager.Instance.IsCurrentElement(this))
-                    {
-                        background.color = highlightedColor;
-                    }
-                    else
-                    {
-                        background.color = normalColor;
-                    }
+                    background.color = highlightedColor;
+                }
+                else
+                {
+                    background.color = normalColor;
                 }
             }
         }
