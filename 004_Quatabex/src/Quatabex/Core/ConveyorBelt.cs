@@ -202,7 +202,9 @@ namespace Quatabex.Core
 				StartCoroutine(ConveyorBeltCoroutine());
 			}
 
-			while (_customerInventoryQueue.Count > 0)
+			Customer customer = _unbaggingCustomer;
+
+			while (_unbaggingCustomer && _unbaggingCustomer == customer && _customerInventoryQueue.Count > 0)
 			{
 				if (_itemsPlacedOnConveyorBelt[maxItemCount - 1] == null)
 				{
@@ -214,7 +216,7 @@ namespace Quatabex.Core
 						)
 					);
 
-					while (!hesitancyTimer.HasElapsed())
+					while (_unbaggingCustomer && _unbaggingCustomer == customer && !hesitancyTimer.HasElapsed())
 					{
 						hesitancyTimer.Tick(Time.deltaTime * _unbaggingCustomer.HumanController.timeScale);
 						yield return null;
@@ -224,6 +226,11 @@ namespace Quatabex.Core
 					while (_isConveyorBeltBeingUsed)
 					{
 						yield return null;
+					}
+
+					if (!_unbaggingCustomer || _unbaggingCustomer != customer)
+					{
+						yield break;
 					}
 
 					yield return PlaceWareOnConveyorBeltCoroutine();
