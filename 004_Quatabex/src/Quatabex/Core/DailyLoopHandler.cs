@@ -164,7 +164,7 @@ namespace Quatabex.Core
 			{
 				transitionedToNewDayEvent.Raise();
 
-				if (onDayTransitioned.GetPersistentEventCount() > 0)
+				if (onDayTransitioned != null)
 				{
 					onDayTransitioned.Invoke();
 				}
