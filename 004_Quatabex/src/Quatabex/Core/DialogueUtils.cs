@@ -104,7 +104,7 @@ namespace Quatabex.Core
             if (Debug.isDebugBuild)
             {
                 YarnToQuatabexDialogueUI.debugLineNumber = 0;
-                DebugYarnLineNumberShower.Instance.SetFile(program.name);
+                if (program != null) DebugYarnLineNumberShower.Instance.SetFile(program.name);
             }
 
             curNpc = npc;
@@ -127,7 +127,7 @@ namespace Quatabex.Core
             switch (dialogueType)
             {
                 case DialogueType.Blocking:
-                    if (Debug.isDebugBuild)
+                    if (Debug.isDebugBuild && program != null)
                     {
                         Debug.Log("Starting Blocking Dialogue: " + program.name);
                     }
@@ -203,7 +203,7 @@ namespace Quatabex.Core
                 if (LevelManager.Instance.CurrentLevelName != "PlayerCamper") ClockManager.Instance.Resume();
 
                 IncreaseNPCDialogueTotalCount(npc.NpcSettings.npcName);
-                IncreaseDialogueCount(program);
+                if (program != null) IncreaseDialogueCount(program);
 
                 if (dialogueType != DialogueType.NotBlocking && dialogueType != DialogueType.Cutscene)
                 {
