@@ -27,6 +27,11 @@ namespace Quatabex.Core
 			isFreeCamera.Value = false;
 		}
 
+		private void OnDestroy()
+		{
+			_inputActions?.Dispose();
+		}
+
 		bool FetchPlayerCamera()
 		{
 			if (_playerCamera == null)
