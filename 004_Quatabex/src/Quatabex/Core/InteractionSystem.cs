@@ -170,7 +170,7 @@ namespace Quatabex.Core
                 return Vector2.zero;
             }
             
-            if (_lastInputMode == InputMode.Mouse)
+            if (_lastInputMode == InputMode.Mouse && Mouse.current != null)
                 return _mainCamera.ScreenToWorldPoint(Mouse.current.position.ReadValue());
             
             ItemStack selectedItemStack = PlayerController.Instance.InventoryHolder.GetSelectedItemStack();
@@ -240,9 +240,10 @@ namespace Quatabex.Core
                         Quatabex.Utility.SingletonFindableMonobehavior<InteractionGlyphs>.Instance.Show(result.InteactionText, false, false);
                         
                         Vector3 position = PlayerController.Instance.transform.position;
-                        if (lastSelectedFocusable != null)
+                        if (lastSelectedFocusable != result)
                         {
-                            lastSelectedFocusable.OnFocusExit(null, position);
+                            lastSelectedFocusable?.OnFocusExit(null, position);
+                            result.OnFocusEnter(null, position);
                         }
                         result.OnFocusStay(null, position);
                         _selectedFocusable = result;
