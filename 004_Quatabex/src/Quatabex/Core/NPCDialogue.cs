@@ -138,6 +138,11 @@ namespace Quatabex.Core
                     "Start", 
                     npc, 
                     DialogueType.Blocking);
+                if (!runner)
+                {
+                    npc.InDialogue = false;
+                    return;
+                }
                 runner.onDialogueComplete.AddListener((() =>
                 {
                     npc.InDialogue = false;
@@ -147,6 +152,7 @@ namespace Quatabex.Core
             else
             {
                 Debug.LogWarning("Menu Program Not Set");
+                npc.InDialogue = false;
             }
         }
         
@@ -187,6 +193,10 @@ namespace Quatabex.Core
                     if (dialogueSettings.menuConditionSet == null || dialogueSettings.menuConditionSet.Evaluate())
                     {
                         _isMenuDialogueRequested = true;
+                    }
+                    else
+                    {
+                        npc.InDialogue = false;
                     }
                 });
                 return true;
