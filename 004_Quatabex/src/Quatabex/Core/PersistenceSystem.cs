@@ -245,6 +245,7 @@ namespace Quatabex.Core
                 if (!pog)
                 {
                     Debug.LogError($"[{nameof(PersistenceSystem)}]: Could not find PersistentObject component in prefab at address: {prefabAddress}");
+                    return;
                 }
                 pog.IsDynamic = true;
                 pog.PrefabAddress = prefabAddress;
