@@ -95,12 +95,12 @@ namespace Quatabex.Core
         }
         protected void FinalizePickup(IInventory targetInventory)
         {
-            if (inTruck)
+            // Produce the item stack to return to inventory
+            var droppedStack = GetDroppedItemStack();
+            if (inTruck && (droppedStack == null || targetInventory.CanAdd(droppedStack)))
             {
                 SingletonFindableMonobehavior<TruckDeliveryManager>.Instance.deliveryArea.placablesInArea--;
             }
-            // Produce the item stack to return to inventory
-            var droppedStack = GetDroppedItemStack();
             if (droppedStack != null)
             {
                 if (targetInventory.CanAdd(droppedStack))
@@ -159,7 +159,7 @@ namespace Quatabex.Core
                 return SpawnAtPosition(placeablePrefab, placeablePrefabAddress, itemMeta, worldPosition, placeablePlacedEvent, persistenceSystem, spawnFeedback);
             }
     
-            var selectedPosition = validSpawnPositions[0];
+            var selectedPosition = validSpawnPositions.Any(pos => pos == worldPosition) ? worldPosition : validSpawnPositions[0];
             return SpawnAtPosition(placeablePrefab, placeablePrefabAddress, itemMeta, selectedPosition, placeablePlacedEvent, persistenceSystem, spawnFeedback);
         }
 
@@ -205,6 +205,7 @@ namespace Quatabex.Core
             if (validSpawnPositions.Length == 0)
             {
                 Debug.LogError("Could not find a suitable position to spawn a crate");
+                Addressables.Release(asyncOp);
                 return null;
             }
 
@@ -229,6 +230,7 @@ namespace Quatabex.Core
             var crate = SpawnPlaceable(cratePrefab, crateAddress, itemMeta, selectedPosition, placeablePlacedEvent, persistenceSystem, spawnFeedback:spawnFeedback, ignoreAreaType:true, ignorePlayerDistance:true);
             cratePrefab.inTruck = false;
             ((CratePlaceable)crate).isLocked = true;
+            Addressables.Release(asyncOp);
             return crate;
         }
 
@@ -236,7 +238,8 @@ namespace Quatabex.Core
             PersistenceSystem persistenceSystem, bool spawnFeedback = true)
         {
             string crateAddress = crateType == CrateType.Cooled ? CrateCoolerPrefabAddress : CratePrefabAddress;
-            var cratePrefab = Addressables.LoadAssetAsync<GameObject>(crateAddress).WaitForCompletion().GetComponent<Placeable>();
+            AsyncOperationHandle<GameObject> emptyCrateOp = Addressables.LoadAssetAsync<GameObject>(crateAddress);
+            var cratePrefab = emptyCrateOp.WaitForCompletion().GetComponent<Placeable>();
 
             var validSpawnPositions = area.GetWorldPositions()
                     .Where(worldPos =>
@@ -248,17 +251,20 @@ namespace Quatabex.Core
             if (validSpawnPositions.Length == 0)
             {
                 Debug.LogError("Could not find a suitable position to spawn a crate");
+                Addressables.Release(emptyCrateOp);
                 return;
             }
 
             var selectedPosition = validSpawnPositions.RandomElement(new System.Random(System.Guid.NewGuid().GetHashCode()));
             var itemMeta = new CrateItemMeta();
             SpawnPlaceable(cratePrefab, crateAddress, itemMeta, selectedPosition, placeablePlacedEvent, persistenceSystem, spawnFeedback:spawnFeedback, ignoreAreaType:true, ignorePlayerDistance:true);
+            Addressables.Release(emptyCrateOp);
         }
 
         public static Placeable SpawnBarrel(IArea area, string barrelPrefabAddress, PlaceableGameEvent placeablePlacedEvent, PersistenceSystem persistenceSystem)
         {
-            var barrelPrefab = Addressables.LoadAssetAsync<GameObject>(barrelPrefabAddress).WaitForCompletion().GetComponent<Placeable>();
+            AsyncOperationHandle<GameObject> barrelOp = Addressables.LoadAssetAsync<GameObject>(barrelPrefabAddress);
+            var barrelPrefab = barrelOp.WaitForCompletion().GetComponent<Placeable>();
             var validSpawnPositions = area.GetWorldPositions()
                 .Where(worldPos =>
                     SingletonFindableMonobehavior<World>.Instance
@@ -269,14 +275,17 @@ namespace Quatabex.Core
             if (validSpawnPositions.Length == 0)
             {
                 Debug.LogError("Could not find a suitable position to spawn a barrel");
+                Addressables.Release(barrelOp);
                 return null;
             }
 
             var selectedPosition = validSpawnPositions[0];
-            return SpawnPlaceable(barrelPrefab, barrelPrefabAddress, null, selectedPosition,
+            var barrel = SpawnPlaceable(barrelPrefab, barrelPrefabAddress, null, selectedPosition,
                 placeablePlacedEvent: placeablePlacedEvent, persistenceSystem: persistenceSystem,
                 ignoreAreaType: true, ignorePlayerDistance: true,
                 spawnFeedback: false);
+            Addressables.Release(barrelOp);
+            return barrel;
         }
     }
 }
