@@ -69,6 +69,8 @@ namespace Quatabex.Core
         
         public static bool isSprintToggle = false;
         private static bool _isSprinting;
+        private System.Action<InputAction.CallbackContext> _onSprintStarted;
+        private System.Action<InputAction.CallbackContext> _onSprintCanceled;
 
         private void Awake()
         {
@@ -91,6 +93,7 @@ namespace Quatabex.Core
 
         private void OnDestroy()
         {
+            if (_inputActions == null) return;
             _inputActions.Dispose();
             _instance = null;
             GameStateManager.GameStateChanged -= OnGameStateChanged;
@@ -110,6 +113,7 @@ namespace Quatabex.Core
 
         private void OnEnable()
         {
+            if (_inputActions == null) return;
             if (GameStateManager.GameState == GameState.Default)
             {
                 _inputActions.Enable();
@@ -119,7 +123,7 @@ namespace Quatabex.Core
             
             humanCommonGfx.IsRunning = _isSprinting; 
  
-            _inputActions.Player.Sprint.started += ctx =>
+            _inputActions.Player.Sprint.started += _onSprintStarted = ctx =>
             {
                 if (isSprintToggle)
                 {
@@ -140,7 +144,7 @@ namespace Quatabex.Core
             };
  
             // Stop sprint input: either fires once at release, or once when toggled off
-            _inputActions.Player.Sprint.canceled += ctx =>
+            _inputActions.Player.Sprint.canceled += _onSprintCanceled = ctx =>
             {
                 if (!isSprintToggle)
                 {
@@ -164,8 +168,11 @@ namespace Quatabex.Core
 
         private void OnDisable()
         {
+            if (_inputActions == null) return;
             // Save sprint state to game data
             GlobalDataManager.Instance.isSprinting = _isSprinting;
+            _inputActions.Player.Sprint.started -= _onSprintStarted;
+            _inputActions.Player.Sprint.canceled -= _onSprintCanceled;
             _inputActions.Disable();
         }
 
