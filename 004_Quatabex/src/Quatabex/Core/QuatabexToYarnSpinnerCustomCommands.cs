@@ -500,6 +500,12 @@ namespace Quatabex.Core
 
       var lowerParam1 = parameters[1].ToLowerInvariant();
 
+      if ((lowerParam1 == "towards" || lowerParam1 == "opposite") && parameters.Length != 3)
+      {
+          Debug.LogError("Yarn command face_at " + lowerParam1 + " expects an NPC name as the third parameter.");
+          return;
+      }
+
       if (lowerParam1 == "towards")
       {
           NPC otherNpc = NPC.GetNPCByName(parameters[2]);
@@ -597,6 +603,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 1)
       {
         Debug.LogError("Invalid number of parameters for yarn command trade_deals. 1 parameter is expected.");
+        oncomplete?.Invoke();
         return;
       }
 
@@ -642,6 +649,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 2)
       {
         Debug.LogError("Invalid number of parameters for yarn command wares_available. 2 parameters are expected.");
+        oncomplete?.Invoke();
         return;
       }
 
@@ -654,7 +662,10 @@ namespace Quatabex.Core
           {
             dataManager.UnlockWare(itemId);
             var commercialItem = SingletonScriptableObject<ItemDatabase>.Instance.GetItem(itemId) as CommercialItem;
-            commercialItem.AvailableOnShoppingLists = true;
+            if (commercialItem != null)
+            {
+              commercialItem.AvailableOnShoppingLists = true;
+            }
             break;
           }
         case "remove":
@@ -677,6 +688,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 1)
       {
           Debug.LogError("Invalid number of parameters for yarn command play_sound. 1 parameter is expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -689,6 +701,7 @@ namespace Quatabex.Core
       catch (Exception ex)
       {
         Debug.LogError("Play Sound Command: Invalid FMOD event path \"" + eventPath + "\". Exception: " + ex.Message);
+        oncomplete?.Invoke();
         return;
       }
 
@@ -712,6 +725,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 0)
       {
           Debug.LogError("Invalid number of parameters for yarn command stop_sound. 0 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -793,6 +807,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 3)
       {
           Debug.LogError("Invalid number of parameters for yarn command give_item. 3 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -824,6 +839,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 3)
       {
           Debug.LogError("Invalid number of parameters for yarn command remove_item. 3 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -841,6 +857,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 4)
       {
           Debug.LogError("Invalid number of parameters for yarn command give_item. 4 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -878,6 +895,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 4)
       {
           Debug.LogError("Invalid number of parameters for yarn command shopping_list. 4 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -891,6 +909,8 @@ namespace Quatabex.Core
       if (!NPC.IsNPCInTheScene(npcName))
       {
           Debug.LogError("COULD NOT FIND CUSTOMER: " + npcName);
+          oncomplete?.Invoke();
+          return;
       }
       Customer customer = NPC.GetNPCByName(npcName).GetComponent<Customer>();
 
@@ -910,6 +930,7 @@ namespace Quatabex.Core
               break;
           default:
               Debug.LogError("Invalid subcommand for yarn command shopping_list parameter 2: The available options are \"add\", \"sub\", and \"set\".");
+              oncomplete?.Invoke();
               return;
       }
 
@@ -926,6 +947,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length < 3 || parameters.Length > 4)
       {
           Debug.LogError("Invalid number of parameters for yarn command spawn_placeable. 3 or 4 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -934,6 +956,7 @@ namespace Quatabex.Core
       if (parameters[1] != "in")
       {
           Debug.LogError("The second parameter of yarn command spawn_placeable is expected to be the literal \"in\".");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -948,6 +971,7 @@ namespace Quatabex.Core
         else
         {
           Debug.LogError($"Command spawn_placeables: could not find named area: {parameters[2]}");
+          oncomplete?.Invoke();
           return;
         }
       }
@@ -959,7 +983,9 @@ namespace Quatabex.Core
         );
       }
 
-      PlaceableUtils.SpawnPlaceable(Addressables.LoadAssetAsync<GameObject>(filepath).WaitForCompletion().GetComponent<Placeable>(), filepath, null, pos, placeablePlacedEvent, persistenceSystem);
+      var placeableOp = Addressables.LoadAssetAsync<GameObject>(filepath);
+      PlaceableUtils.SpawnPlaceable(placeableOp.WaitForCompletion().GetComponent<Placeable>(), filepath, null, pos, placeablePlacedEvent, persistenceSystem);
+      Addressables.Release(placeableOp);
       
       oncomplete();
     }
@@ -969,6 +995,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 4)
       {
           Debug.LogError("Invalid number of parameters for yarn command deliver. 4 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
@@ -1125,7 +1152,7 @@ namespace Quatabex.Core
 
       string belongingId = parameters[0];
 
-      SingletonFindableMonobehavior<GlobalDataManager>.Instance.belongings.RemoveAll(b => b.StringId.ToLower() == belongingId);
+      SingletonFindableMonobehavior<GlobalDataManager>.Instance.belongings.RemoveAll(b => b.StringId.ToLower() == belongingId.ToLower());
     }
 
     private void Inventory_Show(string[] parameters)
@@ -1189,6 +1216,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 1)
       {
           Debug.LogError("Invalid number of parameters for yarn command start_quest. 1 parameter is expected.");
+          oncomplete?.Invoke();
           return;
       }
       questSystem.StartQuest(parameters[0]);
@@ -1201,6 +1229,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 2)
       {
           Debug.LogError("Invalid number of parameters for yarn command set_quest_stage. 2 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
       var stage = int.Parse(parameters[1], NumberStyles.Float, CultureInfo.InvariantCulture);
@@ -1214,6 +1243,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 1)
       {
           Debug.LogError("Invalid number of parameters for yarn command complete_quest. 1 parameter is expected.");
+          oncomplete?.Invoke();
           return;
       }
       questSystem.CompleteQuest(parameters[0]);
@@ -1226,6 +1256,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 1)
       {
           Debug.LogError("Invalid number of parameters for yarn command cancel_quest. 1 parameter is expected.");
+          oncomplete?.Invoke();
           return;
       }
       questSystem.CancelQuest(parameters[0]);
@@ -1238,6 +1269,7 @@ namespace Quatabex.Core
       if (parameters == null || parameters.Length != 3)
       {
           Debug.LogError("Invalid number of parameters for yarn command set_objective_status. 3 parameters are expected.");
+          oncomplete?.Invoke();
           return;
       }
 
