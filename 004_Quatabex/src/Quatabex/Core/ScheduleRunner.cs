@@ -226,15 +226,17 @@ namespace Quatabex.Core
                 else if (path.segments[n + 1] is WaitSegment waitSeg1)
                 {
                     float segmentClockTime = waitSeg1.duration * SingletonFindableMonobehavior<ClockManager>.Instance.GetCurrentMultiplier();
+                    _path = null;
 
-                    if (this.IsCurentSegment(clockBefore, segmentClockTime, nextSegmentPointForEstimation.HasValue ? nextSegmentPointForEstimation.Value : slotCurrent.Value, n + 1)) return;
+                    if (this.IsCurentSegment(clockBefore, segmentClockTime, nextSegmentPointForEstimation ?? slotCurrent ?? transform.position, n + 1)) return;
                     else clockBefore = clockBefore + segmentClockTime;
                 }
                 else if (path.segments[n + 1] is FaceAndWaitSegment farWSeg1)
                 {
                     float segmentClockTime = farWSeg1.duration * SingletonFindableMonobehavior<ClockManager>.Instance.GetCurrentMultiplier();
+                    _path = null;
 
-                    if (this.IsCurentSegment(clockBefore, segmentClockTime, nextSegmentPointForEstimation != null ? nextSegmentPointForEstimation.Value : slotCurrent.Value, n + 1)) return;
+                    if (this.IsCurentSegment(clockBefore, segmentClockTime, nextSegmentPointForEstimation ?? slotCurrent ?? transform.position, n + 1)) return;
                     else clockBefore = clockBefore + segmentClockTime;
                 }
             }
