@@ -313,7 +313,7 @@ namespace Quatabex.Core
                 if (negativeBoostParticleSystem != null)
                     negativeBoostParticleSystem.Stop();
                 if (boostParticleSystem != null)
-                    boostParticleSystem.emissionRate = 0.15f * boost;
+                    boostParticleSystem.emissionRate = 0.15f * (baseAttraction + boost);
                 if (boostParticleSystem != null)
                     boostParticleSystem.Play();
 
@@ -323,7 +323,7 @@ namespace Quatabex.Core
                 if (boostParticleSystem != null)
                     boostParticleSystem.Stop();
                 if (negativeBoostParticleSystem != null)
-                    negativeBoostParticleSystem.emissionRate = -0.15f * boost;
+                    negativeBoostParticleSystem.emissionRate = -0.15f * (baseAttraction + boost);
                 if (negativeBoostParticleSystem != null)
                     negativeBoostParticleSystem.Play();
             }
