@@ -319,7 +319,7 @@ namespace Quatabex.Start
             var interact = Go("InteractTutorial", fisher, 0, 1.5f);
             interact.AddComponent<SingleKeyTutorial>().SetField("stringId", "interact")
                 .SetField("key", Key("KeyE", interact.transform, 0, 0, actions.Player.Interact))
-                .SetField("gamepadKey", Key("ButtonSouth", interact.transform, 0, 0, actions.Player.Interact))
+                .SetField("gamepadKey", Key("ButtonSouth", interact.transform, 0, 0, new PlayerInputActions().Player.Interact))
                 .SetField("gamepadChangedEvent", Assets.Get<GamepadGameEvent>("GamepadChanged"));
             return walkingTutorial;
         }

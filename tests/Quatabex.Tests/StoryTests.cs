@@ -279,6 +279,17 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void InteractTutorial_SwitchesToThePadsButton_AndEndsOnIt()
+        {
+            SkipIntro();
+            Run(Shipped("Intro", "<<tutorial_start interact"));
+            RunScript("wait 0.5", "tap <Gamepad>/buttonEast", "wait 0.5");
+            Assert.Contains("FisherNPC/InteractTutorial/ButtonSouth: sprite ButtonSouth", RunScript("screen"));
+            RunScript("tap <Gamepad>/buttonSouth", "wait 1");
+            Assert.True(Tutorials.IsTutorialComplete("interact"));
+        }
+
+        [Fact]
         public void TutorialEndTrigger_EndsTheWalkingTutorialOnlyDuringTheIntro()
         {
             PlayIntro();

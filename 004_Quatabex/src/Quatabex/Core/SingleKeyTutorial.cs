@@ -14,10 +14,14 @@ namespace Quatabex.Core
 
         private void OnEnable()
         {
+            if (gamepadChangedEvent != null)
+                gamepadChangedEvent.AddListener(OnGamepadChanged);
         }
 
         private void OnDisable()
         {
+            if (gamepadChangedEvent != null)
+                gamepadChangedEvent.RemoveListener(OnGamepadChanged);
         }
 
         public override void StartTutorial()
@@ -38,7 +42,7 @@ namespace Quatabex.Core
                 return;
             }
 
-            if (key.pressed)
+            if (key.pressed || gamepadKey.pressed)
             {
                 CompleteTutorial();
             }
@@ -49,30 +53,37 @@ namespace Quatabex.Core
             isCompleted = true;
             tutorialCompleted.Invoke();
             if (!disableKeyQuietly)
+            {
                 key.DisableKey();
+                gamepadKey.DisableKey();
+            }
             else
+            {
                 key.DisableKeyQuiet();
+                gamepadKey.DisableKeyQuiet();
+            }
         }
 
         private void OnGamepadChanged(GamepadManager.GamepadType gamepadType)
         {
-            if (isStarted || isCompleted)
+            if (!isStarted || isCompleted)
             {
                 return;
             }
 
-            key.DisableKeyQuiet();
-            gamepadKey.DisableKeyQuiet();
+            SwitchKey();
         }
 
         private void SwitchKey()
         {
             if (SingletonFindableMonobehavior<GamepadManager>.Instance.CurType == GamepadManager.GamepadType.PC)
             {
+                gamepadKey.DisableKeyQuiet();
                 key.EnableKey(false);
                 return;
             }
             key.DisableKeyQuiet();
+            gamepadKey.EnableKey(false);
         }
     }
 }
