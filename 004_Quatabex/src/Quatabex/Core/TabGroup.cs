@@ -97,7 +97,6 @@ namespace Quatabex.Core
             {
                 return;
             }
-            studioEventEmitter.Play();
             SwitchToTab(btn.tabIndex);
         }
 
