@@ -426,7 +426,8 @@ namespace Quatabex.Core
             Debug.Log(String.Format("Spawn truck placeable delivery: {0} x{1}", delivery.Item, delivery.Quantity));
 
             // WaitForCompletion blocks until the prefab has loaded.
-            Placeable placeableAsset = Addressables.LoadAssetAsync<GameObject>(delivery.Item.PlaceablePrefabAddress).WaitForCompletion().GetComponent<Placeable>();
+            var placeableOp = Addressables.LoadAssetAsync<GameObject>(delivery.Item.PlaceablePrefabAddress);
+            Placeable placeableAsset = placeableOp.WaitForCompletion().GetComponent<Placeable>();
 
             IEnumerator<Vector2> placesEnumerator = deliveryArea.GetWorldPositions().GetEnumerator();
             for (int i = 0; i < delivery.Quantity; i++)
@@ -446,6 +447,11 @@ namespace Quatabex.Core
                     placePosition = placesEnumerator.Current;
                     gridPosition = World.Instance.CoordinateConverter.WorldToGrid(placePosition);
                 }
+                if (World.Instance.RegionSystem.GetOcclusionValue(gridPosition))
+                {
+                    Debug.LogError("Not enough space in delivery area. Delivery not fully completed.");
+                    break;
+                }
                 Placeable newPlaceable = PlaceableUtils.SpawnPlaceable(placeableAsset, delivery.Item.PlaceablePrefabAddress, null, placePosition, placeablePlacedEvent, persistenceSystem, true, true, true);
 
                 if (_isTutorial)
@@ -453,6 +459,7 @@ namespace Quatabex.Core
                     shelvesTutorial.shelves.Add(newPlaceable);
                 }
             }
+            Addressables.Release(placeableOp);
             placesEnumerator.Dispose();
         }
 
