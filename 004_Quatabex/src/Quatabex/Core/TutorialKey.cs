@@ -254,7 +254,7 @@ namespace Quatabex.Core
         public void DisableKeyQuiet()
         {
             isEnabled = false;
-            if (_img != null)
+            if (_tmp != null)
             {
                 _tmp.DOColor(textCompletedColor, pressTime).SetEase(easeIn);
             }
