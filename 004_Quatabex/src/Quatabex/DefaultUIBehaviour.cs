@@ -45,10 +45,12 @@ namespace Quatabex
         {
             InventoryManagerUI.Instance.HideUI(false);
             PlayerController.Instance.canMove = true;
+            SingletonFindableMonobehavior<InteractionSystem>.Instance.SetCanInteractNextFrame();
             SingletonFindableMonobehavior<ClockAndMoneyUI>.Instance.Show();
             SingletonFindableMonobehavior<OpenGameMenuScript>.Instance.SetAcceptingInput(true);
             SingletonFindableMonobehavior<QuestObjectiveNotificationUI>.Instance.Show();
             SingletonFindableMonobehavior<ClockManager>.Instance.Resume();
+            _inputActions.Disable();
         }
 
 
