@@ -419,6 +419,8 @@ namespace Quatabex.UI
         {
             highlightMat.SetFloat("_ShineGlow", 0);
             highlightMat.SetFloat("_ShineRotate", 0);
+            _inputActions?.Disable();
+            _inputActions?.Dispose();
             base.OnDestroy();
         }
 
