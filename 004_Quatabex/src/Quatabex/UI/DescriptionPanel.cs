@@ -21,6 +21,7 @@ namespace Quatabex.UI
 
         [SerializeField] float slowDisplayDelay = 60f;
         int _currentDisplayId = -1;
+        int _lastDisplayId = -1;
 
         Timer _lifetimeTimer;
         Timer _delayedDisplayTimer;
@@ -122,7 +123,7 @@ namespace Quatabex.UI
 
         public int Display(Shelf shelf, float duration = -1f)
         {
-            _currentDisplayId += 1;
+            _currentDisplayId = ++_lastDisplayId;
 
             if (shelf == null)
             {
@@ -150,7 +151,7 @@ namespace Quatabex.UI
 
         public int Display(Fridge fridge, float duration = -1f)
         {
-            _currentDisplayId += 1;
+            _currentDisplayId = ++_lastDisplayId;
 
             if (fridge == null)
             {
@@ -178,7 +179,7 @@ namespace Quatabex.UI
 
         public int Display(PlaceableItem placeableItem, float duration = -1f)
         {
-            _currentDisplayId += 1;
+            _currentDisplayId = ++_lastDisplayId;
 
             if (placeableItem == null)
             {
@@ -206,7 +207,7 @@ namespace Quatabex.UI
 
         public int Display(ItemStack itemStack, float duration = -1f)
         {
-            _currentDisplayId += 1;
+            _currentDisplayId = ++_lastDisplayId;
 
             if (itemStack == null || itemStack.Item == null)
             {
@@ -234,7 +235,7 @@ namespace Quatabex.UI
 
         public int Display(NpcStoreSellScript sellScript, float duration = -1f)
         {
-            _currentDisplayId += 1;
+            _currentDisplayId = ++_lastDisplayId;
 
             if (sellScript == null)
             {
@@ -287,7 +288,6 @@ namespace Quatabex.UI
             {
                 var placeablePrefabHandle = Addressables.LoadAssetAsync<GameObject>(_currentSellScript.itemToSell.PlaceablePrefabAddress);
                 Placeable placeable = placeablePrefabHandle.WaitForCompletion().GetComponent<Placeable>();
-                Addressables.Release(placeablePrefabHandle);
                 
                 if (_currentSellScript.itemToSell.PlaceableType == PlaceableItem.PlaceableItemType.shelf)
                 {
@@ -296,6 +296,7 @@ namespace Quatabex.UI
                     shelfCostGO.SetActive(true);
                     
                     DisplayShelf(_currentSellScript.itemToSell);
+                    Addressables.Release(placeablePrefabHandle);
                     
                     _tween = DOTween.To(() => shelfCanvasGroup.alpha, value => shelfCanvasGroup.alpha = value, 1, 0.2f).SetUpdate(true);
                     return;
@@ -303,6 +304,7 @@ namespace Quatabex.UI
 
                 if (_currentSellScript.itemToSell.PlaceableType != PlaceableItem.PlaceableItemType.shelf)
                 {
+                    Addressables.Release(placeablePrefabHandle);
                     DisplayPlaceable(_currentSellScript.itemToSell, true);
                     
                     _tween = DOTween.To(() => boosterCanvasGroup.alpha, value => boosterCanvasGroup.alpha = value, 1, 0.2f).SetUpdate(true);
