@@ -504,6 +504,8 @@ namespace Quatabex.Tests
             Assert.Equal(hidden.y - 300, box.anchoredPosition.y, 2);
             Assert.DoesNotContain("GuysBox", RunScript("wait 4", "screen"));
             Assert.True(box.anchoredPosition.y > hidden.y);
+            Guys.PostGuy("Bob", 1);
+            Assert.Contains("GuysBox/GuysText: text \"Bob\"", RunScript("wait 1", "screen"));
         }
     }
 }

@@ -61,6 +61,7 @@ namespace Quatabex.UI
         void OnGuysPostedCallback(int msgId, string text, int amount)
         {
             _msgId = msgId;
+            textTMP.text = text;
             ShowPanel();
             UpdatePanel();
             RuntimeManager.PlayOneShot(fmodAlertER);
