@@ -46,6 +46,11 @@ namespace Quatabex.UI
                 activeOutlineMat = Resources.Load<Material>("PixelOutlineNear");
                 farOutlineMat = Resources.Load<Material>("PixelOutlineFar");
             }
+            else if (highlightWareObject == null && shelf != null && shelf.EntityItem != null && !(crate != null && crate.inTruck))
+            {
+                Destroy(highlightSpriteObject);
+                CreateHighlightObject(spriteRenderers[0]);
+            }
 
             if (isFocused && Quatabex.Core.PlayerController.Instance.canMove)
             {
