@@ -56,6 +56,7 @@ namespace Quatabex.UI
             {
                 if (!showQuantity)
                 {
+                    interact1GO.SetActive(false);
                     interactTMP.text = text + " -";
                 }
                 else
@@ -74,6 +75,7 @@ namespace Quatabex.UI
             }
             else
             {
+                interact1GO.SetActive(false);
                 interactTMP.text = $"{ StringReferenceHelper.Instance.InteractRef} -";
             }
             canvasGroup.alpha = 1f;
