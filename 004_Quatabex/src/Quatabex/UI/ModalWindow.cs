@@ -165,6 +165,11 @@ namespace Quatabex.UI
                 cancelClickButton.gameObject.SetActive(true);
                 cancelClickButton.Enable();
             }
+            else
+            {
+                cancelClickButton.gameObject.SetActive(false);
+                cancelClickButton.Disable();
+            }
 
             _onDeclineAction = declineAction;
             cancelButtonTMP.text = cancelButtonText;
@@ -173,6 +178,11 @@ namespace Quatabex.UI
             {
                 alternativeClickButton.gameObject.SetActive(true);
                 alternativeClickButton.Enable();
+            }
+            else
+            {
+                alternativeClickButton.gameObject.SetActive(false);
+                alternativeClickButton.Disable();
             }
 
             _onAlternativeAction = alternativeAction;
@@ -262,7 +272,9 @@ namespace Quatabex.UI
         private void InputFieldValidation(string text, Func<string, bool> confirmValidation, Func<string, bool> alternativeValidation)
         {
             if (confirmValidation?.Invoke(text) ?? true) confirmClickButton.Enable();
+            else confirmClickButton.Disable();
             if (alternativeValidation?.Invoke(text) ?? true) alternativeClickButton.Enable();
+            else alternativeClickButton.Disable();
         }
 
         public void PlayClickSound()
