@@ -18,6 +18,7 @@ namespace Quatabex.UI
         [SerializeField] private IntVariable moneyVar;
 
         private int displayedMoney;
+        private Coroutine updateRoutine;
 
         [Header("Base Coin Settings")]
         [SerializeField] private float coinSpeedBase = 3f;
@@ -64,7 +65,9 @@ namespace Quatabex.UI
 
         private void UpdateUI()
         {
-            StartCoroutine(UpdateSlow());
+            if (updateRoutine != null)
+                StopCoroutine(updateRoutine);
+            updateRoutine = StartCoroutine(UpdateSlow());
         }
 
         private IEnumerator UpdateSlow()
