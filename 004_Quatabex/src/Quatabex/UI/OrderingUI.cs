@@ -504,7 +504,7 @@ namespace Quatabex.UI
             }
             else
             {
-                _cartWareObjects[count - 1].minusButton.south =
+                _cartWareObjects[count - 1].plusButton.south =
                     CancelButton; // convenience, so player quickly can press "down" then enter to cancel
             }
 
