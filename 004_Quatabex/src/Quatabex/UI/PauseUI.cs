@@ -108,5 +108,10 @@ namespace Quatabex.UI
         {
             _playerInputActions.Disable();
         }
+
+        void OnDestroy()
+        {
+            _playerInputActions?.Dispose();
+        }
     }
 }
