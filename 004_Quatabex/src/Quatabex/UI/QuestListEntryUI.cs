@@ -83,7 +83,7 @@ namespace Quatabex.UI
             
             newIndicator.gameObject.SetActive(_questUI.HasQuestNewUpdate(_quest));
 
-            if (status == QuestStatus.Completed && trackedIndicator.transform.parent.gameObject != null)
+            if (status == QuestStatus.Completed && trackedIndicator != null && trackedIndicator.transform.parent.gameObject != null)
                 trackedIndicator.transform.parent.gameObject.SetActive(false);
         }
     }
