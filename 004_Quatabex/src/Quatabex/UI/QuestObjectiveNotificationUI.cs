@@ -199,6 +199,11 @@ namespace Quatabex.UI
             
             if (questSystem.trackedQuest != null && quest.id == questSystem.trackedQuest.id)
             {
+                if (!hasPDA)
+                {
+                    return;
+                }
+
                 trackedCanvasGroup.gameObject.SetActive(true);
                 trackedCanvasGroup.alpha = 1;
 
@@ -327,7 +332,7 @@ namespace Quatabex.UI
 
         public IEnumerator StopDisplayingCoroutine()
         {
-            yield return canvasGroup.DOFade(0, tweenDuration).SetEase(tweenEase);
+            yield return canvasGroup.DOFade(0, tweenDuration).SetEase(tweenEase).WaitForCompletion();
         }
 
         private Color GetColorByStatus(ObjectiveStatus objectiveStatus)
