@@ -150,9 +150,9 @@ namespace Quatabex.UI
 
         private IEnumerator StopDisplayingCoroutine()
         {
-            yield return rectTransform.DOAnchorPos(hiddenPos, tweenDuration).SetEase(tweenOutEase);
+            yield return rectTransform.DOAnchorPos(hiddenPos, tweenDuration).SetEase(tweenOutEase).WaitForCompletion();
             rectTransform.DOScaleY(0.7f, tweenDuration).SetEase(tweenEase);
-            yield return canvasGroup.DOFade(0, tweenDuration).SetEase(tweenOutEase);
+            yield return canvasGroup.DOFade(0, tweenDuration).SetEase(tweenOutEase).WaitForCompletion();
         }
         
         private string GetStringByStatus(QuestStatus questStatus)
