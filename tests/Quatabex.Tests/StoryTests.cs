@@ -150,6 +150,11 @@ namespace Quatabex.Tests
             RunScript("wait 5");
             Run("<<wave \"to the gulls\">>");
             Assert.Equal("wave \"to the gulls\"", command);
+
+            // A line with no speaker is shown whole
+            DialogueUtils.StartDialogue(YarnProgram.FromText("Gulls", "title: Start\n---\nThe gulls cry.\n===\n"), "Start", Fisher, DialogueType.System);
+            RunScript("wait 1");
+            Assert.Equal("The gulls cry.", line.text);
         }
 
         [Fact]

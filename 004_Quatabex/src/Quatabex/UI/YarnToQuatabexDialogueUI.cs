@@ -176,19 +176,20 @@ namespace Quatabex.UI
             else
             {
                 var splitLine = text.Split(new[] { ':' }, 2);
-                lineSpeaker = splitLine[0];
+                lineSpeaker = splitLine.Length > 1 ? splitLine[0] : null;
+                var lineContent = splitLine[^1];
                 
                 if (CutsceneManager.Instance != null)
                 {
                     CutsceneManager.Instance.currentSpeaker = lineSpeaker;
                 }
 
-                if (!splitLine[1].StartsWith(" "))
+                if (splitLine.Length > 1 && !lineContent.StartsWith(" "))
                 {
                     Debug.LogError("Missing a whitespace between the colon and the content of the line.");
                 }
                 
-                text = splitLine[1][1..];
+                text = splitLine.Length > 1 && lineContent.Length > 0 ? lineContent[1..] : lineContent;
             }
 
             if (text.EndsWith("@!"))
@@ -266,6 +267,7 @@ namespace Quatabex.UI
                     if (_userRequestedNextLine)
                     {
                         onMaxVisibleCharactersUpdate?.Invoke(text.Length);
+                        tokenCount = CountRichTextTokens(text);
                         break;
                     }
 
@@ -274,7 +276,7 @@ namespace Quatabex.UI
                     // Extra punctuation pause for all relevant characters of this line
                     var lastVisibleCharacter =
                         Regex.Replace(text.RichTextSubString(tokenCount), excludeTagsRegex, "", RegexOptions.IgnoreCase);
-                    if (punctuationCharacters.Contains(lastVisibleCharacter[^1]))
+                    if (lastVisibleCharacter.Length > 0 && punctuationCharacters.Contains(lastVisibleCharacter[^1]))
                     {
                         yield return new WaitForSeconds(punctuationExtraDelay / (this.textSpeedMultiplier * textSpeedMultiplier));
                     }
