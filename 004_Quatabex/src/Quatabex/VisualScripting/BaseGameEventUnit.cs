@@ -80,7 +80,7 @@ namespace Quatabex.VisualScripting
             }
             else
             {
-                Flow.New(_graphReference).Invoke(OnInvokedOut);
+                Flow.New(_graphReference).Run(OnInvokedOut);
             }
         }
     }
