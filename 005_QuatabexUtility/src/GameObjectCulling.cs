@@ -20,7 +20,7 @@ namespace Quatabex.Utility
         /// </summary>
         public void Init()
         {
-            colliders = GetComponents<Collider2D>();
+            colliders = System.Array.FindAll(GetComponents<Collider2D>(), c => c.enabled);
             UpdateBounds();
         }
 
@@ -114,7 +114,7 @@ namespace Quatabex.Utility
             foreach (Collider2D col in allColliders2D)
             {
                 // Objects that already have the component are skipped, so it is added at most once
-                // per GameObject. Init then gathers all of that object's colliders.
+                // per GameObject. Init then gathers that object's enabled colliders.
                 if (col.GetComponent<CullableObject2D>() == null && col.enabled)
                 {
                     if (col.GetComponent<BoxCollider2D>() || col.GetComponent<CircleCollider2D>() || col.GetComponent<CapsuleCollider2D>())
@@ -155,9 +155,9 @@ namespace Quatabex.Utility
         private void PerformCullingCheck()
         {
             Vector3 camPos             = mainCamera.transform.position;
-            float   padding            = 1f;
+            float   padding            = extraPadding;
             // orthographicSize is half the view height, which assumes an orthographic camera. Size
-            // 5 at aspect 16:9 with padding 1 gives about 19.8 × 12.
+            // 5 at aspect 16:9 with the default extraPadding 0.2 gives about 18.2 × 10.4.
             float   camExtent          = mainCamera.orthographicSize;
             float   camExtentWidth     = camExtent * 2f * mainCamera.aspect + padding * 2f;
             float   camExtentHeight    = camExtent * 2f + padding * 2f;
