@@ -76,8 +76,7 @@ public class BottleManager : MonoBehaviour
         {
             if (UnityEngine.Random.Range(0f, 1f) < settings.throwProbability[settings.bottleSpawnLevel.Value])
             {
-                System.Random rng = random;
-                emptySpots.Shuffle(rng);
+                emptySpots.Shuffle(random);
 
                 if (!emptySpots[0].hasBottle)
                 {

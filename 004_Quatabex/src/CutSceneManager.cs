@@ -36,8 +36,7 @@ public class CutsceneManager : SingletonFindableMonobehavior<CutsceneManager>
 
     public bool InputBlockedByMarker()
     {
-        string currentString = markersBlocking;
-        foreach (char marker in currentString)
+        foreach (char marker in markersBlocking)
         {
             if (!(markersReached.Contains(marker)))
             {

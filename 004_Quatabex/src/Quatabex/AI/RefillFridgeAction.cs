@@ -28,7 +28,7 @@ namespace Quatabex.AI
             
             Employee employee = optionInstance.Agent.GetGameObject().GetComponent<Employee>();
 
-            CustomerAgent customerAgent = (CustomerAgent)optionInstance.Agent;
+            CustomerAgent customerAgent = optionInstance.Agent;
 
             // checking to see if the shelf itself has an item stored in it and storing that item, if there isn't then STOP!
             if (_fridge.ItemStack is not { } itemStackInFridge) return;
@@ -38,8 +38,6 @@ namespace Quatabex.AI
 
             // creating a new item stack, with that item and quantity being a manual turnoff number of items to be uploaded in case of false positives
             ItemStack itemStack = new ItemStack(item, 5);
-
-            if (itemStack is not { } itemstack) return;
 
             // store list of all crates with the stock of the item we are looking for
             List<Shelf> crateList = Shop.Instance.crateDictionary[itemStack.Item.StringId];

@@ -27,7 +27,7 @@ namespace Quatabex.AI
         {
             Employee employee = optionInstance.Agent.GetGameObject().GetComponent<Employee>();
 
-            CustomerAgent customerAgent = (CustomerAgent)optionInstance.Agent;
+            CustomerAgent customerAgent = optionInstance.Agent;
 
             if (itemId is null) return;
 
@@ -38,8 +38,6 @@ namespace Quatabex.AI
 
             // creating a new item stack, with that item and quantity being a manual turnoff number of items to be uploaded in case of false positives
             ItemStack itemStack = new ItemStack(item, 5);
-
-            if (itemStack is not { } itemstack) return;
 
             // store list of all crates with the stock of the item we are looking for
             List<Shelf> crateList = Shop.Instance.crateDictionary[itemStack.Item.StringId];

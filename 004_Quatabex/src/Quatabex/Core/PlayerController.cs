@@ -245,7 +245,7 @@ namespace Quatabex.Core
             // Only move, if not blocked
             _rb.MovePosition(
                 _rb.position + 
-                ((Vector2)StaticVariables.SpeedAxisModifier * _move) * 
+                (StaticVariables.SpeedAxisModifier * _move) * 
                 (speed * SpeedModifier() * Time.fixedDeltaTime));
         }
         

@@ -1748,7 +1748,7 @@ namespace Quatabex.Core
     {    
       string itemName = parameters[0];
       int number = int.Parse(parameters[1], NumberStyles.Float, CultureInfo.InvariantCulture);
-      bool can_Afford = (bool) Convert.ToBoolean(int.Parse(parameters[2], NumberStyles.Float, CultureInfo.InvariantCulture));
+      bool can_Afford = Convert.ToBoolean(int.Parse(parameters[2], NumberStyles.Float, CultureInfo.InvariantCulture));
 
       PlaceableItem item = (PlaceableItem) SingletonScriptableObject<ItemDatabase>.Instance.GetItem(itemName);
       
