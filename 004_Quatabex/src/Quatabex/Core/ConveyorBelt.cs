@@ -157,7 +157,7 @@ namespace Quatabex.Core
 					{
 						() =>
 						{
-							return (int)shopStatusVar.Value != 0 && currentCustomer.currentPatience > float.Epsilon;
+							return shopStatusVar.Value != ShopStatus.Closed && currentCustomer.currentPatience > float.Epsilon;
 						}
 					})
 					.Sequence("sequence")
@@ -252,7 +252,7 @@ namespace Quatabex.Core
 					yield return null;
 				}
 
-				if (!_unbaggingCustomer || _unbaggingCustomer.currentPatience < float.Epsilon || (int)shopStatusVar.Value == 0)
+				if (!_unbaggingCustomer || _unbaggingCustomer.currentPatience < float.Epsilon || shopStatusVar.Value == ShopStatus.Closed)
 				{
 					// Customer either ran out of patience or the shop is closed, forcibly raises customer to go home
 					// Forcibly empty the conveyor belt

@@ -361,15 +361,15 @@ namespace Quatabex.Core
             int love = 0;
             for (int i = 0; i < _data.customerOpinions.Count; i++)
             {
-                if (_data.customerOpinions[i] == 0)
+                if (_data.customerOpinions[i] == ShopStatsData.Angry)
                 {
                     angry++;
                 }
-                else if (_data.customerOpinions[i] == 1)
+                else if (_data.customerOpinions[i] == ShopStatsData.Happy)
                 {
                     happy++;
                 }
-                else if (_data.customerOpinions[i] == 2)
+                else if (_data.customerOpinions[i] == ShopStatsData.Love)
                 {
                     love++;
                 }

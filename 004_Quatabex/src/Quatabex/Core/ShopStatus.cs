@@ -1,7 +1,7 @@
 namespace Quatabex.Core
 {
     /// <summary>
-    /// State of the shop. Closed must stay 0: the conveyor belt treats a zero status as a closed shop.
+    /// State of the shop.
     /// </summary>
     public enum ShopStatus
     {

@@ -297,7 +297,7 @@ namespace Quatabex.Core
                 foreach (OrderManager.Batch batch in _order.Batches)
                 {
                     // Oversized batches are only logged; they are still spawned in full.
-                    if (batch.Quantity > 100)
+                    if (batch.Quantity > OrderManager.maxQuantityPerWare)
                     {
                         Debug.Log("batch.Quantity = " + batch.Quantity + " in TruckArrive()");
                     }
@@ -384,7 +384,7 @@ namespace Quatabex.Core
 
                 while (totalQuantity > 0)
                 {
-                    int spawnQuantity = Math.Min(20, totalQuantity);
+                    int spawnQuantity = Math.Min(OrderManager.crateSize, totalQuantity);
                     Placeable crateInstance = PlaceableUtils.SpawnCrates(commercial, spawnQuantity, this.deliveryArea, cooledTag, placeablePlacedEvent, persistenceSystem, false, false);
                     if (_isTutorial)
                     {

@@ -20,7 +20,7 @@ namespace Quatabex.UI
             if (batch == null)
                 return;
             nameTMP.text = batch.Item.ItemName;
-            amountTMP.text = (batch.Quantity / 20).ToString();
+            amountTMP.text = (batch.Quantity / OrderManager.crateSize).ToString();
             totalTMP.text = ((batch.Quantity * batch.Item.PlayerPurchasePrice) 
                 - SingletonFindableMonobehavior<CommercialItemTypeHelper>.Instance.CalculateTypeDiscount(batch.Item.Type)
                 )
@@ -30,8 +30,8 @@ namespace Quatabex.UI
         public void AddCrate()
         {
             if (SingletonFindableMonobehavior<OrderManager>.Instance.crateCount + 
-                SingletonFindableMonobehavior<TruckDeliveryManager>.Instance.cratesInTruck >= 26 
-                || batch.Quantity >= 100
+                SingletonFindableMonobehavior<TruckDeliveryManager>.Instance.cratesInTruck >= OrderManager.maxCratesPerDelivery 
+                || batch.Quantity >= OrderManager.maxQuantityPerWare
                 )
                 return;
             SingletonFindableMonobehavior<OrderManager>.Instance.AddItem(batch.Item);

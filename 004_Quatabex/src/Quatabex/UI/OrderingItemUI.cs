@@ -107,7 +107,7 @@ namespace Quatabex.UI
                 amount = OrderManager.Instance.QuantityInOrder(item);
             }
             
-            if (amount >= 100)
+            if (amount >= OrderManager.maxQuantityPerWare)
             {
                 //If amount is 100 or more, only the minus button can be used
                 plusButton.active = false;
@@ -154,14 +154,14 @@ namespace Quatabex.UI
 
 
             //Update the TMP to show the order amounts
-            cratesOrderedTMP.text = Mathf.RoundToInt(amount / 20).ToString();
+            cratesOrderedTMP.text = Mathf.RoundToInt(amount / OrderManager.crateSize).ToString();
 
         }
 
         //--
         public void AddItem()
         {
-            if(OrderManager.Instance.crateCount + TruckDeliveryManager.Instance.cratesInTruck >= 26) return;
+            if(OrderManager.Instance.crateCount + TruckDeliveryManager.Instance.cratesInTruck >= OrderManager.maxCratesPerDelivery) return;
             
             var amountOfItemInOrder = OrderManager.Instance.AddItem(item);
 
