@@ -154,10 +154,10 @@ namespace Quatabex.Core
         private void UpdateEffects()
         {
             bool show = false;
-            foreach (var kart in discountyPosters)
+            foreach (var poster in discountyPosters)
             {
-                kart.Set();
-                if (kart.count > 0)
+                poster.Set();
+                if (poster.count > 0)
                     show = true;
             }
             if (show)
@@ -174,10 +174,10 @@ namespace Quatabex.Core
 
 
             show = false;
-            foreach (var kart in vendorPosters)
+            foreach (var poster in vendorPosters)
             {
-                kart.Set();
-                if (kart.count > 0)
+                poster.Set();
+                if (poster.count > 0)
                     show = true;
             }
             if (show)
