@@ -228,7 +228,7 @@ namespace Quatabex.Tests
             Run("<<set $A to item_can_afford(\"SmallShelf\", 1, 1)>>", "<<set $B to item_can_afford(\"SmallShelf\", 2, 1)>>",
                 "<<set $C to item_can_give_and_afford(\"Fisher\", \"SmallShelf\", 1, \"all\")>>",
                 "<<set $D to item_can_give_and_afford(\"Fisher\", \"SmallShelf\", 2, \"partially\")>>");
-            Assert.Equal((0f, 1f, 1f, 0f), (Var("$A").AsNumber, Var("$B").AsNumber, Var("$C").AsNumber, Var("$D").AsNumber));
+            Assert.Equal((1f, 0f, 1f, 0f), (Var("$A").AsNumber, Var("$B").AsNumber, Var("$C").AsNumber, Var("$D").AsNumber));
         }
 
         [Fact]

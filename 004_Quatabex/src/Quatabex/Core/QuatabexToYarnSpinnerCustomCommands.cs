@@ -1758,18 +1758,18 @@ namespace Quatabex.Core
         int returnValue;
 
         if (can_Afford){
-          returnValue = 0;
+          returnValue = 1;
         }
         else
         {
-          returnValue = 1;
+          returnValue = 0;
         }
 
         return returnValue;
       }
       else
       {
-        return can_Afford ? 1 : 0;
+        return can_Afford ? 0 : 1;
       }
     }
 
