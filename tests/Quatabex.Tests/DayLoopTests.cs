@@ -82,7 +82,7 @@ namespace Quatabex.Tests
         }
 
         [Fact]
-        public void Clock_SundayAndTimelapseSpeeds()
+        public void Clock_SundayTimelapseAndMorningSpeeds()
         {
             BootStart();
             StartNewGame();
@@ -93,6 +93,10 @@ namespace Quatabex.Tests
             Clock.SetTimeMultiplier(ClockManager.ClockMultiplierType.Timelapse);
             EngineLoop.Run(6f);
             Assert.InRange(Clock.GetTotalMinutes(), 11 * 60 - 1, 11 * 60 + 1);
+            Clock.SetTimeMultiplier(ClockManager.ClockMultiplierType.Morning);
+            Assert.Equal(0.6f, Clock.GetCurrentMultiplier());
+            EngineLoop.Run(20f);
+            Assert.InRange(Clock.GetTotalMinutes(), 11 * 60 + 12 - 1, 11 * 60 + 12 + 1);
         }
 
         [Fact]

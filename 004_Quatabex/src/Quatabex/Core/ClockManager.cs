@@ -189,7 +189,7 @@ namespace Quatabex.Core
 			switch (_multiplierMode)
 			{
 				case ClockMultiplierType.Morning:
-					currentMultiplier = defaultClockMultiplier;
+					currentMultiplier = defaultslowMultiplier;
 					break;
 				case ClockMultiplierType.Open:
 					currentMultiplier = defaultFastMultiplier; 
