@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 namespace Unity.VisualScripting
@@ -129,7 +130,25 @@ namespace Unity.VisualScripting
         public MonoBehaviour component => root as MonoBehaviour;
         public GameObject gameObject => component != null ? component.gameObject : null;
         public bool isValid => root != null && !(root is UnityEngine.Object o && o == null);
+
+        static readonly ConditionalWeakTable<IGraphRoot, Dictionary<IGraphElementWithData, IGraphElementData>> _elementData = new();
+
+        /// <summary>The element's data for the machine this points from, made by the element on first use.</summary>
+        public T GetElementData<T>(IGraphElementWithData element) where T : IGraphElementData
+        {
+            var all = _elementData.GetOrCreateValue(root);
+            if (!all.TryGetValue(element, out var data)) all[element] = data = element.CreateData();
+            return (T)data;
+        }
     }
+
+    /// <summary>A graph element that keeps apart data for each machine that runs its graph.</summary>
+    public interface IGraphElementWithData
+    {
+        IGraphElementData CreateData();
+    }
+
+    public interface IGraphElementData { }
 
     public sealed class GraphReference : GraphPointer
     {

@@ -260,6 +260,33 @@ namespace Quatabex.Tests
         }
 
         [Fact]
+        public void GameEventUnit_OneGraphOnTwoMachines_RunsOnEach_AndEachUnregistersAlone()
+        {
+            Enter(Scenes.PlayerCamper + "@Bed");
+            var graph = new FlowGraph();
+            var parcel = graph.Add(new StringGameEventUnit());
+            parcel.EventIn.SetDefaultValue(Assets.ParcelArrived);
+            graph.Add(new OnEnable()).trigger.ConnectToValid(parcel.RegisterIn);
+            graph.Add(new OnDisable()).trigger.ConnectToValid(parcel.UnregisterIn);
+            var heard = new System.Collections.Generic.List<string>();
+            parcel.OnInvokedOut.ConnectToAction(flow => heard.Add(flow.stack.gameObject.name + " " + flow.GetValue<string>(parcel.ArgsOut)));
+            var machines = new[] { "First", "Second" }.Select(name =>
+            {
+                var machine = new GameObject(name);
+                machine.SetActive(false);
+                machine.AddComponent<ScriptMachine>().graph = graph;
+                machine.SetActive(true);
+                return machine;
+            }).ToArray();
+            Assets.ParcelArrived.Raise("MarketingApp");
+            Assert.Equal(new[] { "First MarketingApp", "Second MarketingApp" }, heard);
+            machines[1].SetActive(false);
+            Assets.ParcelArrived.Raise("Pockets");
+            Assert.Equal("First Pockets", heard.Last());
+            Assert.Equal(3, heard.Count);
+        }
+
+        [Fact]
         public void BlackboardUnits_WantTheVariableNameWithADollarSign()
         {
             Enter(Scenes.PlayerCamper + "@Bed");

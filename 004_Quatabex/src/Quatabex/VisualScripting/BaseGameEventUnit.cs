@@ -1,15 +1,23 @@
+using System;
 using Unity.VisualScripting;
 using ScriptableObjectArchitecture;
 
 
 namespace Quatabex.VisualScripting
 {
-    public abstract class BaseGameEventUnit<TArgs, TGameEvent> : Unit
+    public abstract class BaseGameEventUnit<TArgs, TGameEvent> : Unit, IGraphElementWithData
         where TGameEvent : GameEventBase<TArgs>
     {
-        private GraphReference _graphReference;
-        private bool _isCoroutine;
-        private TArgs _argsValue;
+        // Kept for each machine that runs the graph, as one graph asset may serve several objects.
+        private sealed class Data : IGraphElementData
+        {
+            public GraphReference graphReference;
+            public bool isCoroutine;
+            public TArgs argsValue;
+            public Action<TArgs> onEventRaised;
+        }
+
+        public IGraphElementData CreateData() => new Data();
 
         [DoNotSerialize]
         public ControlInput RegisterIn { get; private set; }
@@ -49,38 +57,41 @@ namespace Quatabex.VisualScripting
             AfterUnregisterOut = ControlOutput("After Unregister");
             OnInvokedOut = ControlOutput("On Invoked");
 
-            ArgsOut = ValueOutput(typeof(TArgs).Name, (flow) => _argsValue);
+            ArgsOut = ValueOutput(typeof(TArgs).Name, (flow) => flow.stack.GetElementData<Data>(this).argsValue);
         }
 
 
         private ControlOutput EnterRegister(Flow flow)
         {
-            _graphReference = flow.stack.AsReference();
+            Data data = flow.stack.GetElementData<Data>(this);
+            data.graphReference = flow.stack.AsReference();
             TGameEvent gameEvent = flow.GetValue<TGameEvent>(EventIn);
-            _isCoroutine = flow.GetValue<bool>(IsCoroutineIn);
-            gameEvent.AddListener(OnEventRaised);
+            data.isCoroutine = flow.GetValue<bool>(IsCoroutineIn);
+            data.onEventRaised ??= args => OnEventRaised(data, args);
+            gameEvent.AddListener(data.onEventRaised);
             return AfterRegisterOut;
         }
 
 
         private ControlOutput EnterUnregister(Flow flow)
         {
-            _graphReference = null;
+            Data data = flow.stack.GetElementData<Data>(this);
+            data.graphReference = null;
             TGameEvent gameEvent = flow.GetValue<TGameEvent>(EventIn);
-            gameEvent.RemoveListener(OnEventRaised);
+            gameEvent.RemoveListener(data.onEventRaised);
             return AfterUnregisterOut;
         }
 
-        private void OnEventRaised(TArgs args)
+        private void OnEventRaised(Data data, TArgs args)
         {
-            _argsValue = args;
-            if (_isCoroutine)
+            data.argsValue = args;
+            if (data.isCoroutine)
             {
-                Flow.New(_graphReference).StartCoroutine(OnInvokedOut);
+                Flow.New(data.graphReference).StartCoroutine(OnInvokedOut);
             }
             else
             {
-                Flow.New(_graphReference).Run(OnInvokedOut);
+                Flow.New(data.graphReference).Run(OnInvokedOut);
             }
         }
     }
