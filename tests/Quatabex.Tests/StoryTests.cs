@@ -7,6 +7,7 @@ using Quatabex.UI;
 using Quatabex.Utility;
 using ScriptableObjectArchitecture;
 using UnityEngine;
+using UnityEngine.Events;
 using Xunit;
 using Yarn.Unity;
 
@@ -255,12 +256,15 @@ namespace Quatabex.Tests
         {
             PlayIntro();
             var walking = Tutorials.GetTutorial("Walking");
+            int completed = 0;
+            ((UnityEvent)walking.GetField("tutorialCompleted")).AddListener(() => completed++);
             Assert.True(Tutorials.IsTutorialActive("walking"));
             Assert.Contains("WalkingTutorial/Keys/KeyW: sprite KeyW", RunScript("screen"));
             RunScript("tap <Keyboard>/w", "tap <Keyboard>/a", "tap <Keyboard>/s", "wait 0.2");
             Assert.False(walking.isCompleted);
             var shown = RunScript("tap <Keyboard>/d", "wait 1", "screen");
             Assert.True(Tutorials.IsTutorialComplete("WALKING"));
+            Assert.Equal(1, completed);
             Assert.DoesNotContain("WalkingTutorial/Keys", shown);
             Assert.Contains("[sound] event:/UI/Tutorial/Completed", Output.ToString());
         }
@@ -273,10 +277,13 @@ namespace Quatabex.Tests
             var shown = RunScript("screen");
             Assert.Contains("SprintTutorial/KeyShift: sprite KeyShift", shown);
             Assert.Contains("FisherNPC/InteractTutorial/KeyE: sprite KeyE", shown);
+            int sprintCompleted = 0;
+            ((UnityEvent)Tutorials.GetTutorial("sprint").GetField("tutorialCompleted")).AddListener(() => sprintCompleted++);
             RunScript("tap <Keyboard>/w", "tap <Keyboard>/space", "wait 0.2");
             Assert.True(Tutorials.IsTutorialActive("sprint") && Tutorials.IsTutorialActive("interact"));
             RunScript("tap <Keyboard>/leftShift", "wait 0.2");
             Assert.True(Tutorials.IsTutorialComplete("sprint"));
+            Assert.Equal(1, sprintCompleted);
             Assert.True(Tutorials.IsTutorialActive("interact"));
             RunScript("tap <Keyboard>/e", "wait 1");
             Assert.True(Tutorials.IsTutorialComplete("interact"));

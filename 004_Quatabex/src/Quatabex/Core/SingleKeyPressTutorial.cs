@@ -139,6 +139,7 @@ namespace Quatabex.Core
         public override void CompleteTutorial()
         {
             isCompleted = true;
+            tutorialCompleted.Invoke();
 
             RuntimeManager.PlayOneShot(allCompletedSound);
             if (SingletonFindableMonobehavior<GamepadManager>.Instance.CurType == GamepadManager.GamepadType.PC)

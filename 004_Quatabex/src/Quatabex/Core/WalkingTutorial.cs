@@ -163,6 +163,7 @@ namespace Quatabex.Core
         public override void CompleteTutorial()
         {
             isCompleted = true;
+            tutorialCompleted.Invoke();
 
             RuntimeManager.PlayOneShot(allCompletedSound);
 
