@@ -63,6 +63,10 @@ namespace Quatabex
                     tweener.AnimateOutManual(false);
                 }
             }
+            else
+            {
+                gameObject.SetActive(false);
+            }
             
             InventoryManagerUI.Instance.HideUI(false);
             PlayerController.Instance.canMove = true;
